@@ -1,0 +1,745 @@
+/*
+ * Fetches one country's price from a remote price endpoint, reads it as text, doubles it by hand
+ * and writes it into that country's label on the page. Each of the six handlers builds the same
+ * query from the key passed in, the result of GETSERVICE() and a fixed country id, then blocks on
+ * the reply. Each then runs the same string pipeline: strip colons and newlines, drop a fixed
+ * prefix, cut at the first double quote, split the number at its dots, double both halves, and
+ * carry into the whole part when the doubled fraction reaches 100. All handlers share the class
+ * fields as scratch space, so each call overwrites what the last one left. Any exception hides the
+ * label and resets its text to the bare prefix.
+ */
+using System;
+using Xamarin.Forms;
+using Xaminals.Models;
+using System.Net;
+using System.IO;
+using Xamarin.Essentials;
+
+namespace Xaminals.Views
+{
+    public partial class CoastPage : ContentPage
+    {
+        /// <summary>
+        /// Scratch fields shared by every handler: the reply split on colons, the intermediate
+        /// strings, the doubled whole and fractional parts, and the three text pieces of the
+        /// result. Each handler assigns every field it uses before reading it, so no value carries
+        /// over from one call to the next.
+        /// </summary>
+        string[] resultNUM;
+        string singleStringCODESTATUS;
+        string singleStringCODESTATUS2;
+        string RES;
+        int summaF1;
+        int summaF2;
+        string hh1;
+        string hh2;
+        string hh3;
+        /// <summary>
+        /// Only builds the page from its markup; none of the price handlers is started here.
+        /// </summary>
+        public CoastPage()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Returns the characters of s in reverse order. The handlers call it twice around a Split
+        /// to get the text after the last dot. A null s throws when ToCharArray is called on it.
+        /// </summary>
+        public static string Reverse(string s)
+        {
+            char[] charArray = s.ToCharArray();
+            Array.Reverse(charArray);
+            return new string(charArray);
+        }
+       
+        /// <summary>
+        /// Fills the Bangladesh label using country id 60. There is no await inside, so despite
+        /// async the whole request and parse run to the end on the calling thread. Two try blocks
+        /// nest: the outer one covers the key check and the request, the inner one the parsing, and
+        /// both end by hiding the label.
+        /// </summary>
+        private async void Page_Appearing(string txtBxApiKey)
+        {
+            try
+            {
+                // A null key throws here and lands in the outer catch, which hides the label. An
+                // empty key skips all the work, and the label keeps whatever text and visibility
+                // it already had.
+                if (txtBxApiKey.Length > 0)
+                {
+                    // The key and the GETSERVICE() result are joined into the query string as they
+                    // are, with no encoding.
+                    System.Net.WebRequest request = System.Net.WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=60");
+                    // GetResponse blocks until the reply arrives. A network failure or an HTTP
+                    // error status throws a WebException, which the outer catch handles.
+                    System.Net.WebResponse response = request.GetResponse();
+                    using (Stream stream = response.GetResponseStream())
+                    {
+                        string CON = new StreamReader(stream).ReadToEnd();
+                        // Splitting on colons here and joining the pieces with an empty separator
+                        // below has the net effect of deleting every colon from the body.
+                        resultNUM = CON.Split(new[] { ":" }, StringSplitOptions.None);
+                        response.Close();
+                    }
+
+                    try
+                        {
+                        singleStringCODESTATUS = string.Join("", resultNUM);
+                        RES = System.Text.RegularExpressions.Regex.Replace(singleStringCODESTATUS, @"[\n]", "");//без "\n"
+                        // Joining a single string with an empty separator returns that same
+                        // string, so this step leaves the text unchanged.
+                        singleStringCODESTATUS = string.Join("", RES);
+                        // Drops the first 26 characters of the colon-free, newline-free body. A
+                        // body shorter than that throws, and the inner catch hides the label.
+                        RES = singleStringCODESTATUS.Remove(0, 26);
+                        // Keeps only the text before the first double quote. This piece is read as
+                        // the price, for example 12.45 in the traces below.
+                        singleStringCODESTATUS = RES.Split('"')[0];
+
+                        singleStringCODESTATUS2 = singleStringCODESTATUS;
+                        // Takes the text after the last dot. For 12.45, Reverse gives 54.21, the
+                        // part before its first dot is 54, and reversing that again gives 45.
+                        string singleStringCODESTATUS2reversed_BE0 = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        // Takes the text before the first dot, 12 in the example.
+                        string front_BE1_summSTR = singleStringCODESTATUS.Split('.')[0];
+                        string front_BE1_summSTR2 = "";
+                        int BE1_Frontpart22 = 0;
+
+                        // Copies the leading run of digits and stops at the first non-digit. The
+                        // parsed value is only written to the console, for example '12' --> '12'
+                        // --> 12, and does not feed the result.
+                        foreach (char c in front_BE1_summSTR)
+                        {
+                            if ((c < '0') || (c > '9'))
+                                break;
+                            front_BE1_summSTR2 += c;
+                        }
+                        if (int.TryParse(front_BE1_summSTR2, out BE1_Frontpart22))
+                        {
+                            Console.WriteLine($"'{front_BE1_summSTR}' --> '{front_BE1_summSTR2}' --> {BE1_Frontpart22}");
+                        }
+
+                        string BE1_BACkpart11 = front_BE1_summSTR;
+                        // The doubling parses the unfiltered whole part. Any text int.Parse cannot
+                        // read throws here, and the inner catch hides the label. For 12 the
+                        // doubled whole part is 24.
+                        int back_BE1 = int.Parse(BE1_BACkpart11);
+                        summaF1 = back_BE1 + back_BE1;
+                        string backBefore_0_BACKpartSummarr = singleStringCODESTATUS2reversed_BE0;
+
+                        string backBefore_1_BACKpartSummarr = "";
+                        int BE1_BACkpart22 = 0;
+
+                        // The same digit filter is applied to the fractional text. Again, its
+                        // value only reaches the console message.
+                        foreach (char c in backBefore_0_BACKpartSummarr)
+                        {
+                            if ((c < '0') || (c > '9'))
+                                break;
+                            backBefore_1_BACKpartSummarr += c;
+                        }
+                        if (int.TryParse(backBefore_1_BACKpartSummarr, out BE1_BACkpart22))
+                        {
+                            Console.WriteLine($"'{backBefore_0_BACKpartSummarr}' --> '{backBefore_1_BACKpartSummarr}' --> {BE1_BACkpart22}");
+                        }
+
+                        string backPart2 = singleStringCODESTATUS2reversed_BE0;
+                        // Parses the fractional text as an integer and doubles it. Text that does
+                        // not parse throws into the inner catch. For 45 the doubled fraction is
+                        // 90.
+                        int backfrontpart_f2 = int.Parse(backPart2);
+                        summaF2 = backfrontpart_f2 + backfrontpart_f2;
+
+                        // With a fraction of at most two digits, the doubled value is at most 198,
+                        // so its first character is the carried 1. Example: 12.60 gives 24 and
+                        // 120, which become 25 and 20, shown as 25.20.
+                        if (summaF2 >= 100)
+                        {
+                            summaF1 = summaF1 + 1;//прибавили 1 для первой части
+
+                            hh1 = Convert.ToString(summaF1);
+                            hh2 = Convert.ToString(summaF2);
+                            hh3 = hh2.Remove(0, 1);//удалили 1 из вторйо части
+                        }
+                        else if (summaF2 < 100)
+                        {
+                            // Below 100 there is no carry. For 12.45 this gives 24 and 90, shown
+                            // as 24.90.
+                            hh1 = Convert.ToString(summaF1);
+                            hh2 = Convert.ToString(summaF2);
+                            hh3 = hh2;
+                        }
+                        // The two halves are rejoined with a dot and placed between the label's
+                        // prefix BangladeshCoast and the suffix RUB.
+                        string Summadelenie = hh1 + "." + hh3;
+                        Bangladesh.Text = BangladeshCoast + Summadelenie + RUB;
+                    }
+                    catch
+                    {
+                        // A parse failure hides the label and resets its text to the prefix alone,
+                        // so no half-built price is left on the page.
+                        Bangladesh.IsVisible = false;
+                        Bangladesh.Text = BangladeshCoast;
+                    }
+
+                }
+            }
+            catch
+            {
+                // A failed request, or a null key, ends the same way as a parse failure.
+                Bangladesh.IsVisible = false;
+                Bangladesh.Text = BangladeshCoast;
+            }
+        }
+        /// <summary>
+        /// Fills the Algeria label by the same steps as the Bangladesh handler, with country id 58
+        /// in the query.
+        /// </summary>
+        private async void Page_Appearing_Algeria(string txtBxApiKey)
+        {
+            try
+            {
+                if (txtBxApiKey.Length > 0)
+                {
+                    // Only the country id differs from the other handlers' queries. The reply body
+                    // goes through the same fixed offsets, so every country's reply must share
+                    // that layout.
+                    System.Net.WebRequest request = System.Net.WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=58");
+                    System.Net.WebResponse response = request.GetResponse();
+                    using (Stream stream = response.GetResponseStream())
+                    {
+                        string CON = new StreamReader(stream).ReadToEnd();
+                        // The colons are removed from resultNUM, a shared field. Any earlier
+                        // handler's split is replaced here.
+                        resultNUM = CON.Split(new[] { ":" }, StringSplitOptions.None);
+                        response.Close();
+                    }
+
+                    try
+                        {
+                        singleStringCODESTATUS = string.Join("", resultNUM);
+                        RES = System.Text.RegularExpressions.Regex.Replace(singleStringCODESTATUS, @"[\n]", "");//без "\n"
+                        singleStringCODESTATUS = string.Join("", RES);
+                        // The 26-character cut is the same for every country. If the reply has a
+                        // different layout, the later parse throws and the label is hidden.
+                        RES = singleStringCODESTATUS.Remove(0, 26);
+                        singleStringCODESTATUS = RES.Split('"')[0];
+
+                        singleStringCODESTATUS2 = singleStringCODESTATUS;
+                        // The dot split gives the same result as in the other handlers: for a
+                        // price such as 3.50 the fractional text is 50 and the whole text is 3.
+                        string singleStringCODESTATUS2reversed_BE0 = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        string front_BE1_summSTR = singleStringCODESTATUS.Split('.')[0];
+                        string front_BE1_summSTR2 = "";
+                        int BE1_Frontpart22 = 0;
+
+                        foreach (char c in front_BE1_summSTR)
+                        {
+                            if ((c < '0') || (c > '9'))
+                                break;
+                            front_BE1_summSTR2 += c;
+                        }
+                        if (int.TryParse(front_BE1_summSTR2, out BE1_Frontpart22))
+                        {
+                            Console.WriteLine($"'{front_BE1_summSTR}' --> '{front_BE1_summSTR2}' --> {BE1_Frontpart22}");
+                        }
+
+                        string BE1_BACkpart11 = front_BE1_summSTR;
+                        int back_BE1 = int.Parse(BE1_BACkpart11);
+                        // For 3 the doubled whole part is 6.
+                        summaF1 = back_BE1 + back_BE1;
+                        string backBefore_0_BACKpartSummarr = singleStringCODESTATUS2reversed_BE0;
+
+                        string backBefore_1_BACKpartSummarr = "";
+                        int BE1_BACkpart22 = 0;
+
+                        foreach (char c in backBefore_0_BACKpartSummarr)
+                        {
+                            if ((c < '0') || (c > '9'))
+                                break;
+                            backBefore_1_BACKpartSummarr += c;
+                        }
+                        if (int.TryParse(backBefore_1_BACKpartSummarr, out BE1_BACkpart22))
+                        {
+                            Console.WriteLine($"'{backBefore_0_BACKpartSummarr}' --> '{backBefore_1_BACKpartSummarr}' --> {BE1_BACkpart22}");
+                        }
+
+                        string backPart2 = singleStringCODESTATUS2reversed_BE0;
+                        int backfrontpart_f2 = int.Parse(backPart2);
+                        summaF2 = backfrontpart_f2 + backfrontpart_f2;
+
+                        // For 3.50 the doubled fraction is 100, which reaches the carry. The whole
+                        // part becomes 7, 100 loses its first character to give 00, and the label
+                        // shows 7.00.
+                        if (summaF2 >= 100)
+                        {
+                            summaF1 = summaF1 + 1;//прибавили 1 для первой части
+
+                            hh1 = Convert.ToString(summaF1);
+                            hh2 = Convert.ToString(summaF2);
+                            hh3 = hh2.Remove(0, 1);//удалили 1 из вторйо части
+                        }
+                        else if (summaF2 < 100)
+                        {
+                            hh1 = Convert.ToString(summaF1);
+                            hh2 = Convert.ToString(summaF2);
+                            hh3 = hh2;
+                        }
+                        string Summadelenie = hh1 + "." + hh3;
+                        Algeria.Text = AlgeriaCoast + Summadelenie + RUB;
+                    }
+                    catch
+                    {
+                        // Hidden on any parse error, with the text set back to AlgeriaCoast.
+                        Algeria.IsVisible = false;
+                        Algeria.Text = AlgeriaCoast;
+                    }
+
+                }
+            }
+            catch
+            {
+                // The outer catch also covers GetResponse and the stream read, so a timeout or a
+                // dropped connection hides the label too.
+                Algeria.IsVisible = false;
+                Algeria.Text = AlgeriaCoast;
+            }
+        }
+        /// <summary>
+        /// Fills the Iran label by the same steps, with country id 57 in the query.
+        /// </summary>
+        private async void Page_Appearing_Iran(string txtBxApiKey)
+        {
+            try
+            {
+                if (txtBxApiKey.Length > 0)
+                {
+                    System.Net.WebRequest request = System.Net.WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=57");
+                    // Blocks the calling thread while waiting. The next handler cannot start until
+                    // this one returns.
+                    System.Net.WebResponse response = request.GetResponse();
+                    using (Stream stream = response.GetResponseStream())
+                    {
+                        string CON = new StreamReader(stream).ReadToEnd();
+                        resultNUM = CON.Split(new[] { ":" }, StringSplitOptions.None);
+                        // Closing the response inside the using block runs before the stream
+                        // itself is disposed at the end of the block.
+                        response.Close();
+                    }
+
+                    try
+                        {
+                        singleStringCODESTATUS = string.Join("", resultNUM);
+                        RES = System.Text.RegularExpressions.Regex.Replace(singleStringCODESTATUS, @"[\n]", "");//без "\n"
+                        singleStringCODESTATUS = string.Join("", RES);
+                        // Here and in every handler, the cut assumes the price starts right after
+                        // a fixed-length header once colons and newlines are gone.
+                        RES = singleStringCODESTATUS.Remove(0, 26);
+                        singleStringCODESTATUS = RES.Split('"')[0];
+
+                        singleStringCODESTATUS2 = singleStringCODESTATUS;
+                        // For a price with no dot, the split returns the whole string both here
+                        // and below, so both halves are parsed from the same text.
+                        string singleStringCODESTATUS2reversed_BE0 = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        string front_BE1_summSTR = singleStringCODESTATUS.Split('.')[0];
+                        string front_BE1_summSTR2 = "";
+                        int BE1_Frontpart22 = 0;
+
+                        foreach (char c in front_BE1_summSTR)
+                        {
+                            if ((c < '0') || (c > '9'))
+                                break;
+                            front_BE1_summSTR2 += c;
+                        }
+                        if (int.TryParse(front_BE1_summSTR2, out BE1_Frontpart22))
+                        {
+                            Console.WriteLine($"'{front_BE1_summSTR}' --> '{front_BE1_summSTR2}' --> {BE1_Frontpart22}");
+                        }
+
+                        string BE1_BACkpart11 = front_BE1_summSTR;
+                        // The whole part is doubled as a plain int. For example, 40 becomes 80.
+                        int back_BE1 = int.Parse(BE1_BACkpart11);
+                        summaF1 = back_BE1 + back_BE1;
+                        string backBefore_0_BACKpartSummarr = singleStringCODESTATUS2reversed_BE0;
+
+                        string backBefore_1_BACKpartSummarr = "";
+                        int BE1_BACkpart22 = 0;
+
+                        foreach (char c in backBefore_0_BACKpartSummarr)
+                        {
+                            if ((c < '0') || (c > '9'))
+                                break;
+                            backBefore_1_BACKpartSummarr += c;
+                        }
+                        if (int.TryParse(backBefore_1_BACKpartSummarr, out BE1_BACkpart22))
+                        {
+                            Console.WriteLine($"'{backBefore_0_BACKpartSummarr}' --> '{backBefore_1_BACKpartSummarr}' --> {BE1_BACkpart22}");
+                        }
+
+                        string backPart2 = singleStringCODESTATUS2reversed_BE0;
+                        int backfrontpart_f2 = int.Parse(backPart2);
+                        summaF2 = backfrontpart_f2 + backfrontpart_f2;
+
+                        // The carry test is the only place where the fraction can change the whole
+                        // part. Below 100 the whole part stays at exactly double.
+                        if (summaF2 >= 100)
+                        {
+                            summaF1 = summaF1 + 1;//прибавили 1 для первой части
+
+                            hh1 = Convert.ToString(summaF1);
+                            hh2 = Convert.ToString(summaF2);
+                            hh3 = hh2.Remove(0, 1);//удалили 1 из вторйо части
+                        }
+                        else if (summaF2 < 100)
+                        {
+                            hh1 = Convert.ToString(summaF1);
+                            hh2 = Convert.ToString(summaF2);
+                            hh3 = hh2;
+                        }
+                        string Summadelenie = hh1 + "." + hh3;
+                        // The result replaces the label's text. The label's visibility is not set
+                        // here, so a label hidden by an earlier failure stays hidden.
+                        Iran.Text = IranCoast + Summadelenie + RUB;
+                    }
+                    catch
+                    {
+                        // Parse failure path for Iran: the label is hidden and reset to IranCoast.
+                        Iran.IsVisible = false;
+                        Iran.Text = IranCoast;
+                    }
+
+                }
+            }
+            catch
+            {
+                Iran.IsVisible = false;
+                Iran.Text = IranCoast;
+            }
+        }
+        /// <summary>
+        /// Fills the SaudArabia label by the same steps, with country id 53 in the query.
+        /// </summary>
+        private async void Page_Appearing_SaudArabia(string txtBxApiKey)
+        {
+            try
+            {
+                if (txtBxApiKey.Length > 0)
+                {
+                    // The request is created fresh for each call. Nothing from an earlier
+                    // handler's request is reused apart from the shared scratch fields.
+                    System.Net.WebRequest request = System.Net.WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=53");
+                    System.Net.WebResponse response = request.GetResponse();
+                    using (Stream stream = response.GetResponseStream())
+                    {
+                        string CON = new StreamReader(stream).ReadToEnd();
+                        resultNUM = CON.Split(new[] { ":" }, StringSplitOptions.None);
+                        response.Close();
+                    }
+
+                    try
+                        {
+                        singleStringCODESTATUS = string.Join("", resultNUM);
+                        // Newlines are stripped as well as colons, so a body spread over several
+                        // lines is read as one string before the fixed cut.
+                        RES = System.Text.RegularExpressions.Regex.Replace(singleStringCODESTATUS, @"[\n]", "");//без "\n"
+                        singleStringCODESTATUS = string.Join("", RES);
+                        RES = singleStringCODESTATUS.Remove(0, 26);
+                        singleStringCODESTATUS = RES.Split('"')[0];
+
+                        singleStringCODESTATUS2 = singleStringCODESTATUS;
+                        // The fractional text is taken after the last dot, while the whole text
+                        // below is taken before the first dot. For a single-dot price these are
+                        // the two sides of that dot.
+                        string singleStringCODESTATUS2reversed_BE0 = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        string front_BE1_summSTR = singleStringCODESTATUS.Split('.')[0];
+                        string front_BE1_summSTR2 = "";
+                        int BE1_Frontpart22 = 0;
+
+                        foreach (char c in front_BE1_summSTR)
+                        {
+                            if ((c < '0') || (c > '9'))
+                                break;
+                            front_BE1_summSTR2 += c;
+                        }
+                        if (int.TryParse(front_BE1_summSTR2, out BE1_Frontpart22))
+                        {
+                            Console.WriteLine($"'{front_BE1_summSTR}' --> '{front_BE1_summSTR2}' --> {BE1_Frontpart22}");
+                        }
+
+                        string BE1_BACkpart11 = front_BE1_summSTR;
+                        int back_BE1 = int.Parse(BE1_BACkpart11);
+                        summaF1 = back_BE1 + back_BE1;
+                        string backBefore_0_BACKpartSummarr = singleStringCODESTATUS2reversed_BE0;
+
+                        string backBefore_1_BACKpartSummarr = "";
+                        int BE1_BACkpart22 = 0;
+
+                        foreach (char c in backBefore_0_BACKpartSummarr)
+                        {
+                            if ((c < '0') || (c > '9'))
+                                break;
+                            backBefore_1_BACKpartSummarr += c;
+                        }
+                        if (int.TryParse(backBefore_1_BACKpartSummarr, out BE1_BACkpart22))
+                        {
+                            Console.WriteLine($"'{backBefore_0_BACKpartSummarr}' --> '{backBefore_1_BACKpartSummarr}' --> {BE1_BACkpart22}");
+                        }
+
+                        string backPart2 = singleStringCODESTATUS2reversed_BE0;
+                        int backfrontpart_f2 = int.Parse(backPart2);
+                        // For a fraction of 25 the doubled value is 50, no carry.
+                        summaF2 = backfrontpart_f2 + backfrontpart_f2;
+
+                        if (summaF2 >= 100)
+                        {
+                            summaF1 = summaF1 + 1;//прибавили 1 для первой части
+
+                            hh1 = Convert.ToString(summaF1);
+                            hh2 = Convert.ToString(summaF2);
+                            // Only the first character is removed. This relies on the doubled
+                            // fraction being three characters long when it reaches 100 or more.
+                            hh3 = hh2.Remove(0, 1);//удалили 1 из вторйо части
+                        }
+                        else if (summaF2 < 100)
+                        {
+                            hh1 = Convert.ToString(summaF1);
+                            hh2 = Convert.ToString(summaF2);
+                            hh3 = hh2;
+                        }
+                        string Summadelenie = hh1 + "." + hh3;
+                        SaudArabia.Text = SaudArabiaCoast + Summadelenie + RUB;
+                    }
+                    catch
+                    {
+                        // On failure the SaudArabia label is hidden and its text reset to
+                        // SaudArabiaCoast.
+                        SaudArabia.IsVisible = false;
+                        SaudArabia.Text = SaudArabiaCoast;
+                    }
+
+                }
+            }
+            catch
+            {
+                SaudArabia.IsVisible = false;
+                SaudArabia.Text = SaudArabiaCoast;
+            }
+        }
+        /// <summary>
+        /// Fills the Argentina label by the same steps, with country id 39 in the query.
+        /// </summary>
+        private async void Page_Appearing_Argentina(string txtBxApiKey)
+        {
+            try
+            {
+                if (txtBxApiKey.Length > 0)
+                {
+                    System.Net.WebRequest request = System.Net.WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=39");
+                    // Any exception from creating the request or reading the reply is handled by
+                    // the outer catch below.
+                    System.Net.WebResponse response = request.GetResponse();
+                    using (Stream stream = response.GetResponseStream())
+                    {
+                        string CON = new StreamReader(stream).ReadToEnd();
+                        resultNUM = CON.Split(new[] { ":" }, StringSplitOptions.None);
+                        response.Close();
+                    }
+
+                    try
+                        {
+                        singleStringCODESTATUS = string.Join("", resultNUM);
+                        RES = System.Text.RegularExpressions.Regex.Replace(singleStringCODESTATUS, @"[\n]", "");//без "\n"
+                        singleStringCODESTATUS = string.Join("", RES);
+                        // A short or empty reply makes Remove throw. The label is then hidden
+                        // instead of showing a partial price.
+                        RES = singleStringCODESTATUS.Remove(0, 26);
+                        singleStringCODESTATUS = RES.Split('"')[0];
+
+                        singleStringCODESTATUS2 = singleStringCODESTATUS;
+                        string singleStringCODESTATUS2reversed_BE0 = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        string front_BE1_summSTR = singleStringCODESTATUS.Split('.')[0];
+                        string front_BE1_summSTR2 = "";
+                        int BE1_Frontpart22 = 0;
+
+                        foreach (char c in front_BE1_summSTR)
+                        {
+                            if ((c < '0') || (c > '9'))
+                                break;
+                            front_BE1_summSTR2 += c;
+                        }
+                        if (int.TryParse(front_BE1_summSTR2, out BE1_Frontpart22))
+                        {
+                            Console.WriteLine($"'{front_BE1_summSTR}' --> '{front_BE1_summSTR2}' --> {BE1_Frontpart22}");
+                        }
+
+                        string BE1_BACkpart11 = front_BE1_summSTR;
+                        int back_BE1 = int.Parse(BE1_BACkpart11);
+                        // summaF1 is set here and may be raised by one in the carry branch before
+                        // being turned into text.
+                        summaF1 = back_BE1 + back_BE1;
+                        string backBefore_0_BACKpartSummarr = singleStringCODESTATUS2reversed_BE0;
+
+                        string backBefore_1_BACKpartSummarr = "";
+                        int BE1_BACkpart22 = 0;
+
+                        foreach (char c in backBefore_0_BACKpartSummarr)
+                        {
+                            if ((c < '0') || (c > '9'))
+                                break;
+                            backBefore_1_BACKpartSummarr += c;
+                        }
+                        if (int.TryParse(backBefore_1_BACKpartSummarr, out BE1_BACkpart22))
+                        {
+                            Console.WriteLine($"'{backBefore_0_BACKpartSummarr}' --> '{backBefore_1_BACKpartSummarr}' --> {BE1_BACkpart22}");
+                        }
+
+                        string backPart2 = singleStringCODESTATUS2reversed_BE0;
+                        int backfrontpart_f2 = int.Parse(backPart2);
+                        summaF2 = backfrontpart_f2 + backfrontpart_f2;
+
+                        // Traced: 7.75 gives 14 and 150. The carry makes 15 and 50, shown as
+                        // 15.50.
+                        if (summaF2 >= 100)
+                        {
+                            summaF1 = summaF1 + 1;//прибавили 1 для первой части
+
+                            hh1 = Convert.ToString(summaF1);
+                            hh2 = Convert.ToString(summaF2);
+                            hh3 = hh2.Remove(0, 1);//удалили 1 из вторйо части
+                        }
+                        else if (summaF2 < 100)
+                        {
+                            hh1 = Convert.ToString(summaF1);
+                            hh2 = Convert.ToString(summaF2);
+                            hh3 = hh2;
+                        }
+                        string Summadelenie = hh1 + "." + hh3;
+                        Argentina.Text = ArgentinaCoast + Summadelenie + RUB;
+                    }
+                    catch
+                    {
+                        // The Argentina label is hidden and reset to ArgentinaCoast when parsing
+                        // fails.
+                        Argentina.IsVisible = false;
+                        Argentina.Text = ArgentinaCoast;
+                    }
+
+                }
+            }
+            catch
+            {
+                Argentina.IsVisible = false;
+                Argentina.Text = ArgentinaCoast;
+            }
+        }
+        /// <summary>
+        /// Fills the Colombia label by the same steps, with country id 33 in the query.
+        /// </summary>
+        private async void Page_Appearing_Colombia(string txtBxApiKey)
+        {
+            try
+            {
+                if (txtBxApiKey.Length > 0)
+                {
+                    // Like every handler, the only per-country input is the country id. The key
+                    // and GETSERVICE() result are the same for all.
+                    System.Net.WebRequest request = System.Net.WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=33");
+                    System.Net.WebResponse response = request.GetResponse();
+                    using (Stream stream = response.GetResponseStream())
+                    {
+                        string CON = new StreamReader(stream).ReadToEnd();
+                        resultNUM = CON.Split(new[] { ":" }, StringSplitOptions.None);
+                        response.Close();
+                    }
+
+                    try
+                        {
+                        singleStringCODESTATUS = string.Join("", resultNUM);
+                        RES = System.Text.RegularExpressions.Regex.Replace(singleStringCODESTATUS, @"[\n]", "");//без "\n"
+                        singleStringCODESTATUS = string.Join("", RES);
+                        // The fixed 26-character cut is applied to the Colombia reply as to the
+                        // rest.
+                        RES = singleStringCODESTATUS.Remove(0, 26);
+                        singleStringCODESTATUS = RES.Split('"')[0];
+
+                        singleStringCODESTATUS2 = singleStringCODESTATUS;
+                        string singleStringCODESTATUS2reversed_BE0 = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        string front_BE1_summSTR = singleStringCODESTATUS.Split('.')[0];
+                        string front_BE1_summSTR2 = "";
+                        int BE1_Frontpart22 = 0;
+
+                        foreach (char c in front_BE1_summSTR)
+                        {
+                            if ((c < '0') || (c > '9'))
+                                break;
+                            front_BE1_summSTR2 += c;
+                        }
+                        if (int.TryParse(front_BE1_summSTR2, out BE1_Frontpart22))
+                        {
+                            Console.WriteLine($"'{front_BE1_summSTR}' --> '{front_BE1_summSTR2}' --> {BE1_Frontpart22}");
+                        }
+
+                        string BE1_BACkpart11 = front_BE1_summSTR;
+                        int back_BE1 = int.Parse(BE1_BACkpart11);
+                        summaF1 = back_BE1 + back_BE1;
+                        string backBefore_0_BACKpartSummarr = singleStringCODESTATUS2reversed_BE0;
+
+                        string backBefore_1_BACKpartSummarr = "";
+                        int BE1_BACkpart22 = 0;
+
+                        foreach (char c in backBefore_0_BACKpartSummarr)
+                        {
+                            if ((c < '0') || (c > '9'))
+                                break;
+                            backBefore_1_BACKpartSummarr += c;
+                        }
+                        if (int.TryParse(backBefore_1_BACKpartSummarr, out BE1_BACkpart22))
+                        {
+                            Console.WriteLine($"'{backBefore_0_BACKpartSummarr}' --> '{backBefore_1_BACKpartSummarr}' --> {BE1_BACkpart22}");
+                        }
+
+                        string backPart2 = singleStringCODESTATUS2reversed_BE0;
+                        int backfrontpart_f2 = int.Parse(backPart2);
+                        // The doubled fraction decides the branch below: 100 or more carries into
+                        // the whole part, anything less is shown as it is.
+                        summaF2 = backfrontpart_f2 + backfrontpart_f2;
+
+                        if (summaF2 >= 100)
+                        {
+                            summaF1 = summaF1 + 1;//прибавили 1 для первой части
+
+                            hh1 = Convert.ToString(summaF1);
+                            hh2 = Convert.ToString(summaF2);
+                            hh3 = hh2.Remove(0, 1);//удалили 1 из вторйо части
+                        }
+                        else if (summaF2 < 100)
+                        {
+                            hh1 = Convert.ToString(summaF1);
+                            hh2 = Convert.ToString(summaF2);
+                            hh3 = hh2;
+                        }
+                        string Summadelenie = hh1 + "." + hh3;
+                        // Writes the final text. For 12.45 the label reads ColombiaCoast, then
+                        // 24.90, then RUB.
+                        Colombia.Text = ColombiaCoast + Summadelenie + RUB;
+                    }
+                    catch
+                    {
+                        // Parse failure hides the Colombia label and restores ColombiaCoast as its
+                        // text.
+                        Colombia.IsVisible = false;
+                        Colombia.Text = ColombiaCoast;
+                    }
+
+                }
+            }
+            catch
+            {
+                // The outer catch, for request failures or a null key, ends the same way.
+                Colombia.IsVisible = false;
+                Colombia.Text = ColombiaCoast;
+            }
+        }
+    }
+}
