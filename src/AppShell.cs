@@ -14,6 +14,7 @@ namespace Xaminals
         {
             var tabs = new TabBar();
             tabs.Items.Add(Tab(Resource.XKEYTITILE, typeof(KeyPage)));
+            tabs.Items.Add(Tab(Resource.PriceSubTitle, typeof(CoastPage)));
             tabs.Items.Add(Tab(Resource.XKUPTITILE, typeof(BuyPage)));
             tabs.Items.Add(Tab(Resource.XKUPTITILE2, typeof(BuyPage2)));
             tabs.Items.Add(Tab(Resource.XINSTRTITILE, typeof(AboutPage)));

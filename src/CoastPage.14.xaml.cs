@@ -23,7 +23,6 @@ using Xamarin.Essentials;
 using Xamarin.Forms;
 using System.Text.RegularExpressions;
 using System.Net.Http;
-using Xaminals.ViewModels;
 
 namespace Xaminals.Views
 {

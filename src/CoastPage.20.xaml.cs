@@ -34,12 +34,256 @@ namespace Xaminals.Views
         string hh1;
         string hh2;
         string hh3;
+        string str;
+        string summa;
+
+        /// <summary>
+        /// The currency suffix and each label's prefix, read from Resource when the page is created.
+        /// </summary>
+        private string RUB = Resource.RUB;
+        private string AlgeriaCoast = Resource.AlgeriaCoast;
+        private string ArgentinaCoast = Resource.ArgentinaCoast;
+        private string AustraliaCoast = Resource.AustraliaCoast;
+        private string BangladeshCoast = Resource.BangladeshCoast;
+        private string BoliviaCoast = Resource.BoliviaCoast;
+        private string BotswanaCoast = Resource.BotswanaCoast;
+        private string BruneiCoast = Resource.BruneiCoast;
+        private string ButaneCoast = Resource.ButaneCoast;
+        private string ColombiaCoast = Resource.ColombiaCoast;
+        private string CongoCoast = Resource.CongoCoast;
+        private string DominicaCoast = Resource.DominicaCoast;
+        private string EcuadorCoast = Resource.EcuadorCoast;
+        private string HondurasCoast = Resource.HondurasCoast;
+        private string IranCoast = Resource.IranCoast;
+        private string JamaicaCoast = Resource.JamaicaCoast;
+        private string LebanonCoast = Resource.LebanonCoast;
+        private string LibyaCoast = Resource.LibyaCoast;
+        private string MaldivesCoast = Resource.MaldivesCoast;
+        private string MongoliaCoast = Resource.MongoliaCoast;
+        private string NepalCoast = Resource.NepalCoast;
+        private string NicaraguaCoast = Resource.NicaraguaCoast;
+        private string PakistanCoast = Resource.PakistanCoast;
+        private string PalestineCoast = Resource.PalestineCoast;
+        private string PapuaNewGuineaCoast = Resource.PapuaNewGuineaCoast;
+        private string ParaguayCoast = Resource.ParaguayCoast;
+        private string PortugalCoast = Resource.PortugalCoast;
+        private string SalvadorCoast = Resource.SalvadorCoast;
+        private string SaudArabiaCoast = Resource.SaudArabiaCoast;
+        private string SurinameCoast = Resource.SurinameCoast;
+        private string TunisiaCoast = Resource.TunisiaCoast;
+        private string TurkmenistanCoast = Resource.TurkmenistanCoast;
+        private string USAvirtCoast = Resource.USAvirtCoast;
+        private string VenezuelaCoast = Resource.VenezuelaCoast;
+        private string ZimbabweCoast = Resource.ZimbabweCoast;
+        private string avstriaCoast = Resource.avstriaCoast;
+        private string azerbCoast = Resource.azerbCoast;
+        private string belarusCoast = Resource.belarusCoast;
+        private string brazilCoast = Resource.brazilCoast;
+        private string burkinfacoCoast = Resource.burkinfacoCoast;
+        private string canadaCoast = Resource.canadaCoast;
+        private string chadCoast = Resource.chadCoast;
+        private string chehiaCoast = Resource.chehiaCoast;
+        private string chinaCoast = Resource.chinaCoast;
+        private string dominicCoast = Resource.dominicCoast;
+        private string egyptCoast = Resource.egyptCoast;
+        private string englandCoast = Resource.englandCoast;
+        private string estoniaCoast = Resource.estoniaCoast;
+        private string franceCoast = Resource.franceCoast;
+        private string gaitiCoast = Resource.gaitiCoast;
+        private string gambiaCoast = Resource.gambiaCoast;
+        private string ganaCoast = Resource.ganaCoast;
+        private string germanyCoast = Resource.germanyCoast;
+        private string greeceCoast = Resource.greeceCoast;
+        private string gvineaCoast = Resource.gvineaCoast;
+        private string horvatiaCoast = Resource.horvatiaCoast;
+        private string indoneziaCoast = Resource.indoneziaCoast;
+        private string irakCoast = Resource.irakCoast;
+        private string irlandCoast = Resource.irlandCoast;
+        private string kazCoast = Resource.kazCoast;
+        private string keniaCoast = Resource.keniaCoast;
+        private string kiprCoast = Resource.kiprCoast;
+        private string kirgizCoast = Resource.kirgizCoast;
+        private string kotdiCoast = Resource.kotdiCoast;
+        private string laosCoast = Resource.laosCoast;
+        private string latviaCoast = Resource.latviaCoast;
+        private string liberiaCoast = Resource.liberiaCoast;
+        private string litvaCoast = Resource.litvaCoast;
+        private string makaoCoast = Resource.makaoCoast;
+        private string malaziaCoast = Resource.malaziaCoast;
+        private string maliCoast = Resource.maliCoast;
+        private string manyamaCoast = Resource.manyamaCoast;
+        private string marokkoCoast = Resource.marokkoCoast;
+        private string moldovaCoast = Resource.moldovaCoast;
+        private string neederlCoast = Resource.neederlCoast;
+        private string newzeelCoast = Resource.newzeelCoast;
+        private string nigeriaCoast = Resource.nigeriaCoast;
+        private string philippCoast = Resource.philippCoast;
+        private string polandCoast = Resource.polandCoast;
+        private string ruminCoast = Resource.ruminCoast;
+        private string rusCoast = Resource.rusCoast;
+        private string serbiaCoast = Resource.serbiaCoast;
+        private string shvetsiaCoast = Resource.shvetsiaCoast;
+        private string sierraCoast = Resource.sierraCoast;
+        private string sloveniaCoast = Resource.sloveniaCoast;
+        private string southafrCoast = Resource.southafrCoast;
+        private string spainCoast = Resource.spainCoast;
+        private string taiwanCoast = Resource.taiwanCoast;
+        private string uagandaCoast = Resource.uagandaCoast;
+        private string ukrCoast = Resource.ukrCoast;
+        private string usaCoast = Resource.usaCoast;
+        private string uzbekCoast = Resource.uzbekCoast;
+        private string vietnamCoast = Resource.vietnamCoast;
+        private string yemenCoast = Resource.yemenCoast;
+
         /// <summary>
         /// Only builds the page from its markup; none of the price handlers is started here.
         /// </summary>
         public CoastPage()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// Asks every country's price for the picked service, with the key saved on KeyPage; the six
+        /// handlers that take sender and e read the key themselves.
+        /// </summary>
+        private void BtnGetPrice_Clicked(object sender, EventArgs e)
+        {
+            string txtBxApiKey = Preferences.Get("apikey", "");
+            RUScoastFunc(txtBxApiKey);
+            UAcoastFunc(txtBxApiKey);
+            KAZcoastFunc(txtBxApiKey);
+            kazahstan(txtBxApiKey);
+            uzbek1(txtBxApiKey);
+            indonez(txtBxApiKey);
+            keniya(txtBxApiKey);
+            onta(txtBxApiKey);
+            engels(txtBxApiKey);
+            nigeriaGetCOAST(txtBxApiKey);
+            egyptGetCOAST(txtBxApiKey);
+            polandGetCOAST(txtBxApiKey);
+            englandGetCOAST(txtBxApiKey);
+            usaGetCOAST(txtBxApiKey);
+            makaoGetCOAST(txtBxApiKey);
+            myLoadMethodIrland_Clicked(txtBxApiKey);
+            myLoadMethodLaos_Clicked(txtBxApiKey);
+            myLoadMethodGaiti_Clicked(txtBxApiKey);
+            myLoadMethodKotdi_Clicked(txtBxApiKey);
+            myLoadMethodGambia_Clicked(txtBxApiKey);
+            myLoadMethodSerbia_Clicked(txtBxApiKey);
+            displayPrice30(txtBxApiKey);
+            displayPrice31(txtBxApiKey);
+            displayPrice32(txtBxApiKey);
+            displayPrice34(txtBxApiKey);
+            displayPrice129(txtBxApiKey);
+            displayPrice35(txtBxApiKey);
+            GetToken36(txtBxApiKey);
+            GetToken38(txtBxApiKey);
+            GetToken40(txtBxApiKey);
+            GetToken42(txtBxApiKey);
+            GetToken43(txtBxApiKey);
+            GetToken44(txtBxApiKey);
+            SlozhenieDanyh_CONNECTIONCOAST(sender, e);
+            SlozhenieDanyh_CONNECTIONSWEDEN(sender, e);
+            SlozhenieDanyh_CONNECTIONIRAK(sender, e);
+            SlozhenieDanyh_CONNECTIONNEDERLAND(sender, e);
+            SlozhenieDanyh_CONNECTIONLATVIA(sender, e);
+            SlozhenieDanyh_CONNECTIONAUSTRIA(sender, e);
+            beltel1(txtBxApiKey);
+            spain1(txtBxApiKey);
+            slovenia1(txtBxApiKey);
+            chehia1(txtBxApiKey);
+            newzeel1(txtBxApiKey);
+            gvinea1(txtBxApiKey);
+            LoadMaliPrice(txtBxApiKey);
+            LoadBrazilPrice(txtBxApiKey);
+            LoadUgandaPrice(txtBxApiKey);
+            LoadCyprusPrice(txtBxApiKey);
+            LoadFrancePrice(txtBxApiKey);
+            LoadSierraLeonePrice(txtBxApiKey);
+            update_burkinfaco(txtBxApiKey);
+            update_moldova(txtBxApiKey);
+            update_taiwan(txtBxApiKey);
+            update_marokko(txtBxApiKey);
+            update_liberia(txtBxApiKey);
+            update_dominic(txtBxApiKey);
+            GVIRTUSA4(txtBxApiKey);
+            GVIRTMALAYSIA(txtBxApiKey);
+            GVIRTPHILIPP(txtBxApiKey);
+            GVIRTPALESTINE(txtBxApiKey);
+            GVIRTAUSTRALIA(txtBxApiKey);
+            GVIRTTURKMENISTAN(txtBxApiKey);
+            Button_ClickedMaldives(txtBxApiKey);
+            Button_ClickedButane(txtBxApiKey);
+            Button_ClickedLebanon(txtBxApiKey);
+            Button_ClickedCongo(txtBxApiKey);
+            Button_ClickedSuriname(txtBxApiKey);
+            Button_ClickedDominica(txtBxApiKey);
+            Botswana_price(txtBxApiKey);
+            Brunei_price(txtBxApiKey);
+            Portugal_price(txtBxApiKey);
+            Ecuador_price(txtBxApiKey);
+            Jamaica_price(txtBxApiKey);
+            Libya_price(txtBxApiKey);
+            OnGetCoastClicked(txtBxApiKey);
+            OnGetCoast1Clicked(txtBxApiKey);
+            OnGetCoast3Clicked(txtBxApiKey);
+            OnGetCoast4Clicked(txtBxApiKey);
+            OnGetCoast5Clicked(txtBxApiKey);
+            OnGetCoast6Clicked(txtBxApiKey);
+            getCostParaguay(txtBxApiKey);
+            getCostNepal(txtBxApiKey);
+            getCostPapuaNewGuinea(txtBxApiKey);
+            getCostMongolia(txtBxApiKey);
+            getPakistan(txtBxApiKey);
+            getPeru(txtBxApiKey);
+            Page_Appearing(txtBxApiKey);
+            Page_Appearing_Algeria(txtBxApiKey);
+            Page_Appearing_Iran(txtBxApiKey);
+            Page_Appearing_SaudArabia(txtBxApiKey);
+            Page_Appearing_Argentina(txtBxApiKey);
+            Page_Appearing_Colombia(txtBxApiKey);
+        }
+
+        /// <summary>
+        /// A tap on one of these labels reloads that label's price alone.
+        /// </summary>
+        private void OnItemTappedIrland(object sender, EventArgs e)
+        {
+            myLoadMethodIrland_Clicked(Preferences.Get("apikey", ""));
+        }
+
+        private void OnItemTappedLaos(object sender, EventArgs e)
+        {
+            myLoadMethodLaos_Clicked(Preferences.Get("apikey", ""));
+        }
+
+        private void OnItemTappedGaiti(object sender, EventArgs e)
+        {
+            myLoadMethodGaiti_Clicked(Preferences.Get("apikey", ""));
+        }
+
+        private void OnItemTappedKotdi(object sender, EventArgs e)
+        {
+            myLoadMethodKotdi_Clicked(Preferences.Get("apikey", ""));
+        }
+
+        private void OnItemTappedGambia(object sender, EventArgs e)
+        {
+            myLoadMethodGambia_Clicked(Preferences.Get("apikey", ""));
+        }
+
+        private void OnItemTappedSerbia(object sender, EventArgs e)
+        {
+            myLoadMethodSerbia_Clicked(Preferences.Get("apikey", ""));
+        }
+
+        /// <summary>
+        /// Opens the support chat on top of this page.
+        /// </summary>
+        private async void ToolbarItem_Clicked(object sender, EventArgs e)
+        {
+            await Navigation.PushAsync(new BuyPage2());
         }
 
         /// <summary>

@@ -9,13 +9,11 @@ namespace Xaminals.Views {
     using Xamarin.Forms;
     using Xamarin.Forms.Xaml;
     using Xaminals.Models;
-    using Xaminals.ViewModels;
     using Newtonsoft.Json;
     using System.Net.Http;
     using Xaminals.Services;
 
 
-    [Xamarin.Forms.Xaml.XamlFilePathAttribute("Views\\CoastPage.xaml")]
     public partial class CoastPage : Xamarin.Forms.ContentPage {
         
         public async void ALGERIA(string txtBxApiKey) {

@@ -9,7 +9,6 @@
  * this method has run, because each one stays unset until its lookup executes.
  */
 using Newtonsoft.Json;
-using MeltaRio.Models;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 

@@ -164,7 +164,7 @@ namespace Xaminals.Views
         /// Same lookup and arithmetic as kazahstan, for country 5. It writes to the manyama label,
         /// using the manyamaCoast prefix.
         /// </summary>
-        private async void uzbek(string txtBxApiKey)
+        private async void uzbek1(string txtBxApiKey)
         {
             try
             {

@@ -1,7 +1,7 @@
 /*
  * Lets the user save and reload an access key. The Save button cleans the editor text, rejects it
  * if any character other than Latin letters and a few listed symbols is left, and otherwise
- * overwrites a file named z.z in the personal documents folder. The Check button reads that file
+ * overwrites a file named z.z in the personal documents folder and the preference apikey. The Check button reads that file
  * back into the editor through ReadCountAsync, and the Clear button empties the field. Save and
  * load show progress by changing button labels, and WaitAndExecute runs each load step after a
  * short delay. All labels and alert texts come from Resource.
@@ -12,6 +12,7 @@ using Xaminals.Models;
 using Xamarin.Forms;
 using System.IO;
 using System.Threading.Tasks;
+using Xamarin.Essentials;
 
 namespace Xaminals.Views
 {
@@ -136,6 +137,8 @@ namespace Xaminals.Views
                         // key as a single line.
                         await writer.WriteLineAsync(txtBxApiKey.Text.Replace(" ", "").Replace("\u00A0", "").Replace("\n", ""));
                     }
+                    // CoastPage reads the key from the preference apikey.
+                    Preferences.Set("apikey", txtBxApiKey.Text);
 
                     SvBtnApiKey.Text = saveInfoKEy.Replace(" ", "").Replace("\u00A0", "").Replace("\n", "");
                     // The key is still saved when it is shorter than 38 characters; the user only

@@ -8,7 +8,6 @@ namespace Xaminals.Tests
     {
         static Screen Type(string key)
         {
-            File.Delete(Screen.KeyFile);
             var screen = new Screen(Resource.XKEYTITILE);
             screen.Phone.Execute("type txtBxApiKey " + key);
             return screen;

@@ -9,16 +9,15 @@ using Xunit;
 namespace Xaminals.Tests
 {
     /// <summary>
-    /// The app started on the phone stand-in, as the README's start command runs it, with a new
-    /// home folder so that the user's documents and preferences stay untouched.
+    /// The app started on the phone stand-in, as the README's start command runs it, each time with
+    /// a new home folder, so that the user's documents and preferences stay untouched.
     /// </summary>
     class Screen
     {
         static Screen()
         {
-            var home = Directory.CreateTempSubdirectory("xaminals-home").FullName;
-            Environment.SetEnvironmentVariable("HOME", home);
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", null);
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", null);
         }
 
         readonly StringWriter output = new StringWriter();
@@ -27,6 +26,7 @@ namespace Xaminals.Tests
 
         public Screen(string tab)
         {
+            Environment.SetEnvironmentVariable("HOME", Directory.CreateTempSubdirectory("xaminals-home").FullName);
             Phone = new Phone.Phone(output);
             Phone.Execute("tab " + tab);
         }
@@ -39,6 +39,15 @@ namespace Xaminals.Tests
 
         public static string KeyFile =>
             Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "z.z");
+
+        /// <summary>Saves the key on KeyPage, as the user does.</summary>
+        public void SaveKey(string key)
+        {
+            Phone.Execute("tab " + Resource.XKEYTITILE);
+            Phone.Execute("type txtBxApiKey " + key);
+            Phone.Execute("tap SvBtnApiKey");
+            WaitFor(() => Find<Button>("SvBtnApiKey").Text == Resource.savedInfo);
+        }
 
         public static void WaitFor(Func<bool> condition, int seconds = 10)
         {
