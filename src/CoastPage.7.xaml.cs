@@ -568,9 +568,9 @@ namespace Xaminals.Views
                         singleStringCODESTATUS = string.Join("", resultNUM);
                         RES = Regex.Replace(singleStringCODESTATUS, @"[\n]", "");
                         singleStringCODESTATUS = string.Join("", $"{RES}");
-                        // A reply shorter than 26 characters throws ArgumentOutOfRangeException
+                        // A reply shorter than 27 characters throws ArgumentOutOfRangeException
                         // here.
-                        RES = singleStringCODESTATUS.Remove(0, 26);
+                        RES = singleStringCODESTATUS.Remove(0, 27);
                         singleStringCODESTATUS = RES.Split('"')[0];
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
                         string StringTest3ok = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);

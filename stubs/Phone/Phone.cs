@@ -1,6 +1,6 @@
 // Stand-in for the phone: starts the app on the platform stand-in (Platform.cs) and shows the
 // current page as text, each element with its x:Name; typed commands switch tabs, tap, type, pick
-// a picker entry, show the page again and quit. Alerts are printed and answered with their button.
+// a picker entry, call a public method of the page, show the page again and quit. Alerts are printed and answered with their button.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -16,7 +16,7 @@ namespace Phone
     public class Phone
     {
         public const string Commands =
-            "commands: tab N|TITLE, tap NAME|TEXT, type NAME TEXT (\\n for a line break), pick NAME INDEX|TEXT, show, quit";
+            "commands: tab N|TITLE, tap NAME|TEXT, type NAME TEXT (\\n for a line break), pick NAME INDEX|TEXT, call METHOD TEXT (a public call of the page), show, quit";
 
         const BindingFlags AnyInstance = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
         static readonly PropertyInfo platformEnabled = typeof(VisualElement).GetProperty("IsPlatformEnabled", AnyInstance);
@@ -102,6 +102,9 @@ namespace Phone
                     break;
                 case "pick" when Find(pair[0]) is Picker picker:
                     picker.SelectedIndex = int.TryParse(value, out var index) ? index : picker.Items.IndexOf(value);
+                    break;
+                case "call" when CurrentPage.GetType().GetMethod(pair[0], new[] { typeof(string) }) is MethodInfo method:
+                    method.Invoke(CurrentPage, new object[] { value });
                     break;
                 case "show":
                     Show();
