@@ -119,9 +119,7 @@ namespace Phone
         {
             var page = CurrentPage;
             var item = Items(page).Concat(page.ToolbarItems).FirstOrDefault(i =>
-                i is Button || i is Label || i is Span || i is ToolbarItem
-                    ? NameOf(page, i) == target || TextOf(i) == target
-                    : false);
+                (i is Button || i is Label || i is Span || i is ToolbarItem) && (NameOf(page, i) == target || TextOf(i) == target));
             switch (item)
             {
                 case Button button:
