@@ -332,13 +332,14 @@ namespace Xaminals.Views
                         singleStringCODESTATUS = string.Join("", resultNUM);
                         RES = Regex.Replace(singleStringCODESTATUS, @"[\n]", "");
                         singleStringCODESTATUS = string.Join("", $"{RES}");
-                        // Remove still runs here and throws for a reply shorter than 26
+                        // Remove throws for a reply shorter than 26
                         // characters, so a short reply hides this label too.
                         RES = singleStringCODESTATUS.Remove(0, 26);
+                        singleStringCODESTATUS = RES.Split('"')[0];
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
                         // The fraction and integer texts below are taken from
                         // singleStringCODESTATUS2 and singleStringCODESTATUS, which here hold the
-                        // body with colons and line feeds removed, as joined above.
+                        // price, the text before the first double quote.
                         string StringTest3ok = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
 
                         string RES12 = (singleStringCODESTATUS.Split('.')[0]);

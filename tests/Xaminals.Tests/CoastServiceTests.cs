@@ -35,6 +35,7 @@ namespace Xaminals.Tests
             Assert.Equal(Resource.ukrCoast + "24.90" + Resource.RUB, screen.Find<Label>("ukr").Text);
             Assert.Equal(Resource.usaCoast + "81.00" + Resource.RUB, screen.Find<Label>("usa").Text);
             Assert.Equal(Resource.horvatiaCoast + "19.98" + Resource.RUB, screen.Find<Label>("horvatia").Text);
+            Assert.Equal(Resource.polandCoast + "15.20" + Resource.RUB, screen.Find<Label>("poland").Text);
             Assert.True(screen.Find<Label>("rus").IsVisible);
             Assert.False(screen.Find<Label>("kaz").IsVisible);
         }
