@@ -1,6 +1,7 @@
 // Stand-in for the phone: starts the app on the platform stand-in (Platform.cs) and shows the
 // current page as text, each element with its x:Name; typed commands switch tabs, tap, type, pick
-// a picker entry, call a public method of the page, show the page again and quit. Alerts are printed and answered with their button.
+// a picker entry, call a public method of the page, show the page again and quit. Alerts are
+// printed and answered with their button.
 using System;
 using System.Collections;
 using System.Collections.Generic;
