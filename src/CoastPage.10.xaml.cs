@@ -76,10 +76,10 @@ namespace Xaminals.Views
                         singleStringCODESTATUS = RES.Split('"')[0];
 
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        // Reverse is applied before and after splitting on '.', so the first piece
-                        // comes from the reversed text. If Reverse reverses a string, OKAY is the
-                        // part after the last dot ("12.60" gives "60").
-                        string OKAY = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        // OKAY is the first two digits after the dot, filled up with zeros, so it
+                        // counts hundredths: "12.60" and "12.6" give "60", and a price with no dot
+                        // gives "00".
+                        string OKAY = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         // Это 1 Строка
                         string str = singleStringCODESTATUS.Split('.')[0];
@@ -142,16 +142,17 @@ namespace Xaminals.Views
                         else if (summaF2 < 100)
                         {
                             // Below 100 there is no carry: "12.30" gives 24 and 60, shown as
-                            // "24.60". The fraction is written with the digits of summaF2 as they
-                            // are, with no padding.
+                            // "24.60". The fraction is padded to two digits, so "12.03" is shown as
+                            // "24.06".
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
                         // Формируем заключительную строку для листбокса
                         string canadaSUMM = string.Concat(hh1, '.', hh3);
                         // The label text is canadaCoast, then the doubled price, then RUB.
                         canada.Text = $"{canadaCoast}" + canadaSUMM + $"{RUB}";
+                        canada.IsVisible = true;
                     }
                     // Если будет ошибка, отключаем котировку, чтобы не смущать
                     catch
@@ -217,9 +218,8 @@ namespace Xaminals.Views
                         singleStringCODESTATUS = RES.Split('"')[0];
 
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        // As long as Reverse reverses a string, OKAY is the text after the last
-                        // dot, e.g. "7.45" gives "45".
-                        string OKAY = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        // OKAY is the first two digits after the dot, e.g. "7.45" gives "45".
+                        string OKAY = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         // Это 1 Строка
                         string str = singleStringCODESTATUS.Split('.')[0];
@@ -272,12 +272,13 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
                         // Формируем заключительную строку для листбокса
                         string ganaSUMM = string.Concat(hh1, '.', hh3);
                         // The gana label gets ganaCoast, the doubled price, then RUB.
                         gana.Text = $"{ganaCoast}" + ganaSUMM + $"{RUB}";
+                        gana.IsVisible = true;
                     }
                     // Если будет ошибка, отключаем котировку, чтобы не смущать
                     catch
@@ -340,7 +341,7 @@ namespace Xaminals.Views
                         singleStringCODESTATUS = RES.Split('"')[0];
 
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string OKAY = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        string OKAY = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         // Это 1 Строка
                         string str = singleStringCODESTATUS.Split('.')[0];
@@ -396,12 +397,13 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
                         // Формируем заключительную строку для листбокса
                         string uzbekSUMM = string.Concat(hh1, '.', hh3);
                         // The uzbek label gets uzbekCoast, the doubled price, then RUB.
                         uzbek.Text = $"{uzbekCoast}" + uzbekSUMM + $"{RUB}";
+                        uzbek.IsVisible = true;
                     }
                     // Если будет ошибка, отключаем котировку, чтобы не смущать
                     catch
@@ -467,10 +469,10 @@ namespace Xaminals.Views
                         singleStringCODESTATUS = RES.Split('"')[0];
 
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        // If the kept text has no '.', both str and OKAY are the whole text when
-                        // Reverse reverses a string. For example, "5" gives a whole part of 10 and
-                        // a fraction of 10, shown as "10.10".
-                        string OKAY = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        // If the kept text has no '.', str is the whole text and OKAY is "00". For
+                        // example, "5" gives a whole part of 10 and a fraction of 00, shown as
+                        // "10.00".
+                        string OKAY = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         // Это 1 Строка
                         string str = singleStringCODESTATUS.Split('.')[0];
@@ -523,12 +525,13 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
                         // Формируем заключительную строку для листбокса
                         string chadSUMM = string.Concat(hh1, '.', hh3);
                         // The chad label gets chadCoast, the doubled price, then RUB.
                         chad.Text = $"{chadCoast}" + chadSUMM + $"{RUB}";
+                        chad.IsVisible = true;
                     }
                     // Если будет ошибка, отключаем котировку, чтобы не смущать
                     catch
@@ -594,9 +597,8 @@ namespace Xaminals.Views
                         singleStringCODESTATUS = RES.Split('"')[0];
 
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        // OKAY comes from the reversed text split on '.'. With a reversing
-                        // Reverse, "8.75" gives "75".
-                        string OKAY = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        // OKAY is the two digits after the dot: "8.75" gives "75".
+                        string OKAY = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         // Это 1 Строка
                         string str = singleStringCODESTATUS.Split('.')[0];
@@ -650,12 +652,13 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
                         // Формируем заключительную строку для листбокса
                         string germanySUMM = string.Concat(hh1, '.', hh3);
                         // The germany label gets germanyCoast, the doubled price, then RUB.
                         germany.Text = $"{germanyCoast}" + germanySUMM + $"{RUB}";
+                        germany.IsVisible = true;
                     }
                     // Если будет ошибка, отключаем котировку, чтобы не смущать
                     catch
@@ -721,7 +724,7 @@ namespace Xaminals.Views
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
                         // OKAY holds the fraction text. Because int.Parse ignores leading zeros,
                         // "05" is read as 5.
-                        string OKAY = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        string OKAY = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         // Это 1 Строка
                         string str = singleStringCODESTATUS.Split('.')[0];
@@ -775,12 +778,13 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
                         // Формируем заключительную строку для листбокса
                         string litvaSUMM = string.Concat(hh1, '.', hh3);
                         // The litva label gets litvaCoast, the doubled price, then RUB.
                         litva.Text = $"{litvaCoast}" + litvaSUMM + $"{RUB}";
+                        litva.IsVisible = true;
                     }
                     // Если будет ошибка, отключаем котировку, чтобы не смущать
                     catch

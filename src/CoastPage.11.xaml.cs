@@ -90,10 +90,10 @@ namespace Xaminals.Views
 
                         // просто убираем лишние символы и п#ред[и дальше работаем с данными
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        // If Reverse returns its argument backwards, this yields the text after
-                        // the last '.', the fractional part: "12.75" gives "75". With no '.' at
-                        // all it yields the whole string.
-                        var arr = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        // The first two digits after the '.', filled up with zeros, are the
+                        // fractional part in hundredths: "12.75" gives "75", "12.5" gives "50", and
+                        // with no '.' at all it is "00".
+                        var arr = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
                         // Text before the first '.', the whole-unit part: "12.75" gives "12".
                         var newString = singleStringCODESTATUS.Split('.')[0];
 
@@ -164,11 +164,12 @@ namespace Xaminals.Views
                         }
                         else if (summaF2 < 100)
                         {
-                            // Below 100 there is no carry: "12.40" gives summaF1 = 24 and summaF2
-                            // = 80, so the price reads "24.80".
+                            // Below 100 there is no carry: "12.40" gives summaF1 = 24 and summaF2 =
+                            // 80, so the price reads "24.80". PadLeft keeps two digits, so "12.02"
+                            // reads "24.04".
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
 
                         var SUMMA1 = hh1;
@@ -178,6 +179,7 @@ namespace Xaminals.Views
                         // The label text is the country prefix, the price and RUB joined with no
                         // separators added here.
                         horvatia.Text = horvatiaCoast + ZKLVR5559 + RUB;
+                        horvatia.IsVisible = true;
                     }
                     catch
                     {
@@ -237,7 +239,7 @@ namespace Xaminals.Views
 
                         // просто убираем лишние символы и п#ред[и дальше работаем с данными
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        var arr = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        var arr = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
                         var newString = singleStringCODESTATUS.Split('.')[0];
 
                         string numberString = "";
@@ -292,7 +294,7 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
 
                         var SUMMA1 = hh1;
@@ -301,6 +303,7 @@ namespace Xaminals.Views
                         // The shvetsia label only receives a price when both parts parsed and the
                         // carry step finished.
                         shvetsia.Text = shvetsiaCoast + ZKLVR5559 + RUB;
+                        shvetsia.IsVisible = true;
                     }
                     catch
                     {
@@ -352,7 +355,7 @@ namespace Xaminals.Views
 
                         // просто убираем лишние символы и п#ред[и дальше работаем с данными
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        var arr = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        var arr = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
                         var newString = singleStringCODESTATUS.Split('.')[0];
 
                         string numberString = "";
@@ -408,7 +411,7 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
 
                         var SUMMA1 = hh1;
@@ -416,6 +419,7 @@ namespace Xaminals.Views
                         var ZKLVR5559 = $"{SUMMA1}.{SUMMA2}";
                         // Writes irak's prefix, the rebuilt price and RUB.
                         irak.Text = irakCoast + ZKLVR5559 + RUB;
+                        irak.IsVisible = true;
                     }
                     catch
                     {
@@ -467,9 +471,8 @@ namespace Xaminals.Views
 
                         // просто убираем лишние символы и п#ред[и дальше работаем с данными
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        // Fractional text: with Reverse turning strings backwards, "5.25" gives
-                        // "25".
-                        var arr = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        // Fractional text: the two digits after the '.', so "5.25" gives "25".
+                        var arr = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
                         var newString = singleStringCODESTATUS.Split('.')[0];
 
                         string numberString = "";
@@ -524,7 +527,7 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
 
                         var SUMMA1 = hh1;
@@ -532,6 +535,7 @@ namespace Xaminals.Views
                         var ZKLVR5559 = $"{SUMMA1}.{SUMMA2}";
                         // The price text is placed between neederl's prefix and RUB.
                         neederl.Text = neederlCoast + ZKLVR5559 + RUB;
+                        neederl.IsVisible = true;
                     }
                     catch
                     {
@@ -581,7 +585,7 @@ namespace Xaminals.Views
 
                         // просто убираем лишние символы и п#ред[и дальше работаем с данными
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        var arr = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        var arr = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
                         var newString = singleStringCODESTATUS.Split('.')[0];
 
                         string numberString = "";
@@ -636,7 +640,7 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
 
                         var SUMMA1 = hh1;
@@ -644,6 +648,7 @@ namespace Xaminals.Views
                         var ZKLVR5559 = $"{SUMMA1}.{SUMMA2}";
                         // Shows latvia's prefix, the doubled price and RUB.
                         latvia.Text = latviaCoast + ZKLVR5559 + RUB;
+                        latvia.IsVisible = true;
                     }
                     catch
                     {
@@ -694,7 +699,7 @@ namespace Xaminals.Views
 
                         // просто убираем лишние символы и п#ред[и дальше работаем с данными
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        var arr = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        var arr = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
                         var newString = singleStringCODESTATUS.Split('.')[0];
 
                         string numberString = "";
@@ -749,7 +754,7 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
 
                         var SUMMA1 = hh1;
@@ -757,6 +762,7 @@ namespace Xaminals.Views
                         var ZKLVR5559 = $"{SUMMA1}.{SUMMA2}";
                         // Writes avstria's prefix, the rebuilt price and RUB.
                         avstria.Text = avstriaCoast + ZKLVR5559 + RUB;
+                        avstria.IsVisible = true;
                     }
                     catch
                     {

@@ -66,9 +66,9 @@ namespace Xaminals.Views {
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
 
 
-                        // value2 is the part after the last dot: reverse, keep the piece before
-                        // the first dot, reverse back. For "12.75" this yields "75".
-                        string value2 = Reverse (Reverse (singleStringCODESTATUS2).Split ('.') [0]);
+                        // value2 is the first two digits after the dot, filled up with zeros, so it
+                        // counts hundredths: "75" for "12.75", "50" for "12.5" and "00" for "12".
+                        string value2 = ((singleStringCODESTATUS2 + ".").Split ('.') [1] + "00").Substring (0, 2);
                         // value is the part before the first dot, "12" for "12.75".
                         string value = singleStringCODESTATUS.Split ('.') [0];
 
@@ -132,10 +132,11 @@ namespace Xaminals.Views {
                         }
 
                         else if (summaF2 < 100) {
-                            // Below 100 there is no carry. For 12.40: hh1 "24", hh3 "80".
+                            // Below 100 there is no carry. For 12.40: hh1 "24", hh3 "80". For 3.03:
+                            // hh1 "6", hh3 "06".
                             hh1 = Convert.ToString (summaF1);
                             hh2 = Convert.ToString (summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft (2, '0');
 
                         }
 
@@ -143,9 +144,10 @@ namespace Xaminals.Views {
                         // and "24.80".
                         string hhh = hh1 + "." + hh3;
 
-                        // The success path sets only Text, not IsVisible, so a label hidden by an
-                        // earlier failed call stays hidden.
+                        // The success path also shows the label again, in case an earlier failed
+                        // call hid it.
                         belarus.Text = belarusCoast + hhh + RUB;
+                        belarus.IsVisible = true;
 
 
                     }
@@ -193,9 +195,9 @@ namespace Xaminals.Views {
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
 
 
-                        // As in beltel1, this keeps the digits after the last dot. Here, for
-                        // "3.55" it gives "55".
-                        string value2 = Reverse (Reverse (singleStringCODESTATUS2).Split ('.') [0]);
+                        // As in beltel1, this keeps the two digits after the dot. Here, for "3.55"
+                        // it gives "55".
+                        string value2 = ((singleStringCODESTATUS2 + ".").Split ('.') [1] + "00").Substring (0, 2);
                         string value = singleStringCODESTATUS.Split ('.') [0];
 
                         string holder = "";
@@ -251,7 +253,7 @@ namespace Xaminals.Views {
                         else if (summaF2 < 100) {
                             hh1 = Convert.ToString (summaF1);
                             hh2 = Convert.ToString (summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft (2, '0');
 
                         }
 
@@ -259,6 +261,7 @@ namespace Xaminals.Views {
 
                         // spain.Text takes the spainCoast prefix, the price and the RUB text.
                         spain.Text = spainCoast + hhh + RUB;
+                        spain.IsVisible = true;
 
 
                     }
@@ -302,7 +305,7 @@ namespace Xaminals.Views {
 
 
                         // For "3.05", the part after the dot is "05".
-                        string value2 = Reverse (Reverse (singleStringCODESTATUS2).Split ('.') [0]);
+                        string value2 = ((singleStringCODESTATUS2 + ".").Split ('.') [1] + "00").Substring (0, 2);
                         string value = singleStringCODESTATUS.Split ('.') [0];
 
                         string holder = "";
@@ -355,7 +358,7 @@ namespace Xaminals.Views {
                         else if (summaF2 < 100) {
                             hh1 = Convert.ToString (summaF1);
                             hh2 = Convert.ToString (summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft (2, '0');
 
                         }
 
@@ -363,6 +366,7 @@ namespace Xaminals.Views {
 
                         // The RUB text is appended after the number for every country.
                         slovenia.Text = sloveniaCoast + hhh + RUB;
+                        slovenia.IsVisible = true;
 
 
                     }
@@ -405,7 +409,7 @@ namespace Xaminals.Views {
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
 
 
-                        string value2 = Reverse (Reverse (singleStringCODESTATUS2).Split ('.') [0]);
+                        string value2 = ((singleStringCODESTATUS2 + ".").Split ('.') [1] + "00").Substring (0, 2);
                         string value = singleStringCODESTATUS.Split ('.') [0];
 
                         string holder = "";
@@ -460,7 +464,7 @@ namespace Xaminals.Views {
                         else if (summaF2 < 100) {
                             hh1 = Convert.ToString (summaF1);
                             hh2 = Convert.ToString (summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft (2, '0');
 
                         }
 
@@ -469,6 +473,7 @@ namespace Xaminals.Views {
                         // chehia.Text is built from the shared hh1 and hh3 values this call has
                         // just set.
                         chehia.Text = chehiaCoast + hhh + RUB;
+                        chehia.IsVisible = true;
 
 
                     }
@@ -511,7 +516,7 @@ namespace Xaminals.Views {
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
 
 
-                        string value2 = Reverse (Reverse (singleStringCODESTATUS2).Split ('.') [0]);
+                        string value2 = ((singleStringCODESTATUS2 + ".").Split ('.') [1] + "00").Substring (0, 2);
                         string value = singleStringCODESTATUS.Split ('.') [0];
 
                         string holder = "";
@@ -567,7 +572,7 @@ namespace Xaminals.Views {
                         else if (summaF2 < 100) {
                             hh1 = Convert.ToString (summaF1);
                             hh2 = Convert.ToString (summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft (2, '0');
 
                         }
 
@@ -575,6 +580,7 @@ namespace Xaminals.Views {
 
                         // The label shows newzeelCoast, then the price, then the RUB text.
                         newzeel.Text = newzeelCoast + hhh + RUB;
+                        newzeel.IsVisible = true;
 
 
                     }
@@ -617,7 +623,7 @@ namespace Xaminals.Views {
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
 
 
-                        string value2 = Reverse (Reverse (singleStringCODESTATUS2).Split ('.') [0]);
+                        string value2 = ((singleStringCODESTATUS2 + ".").Split ('.') [1] + "00").Substring (0, 2);
                         string value = singleStringCODESTATUS.Split ('.') [0];
 
                         string holder = "";
@@ -672,7 +678,7 @@ namespace Xaminals.Views {
                         else if (summaF2 < 100) {
                             hh1 = Convert.ToString (summaF1);
                             hh2 = Convert.ToString (summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft (2, '0');
 
                         }
 
@@ -680,6 +686,7 @@ namespace Xaminals.Views {
 
                         // After this call the shared fields hold gvinea's values.
                         gvinea.Text = gvineaCoast + hhh + RUB;
+                        gvinea.IsVisible = true;
 
 
                     }

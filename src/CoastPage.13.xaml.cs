@@ -59,10 +59,10 @@ namespace Xaminals.Views
                         // now holds text such as 12.75.
                         singleStringCODESTATUS = RES.Split('\"')[0];
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        // The fraction part is taken from the end of the price text through
-                        // Reverse and a split on '.'. When the price has no dot, both this and
-                        // wholePart end up as the whole string.
-                        string reversed = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        // The fraction part is the first two digits after the dot, filled up with
+                        // zeros, so it counts hundredths. When the price has no dot, it is "00" and
+                        // wholePart is the whole string.
+                        string reversed = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
                         // wholePart is everything before the first dot, for example 12 from 12.75.
                         string wholePart = singleStringCODESTATUS.Split('.')[0];
                         var digits = "";
@@ -110,11 +110,12 @@ namespace Xaminals.Views
                         }
                         else if (summaF2 < 100)
                         {
-                            // Below 100 the doubled fraction is used unchanged. For 3.40, fraction
-                            // 40 becomes 80 and the whole part 6, giving 6.80.
+                            // Below 100 the doubled fraction is used padded to two digits. For
+                            // 3.40, fraction 40 becomes 80 and the whole part 6, giving 6.80; 3.02
+                            // gives 6.04.
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
 
                         // summa joins the whole and fraction strings with a dot, for example
@@ -124,6 +125,7 @@ namespace Xaminals.Views
                         // The label reads as the country's prefix field, then the doubled price,
                         // then the RUB suffix.
                         mali.Text = maliCoast + summa + RUB;
+                        mali.IsVisible = true;
                     }
                     catch
                     {
@@ -174,7 +176,7 @@ namespace Xaminals.Views
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('\"')[0];
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string reversed = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        string reversed = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
                         string wholePart = singleStringCODESTATUS.Split('.')[0];
                         var digits = "";
                         foreach (char c in wholePart)
@@ -216,13 +218,14 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
 
                         string summa = hh1 + "." + hh3;
 
                         // brazilCoast supplies the fixed text shown before the price.
                         brazil.Text = brazilCoast + summa + RUB;
+                        brazil.IsVisible = true;
                     }
                     catch
                     {
@@ -271,7 +274,7 @@ namespace Xaminals.Views
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('\"')[0];
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string reversed = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        string reversed = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
                         string wholePart = singleStringCODESTATUS.Split('.')[0];
                         var digits = "";
                         foreach (char c in wholePart)
@@ -297,9 +300,8 @@ namespace Xaminals.Views
                         if (int.TryParse(digits2, out int result2))
                             Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", reversed, digits2, result2));
 
-                        // If the reply's price has no dot, reversed equals wholePart, so the
-                        // fraction is the whole amount doubled again. A price of 5 would then show
-                        // as 10.10.
+                        // If the reply's price has no dot, reversed is "00", so a price of 5 shows
+                        // as 10.00.
                         int fractionValue = int.Parse(reversed);
                         summaF2 = fractionValue + fractionValue;
 
@@ -314,7 +316,7 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
 
                         string summa = hh1 + "." + hh3;
@@ -322,6 +324,7 @@ namespace Xaminals.Views
                         // The label is updated directly from this method, on whatever thread
                         // called it.
                         uaganda.Text = uagandaCoast + summa + RUB;
+                        uaganda.IsVisible = true;
                     }
                     catch
                     {
@@ -369,7 +372,7 @@ namespace Xaminals.Views
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('\"')[0];
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string reversed = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        string reversed = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
                         string wholePart = singleStringCODESTATUS.Split('.')[0];
                         var digits = "";
                         foreach (char c in wholePart)
@@ -411,7 +414,7 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
 
                         string summa = hh1 + "." + hh3;
@@ -419,6 +422,7 @@ namespace Xaminals.Views
                         // The price in the label has the same digits the provider sent in its
                         // fraction, doubled, and no rounding is applied.
                         kipr.Text = kiprCoast + summa + RUB;
+                        kipr.IsVisible = true;
                     }
                     catch
                     {
@@ -465,7 +469,7 @@ namespace Xaminals.Views
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('\"')[0];
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string reversed = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        string reversed = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
                         string wholePart = singleStringCODESTATUS.Split('.')[0];
                         var digits = "";
                         foreach (char c in wholePart)
@@ -507,7 +511,7 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
 
                         string summa = hh1 + "." + hh3;
@@ -515,6 +519,7 @@ namespace Xaminals.Views
                         // franceCoast and RUB frame the price, in the same form as the other
                         // labels.
                         france.Text = franceCoast + summa + RUB;
+                        france.IsVisible = true;
                     }
                     catch
                     {
@@ -562,7 +567,7 @@ namespace Xaminals.Views
                         RES = singleStringCODESTATUS.Remove(0, 27);
                         singleStringCODESTATUS = RES.Split('\"')[0];
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string reversed = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        string reversed = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
                         string wholePart = singleStringCODESTATUS.Split('.')[0];
                         var digits = "";
                         foreach (char c in wholePart)
@@ -604,13 +609,14 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
 
                         string summa = hh1 + "." + hh3;
 
                         // The sierra label shows sierraCoast, the doubled price and RUB.
                         sierra.Text = sierraCoast + summa + RUB;
+                        sierra.IsVisible = true;
                     }
                     catch
                     {

@@ -78,9 +78,9 @@ namespace Xaminals.Views
                         // example "12.35". With no quote the whole remaining text is kept.
                         singleStringCODESTATUS = RES.Split('"')[0];
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        // demo1 supplies the digits doubled into summaF2 below. It is built from
-                        // two Reverse calls around a split on '.'.
-                        var demo1 = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        // demo1 supplies the digits doubled into summaF2 below: the first two
+                        // digits after the dot, filled up with zeros, or "00" when there is no dot.
+                        var demo1 = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
                         // demo3 is everything before the first dot, or the whole string when there
                         // is no dot; for "12.35" it is "12".
                         var demo3 = singleStringCODESTATUS.Split('.')[0];
@@ -126,19 +126,21 @@ namespace Xaminals.Views
                         else 
                         if (summaF2 < 100)
                         {
-                            // Below 100 the doubled fraction is used as it is, so 12 and 35 give
-                            // "24.70".
+                            // Below 100 the doubled fraction is used padded to two digits, so 12
+                            // and 35 give "24.70" and 12 and 02 give "24.04".
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
                         // The parts are joined with a literal dot, so the label shows a dot
                         // whatever the device culture.
                         F5665666 = hh1 + "." + hh3;
                         // The label text is the prefix held in burkinfacoCoast, then the doubled
-                        // price, then RUB. IsVisible is never set back to true, so a label hidden
-                        // by an earlier failure stays hidden after a later success.
+                        // The label text is the prefix held in burkinfacoCoast, then the doubled
+                        // price, then RUB. The label is shown again, in case an earlier failure hid
+                        // it.
                         burkinfaco.Text = burkinfacoCoast + F5665666 + RUB;
+                        burkinfaco.IsVisible = true;
                     }
                     catch
                     {
@@ -156,7 +158,7 @@ namespace Xaminals.Views
             }
         }
         /// <summary>
-        /// Runs the same steps as update_burkinfaco for the moldova label. It sends country=55 and
+        /// Runs the same steps as update_burkinfaco for the moldova label. It sends country=85 and
         /// cuts 26 leading characters instead of 27.
         /// </summary>
         private async void update_moldova(string txtBxApiKey)
@@ -167,7 +169,7 @@ namespace Xaminals.Views
                 // nothing.
                 if (txtBxApiKey.Length > 0)
                 {
-                    WebRequest request = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=55");
+                    WebRequest request = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=85");
                     WebResponse resp = request.GetResponse();
                     using (Stream stream = resp.GetResponseStream())
                     {
@@ -188,7 +190,7 @@ namespace Xaminals.Views
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('"')[0];
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        var demo1 = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        var demo1 = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
                         var demo3 = singleStringCODESTATUS.Split('.')[0];
                         string numStr = "";
                         foreach (char chr1 in demo3)
@@ -227,11 +229,12 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
                         F5665666 = hh1 + "." + hh3;
                         // Only this success path writes the price into the moldova label.
                         moldova.Text = moldovaCoast + F5665666 + RUB;
+                        moldova.IsVisible = true;
                     }
                     catch
                     {
@@ -277,7 +280,7 @@ namespace Xaminals.Views
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('"')[0];
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        var demo1 = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        var demo1 = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
                         var demo3 = singleStringCODESTATUS.Split('.')[0];
                         string numStr = "";
                         foreach (char chr1 in demo3)
@@ -316,12 +319,13 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
                         F5665666 = hh1 + "." + hh3;
                         // summaF1, summaF2 and hh1 to hh3 are shared fields, but this method
                         // writes them all before this line reads them.
                         taiwan.Text = taiwanCoast + F5665666 + RUB;
+                        taiwan.IsVisible = true;
                     }
                     catch
                     {
@@ -367,7 +371,7 @@ namespace Xaminals.Views
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('"')[0];
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        var demo1 = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        var demo1 = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
                         var demo3 = singleStringCODESTATUS.Split('.')[0];
                         string numStr = "";
                         foreach (char chr1 in demo3)
@@ -404,10 +408,11 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
                         F5665666 = hh1 + "." + hh3;
                         marokko.Text = marokkoCoast + F5665666 + RUB;
+                        marokko.IsVisible = true;
                     }
                     catch
                     {
@@ -453,7 +458,7 @@ namespace Xaminals.Views
                         RES = singleStringCODESTATUS.Remove(0, 27);
                         singleStringCODESTATUS = RES.Split('"')[0];
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        var demo1 = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        var demo1 = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
                         var demo3 = singleStringCODESTATUS.Split('.')[0];
                         string numStr = "";
                         foreach (char chr1 in demo3)
@@ -492,12 +497,13 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
                         F5665666 = hh1 + "." + hh3;
-                        // The liberia label gets its prefix, the doubled price and RUB, and its
-                        // visibility is left as it was.
+                        // The liberia label gets its prefix, the doubled price and RUB, and is
+                        // shown again in case an earlier failure hid it.
                         liberia.Text = liberiaCoast + F5665666 + RUB;
+                        liberia.IsVisible = true;
                     }
                     catch
                     {
@@ -543,7 +549,7 @@ namespace Xaminals.Views
                         RES = singleStringCODESTATUS.Remove(0, 27);
                         singleStringCODESTATUS = RES.Split('"')[0];
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        var demo1 = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        var demo1 = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
                         var demo3 = singleStringCODESTATUS.Split('.')[0];
                         string numStr = "";
                         foreach (char chr1 in demo3)
@@ -580,12 +586,13 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
                         F5665666 = hh1 + "." + hh3;
                         // This is the only place the dominic label gets a price; an empty key
                         // leaves its earlier text in place.
                         dominic.Text = dominicCoast + F5665666 + RUB;
+                        dominic.IsVisible = true;
                     }
                     catch
                     {

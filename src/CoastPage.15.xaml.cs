@@ -69,10 +69,10 @@ namespace Xaminals.Views
                         // the price, for example 12.75.
                         singleStringCODESTATUS = RES.Split('"')[0];
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        // Assuming Reverse returns a string's characters in reverse order, B is
-                        // the part after the last '.', so "12.75" gives "75". If the price has no
-                        // '.', B is the whole price text.
-                        string B = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        // B is the first two digits after the '.', filled up with zeros, so it
+                        // counts hundredths: "12.75" gives "75", "12.5" gives "50", and a price
+                        // with no '.' gives "00".
+                        string B = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
                         // A is the part before the first '.', so "12.75" gives "12".
                         string A = singleStringCODESTATUS.Split('.')[0];
                         string onlyDigits = "";
@@ -107,8 +107,8 @@ namespace Xaminals.Views
                             Console.WriteLine($"'{B}' --> '{onlyDigits2}' --> {j}");
                         }
 
-                        // B is parsed as a plain integer, so leading zeros vanish: "05" becomes 5
-                        // and doubles to 10.
+                        // B is parsed as a plain integer, so leading zeros vanish: "02" becomes 2
+                        // and doubles to 4, which PadLeft below writes as "04".
                         int B1 = int.Parse(B);
                         summaF2 = B1 + B1;
 
@@ -124,11 +124,11 @@ namespace Xaminals.Views
                         }
                         else if (summaF2 < 100)
                         {
-                            // Below 100 the doubled fraction is used as is: 12.30 gives 24 and 60,
-                            // which gives 24.60.
+                            // Below 100 the doubled fraction is used padded to two digits: 12.30
+                            // gives 24 and 60, which gives 24.60, and 12.02 gives 24.04.
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
                         // Joins the whole and fractional strings with a '.', for example "25" and
                         // "50" into "25.50".
@@ -136,6 +136,7 @@ namespace Xaminals.Views
 
                         // The label shows its base caption, then the price, then the RUB suffix.
                         USAvirt.Text = USAvirtCoast + summa + RUB;
+                        USAvirt.IsVisible = true;
                     }
                     catch
                     {
@@ -187,7 +188,7 @@ namespace Xaminals.Views
                         RES = singleStringCODESTATUS.Remove(0, 25);
                         singleStringCODESTATUS = RES.Split('"')[0];
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string B = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        string B = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
                         string A = singleStringCODESTATUS.Split('.')[0];
                         string onlyDigits = "";
 
@@ -234,13 +235,14 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
                         summa = hh1 + "." + hh3;
 
                         // On success malazia shows its caption, the doubled price and the RUB
                         // suffix.
                         malazia.Text = malaziaCoast + summa + RUB;
+                        malazia.IsVisible = true;
                     }
                     catch
                     {
@@ -287,7 +289,7 @@ namespace Xaminals.Views
                         RES = singleStringCODESTATUS.Remove(0, 25);
                         singleStringCODESTATUS = RES.Split('"')[0];
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string B = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        string B = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
                         string A = singleStringCODESTATUS.Split('.')[0];
                         string onlyDigits = "";
 
@@ -333,12 +335,13 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
                         summa = hh1 + "." + hh3;
 
                         // On success philipp shows its caption, the price and the RUB suffix.
                         philipp.Text = philippCoast + summa + RUB;
+                        philipp.IsVisible = true;
                     }
                     catch
                     {
@@ -385,7 +388,7 @@ namespace Xaminals.Views
                         RES = singleStringCODESTATUS.Remove(0, 27);
                         singleStringCODESTATUS = RES.Split('"')[0];
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string B = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        string B = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
                         string A = singleStringCODESTATUS.Split('.')[0];
                         string onlyDigits = "";
 
@@ -430,12 +433,13 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
                         summa = hh1 + "." + hh3;
 
                         // On success Palestine shows its caption, the price and the RUB suffix.
                         Palestine.Text = PalestineCoast + summa + RUB;
+                        Palestine.IsVisible = true;
                     }
                     catch
                     {
@@ -483,7 +487,7 @@ namespace Xaminals.Views
                         RES = singleStringCODESTATUS.Remove(0, 27);
                         singleStringCODESTATUS = RES.Split('"')[0];
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string B = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        string B = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
                         string A = singleStringCODESTATUS.Split('.')[0];
                         string onlyDigits = "";
 
@@ -527,12 +531,13 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
                         summa = hh1 + "." + hh3;
 
                         // On success Australia shows its caption, the price and the RUB suffix.
                         Australia.Text = AustraliaCoast + summa + RUB;
+                        Australia.IsVisible = true;
                     }
                     catch
                     {
@@ -583,7 +588,7 @@ namespace Xaminals.Views
                         RES = singleStringCODESTATUS.Remove(0, 27);
                         singleStringCODESTATUS = RES.Split('"')[0];
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string B = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        string B = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
                         string A = singleStringCODESTATUS.Split('.')[0];
                         string onlyDigits = "";
 
@@ -628,12 +633,13 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
                         summa = hh1 + "." + hh3;
 
                         // On success Turkmenistan shows its caption, the price and the RUB suffix.
                         Turkmenistan.Text = TurkmenistanCoast + summa + RUB;
+                        Turkmenistan.IsVisible = true;
                     }
                     catch
                     {

@@ -71,10 +71,9 @@ namespace Xaminals.Views
                         // "3.60".
                         singleStringCODESTATUS = RES.Split('"')[0];
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        // AFTERCOMMA comes from passing the price through Reverse, keeping the
-                        // part before the first '.', and passing that through Reverse again. With
-                        // no '.' present, Split returns the whole string.
-                        var AFTERCOMMA = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        // AFTERCOMMA is the first two digits after the '.', filled up with zeros,
+                        // so it counts hundredths; with no '.' present it is "00".
+                        var AFTERCOMMA = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
                         // BEFORECOMMA is the text before the first '.', so "3.60" gives "3". With
                         // no dot it is the whole price string.
                         var BEFORECOMMA = singleStringCODESTATUS.Split('.')[0];
@@ -127,10 +126,10 @@ namespace Xaminals.Views
                         else if (summaF2 < 100)
                         {
                             // Below 100 there is no carry: a fraction of "25" doubles to 50 and is
-                            // shown unchanged.
+                            // shown padded to two digits, so "02" shows as "04".
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
                         // Joins the parts with a dot: the 3.60 trace gives "7.20" and 3.25 gives
                         // "6.50".
@@ -138,6 +137,7 @@ namespace Xaminals.Views
                         // The button text is the MaldivesCoast label, then the doubled price, then
                         // the RUB member.
                         Maldives.Text = MaldivesCoast + hh4 + RUB;
+                        Maldives.IsVisible = true;
                     }
                     catch
                     {
@@ -191,7 +191,7 @@ namespace Xaminals.Views
                         RES = singleStringCODESTATUS.Remove(0, 27);
                         singleStringCODESTATUS = RES.Split('"')[0];
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        var AFTERCOMMA = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        var AFTERCOMMA = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
                         var BEFORECOMMA = singleStringCODESTATUS.Split('.')[0];
                         string first = "";
                         foreach (char c in BEFORECOMMA)
@@ -232,11 +232,12 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
                         var hh4 = hh1 + "." + hh3;
                         // Butane receives its label, the doubled price and RUB in that order.
                         Butane.Text = ButaneCoast + hh4 + RUB;
+                        Butane.IsVisible = true;
                     }
                     catch
                     {
@@ -286,7 +287,7 @@ namespace Xaminals.Views
                         RES = singleStringCODESTATUS.Remove(0, 27);
                         singleStringCODESTATUS = RES.Split('"')[0];
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        var AFTERCOMMA = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        var AFTERCOMMA = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
                         var BEFORECOMMA = singleStringCODESTATUS.Split('.')[0];
                         string first = "";
                         foreach (char c in BEFORECOMMA)
@@ -328,11 +329,12 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
                         var hh4 = hh1 + "." + hh3;
                         // Lebanon shows LebanonCoast, the doubled price and RUB.
                         Lebanon.Text = LebanonCoast + hh4 + RUB;
+                        Lebanon.IsVisible = true;
                     }
                     catch
                     {
@@ -383,7 +385,7 @@ namespace Xaminals.Views
                         RES = singleStringCODESTATUS.Remove(0, 27);
                         singleStringCODESTATUS = RES.Split('"')[0];
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        var AFTERCOMMA = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        var AFTERCOMMA = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
                         var BEFORECOMMA = singleStringCODESTATUS.Split('.')[0];
                         string first = "";
                         foreach (char c in BEFORECOMMA)
@@ -423,11 +425,12 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
                         var hh4 = hh1 + "." + hh3;
                         // Congo's final text is CongoCoast, the doubled price and RUB.
                         Congo.Text = CongoCoast + hh4 + RUB;
+                        Congo.IsVisible = true;
                     }
                     catch
                     {
@@ -478,7 +481,7 @@ namespace Xaminals.Views
                         // that becomes the price string.
                         singleStringCODESTATUS = RES.Split('"')[0];
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        var AFTERCOMMA = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        var AFTERCOMMA = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
                         var BEFORECOMMA = singleStringCODESTATUS.Split('.')[0];
                         string first = "";
                         foreach (char c in BEFORECOMMA)
@@ -505,8 +508,8 @@ namespace Xaminals.Views
                         var AFTERCOMMA2 = int.Parse(AFTERCOMMA);
                         summaF2 = AFTERCOMMA2 + AFTERCOMMA2;
 
-                        // Boundary: doubled fractions of 99 and below are kept as they are; only
-                        // 100 and above carry into the whole part.
+                        // Boundary: doubled fractions of 99 and below are kept, padded to two
+                        // digits; only 100 and above carry into the whole part.
                         if (summaF2 >= 100)
                         {
                             summaF1 = summaF1 + 1;
@@ -518,11 +521,12 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
                         var hh4 = hh1 + "." + hh3;
                         // Suriname shows SurinameCoast, the doubled price and RUB.
                         Suriname.Text = SurinameCoast + hh4 + RUB;
+                        Suriname.IsVisible = true;
                     }
                     catch
                     {
@@ -572,7 +576,7 @@ namespace Xaminals.Views
                         RES = singleStringCODESTATUS.Remove(0, 27);
                         singleStringCODESTATUS = RES.Split('"')[0];
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        var AFTERCOMMA = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        var AFTERCOMMA = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
                         var BEFORECOMMA = singleStringCODESTATUS.Split('.')[0];
                         string first = "";
                         foreach (char c in BEFORECOMMA)
@@ -613,11 +617,12 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
                         var hh4 = hh1 + "." + hh3;
                         // Dominica shows DominicaCoast, the doubled price and RUB.
                         Dominica.Text = DominicaCoast + hh4 + RUB;
+                        Dominica.IsVisible = true;
                     }
                     catch
                     {

@@ -82,10 +82,10 @@ namespace Xaminals.Views
                         // original. Both fields refer to the same text.
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
 
-                        // If Reverse returns its argument reversed, splitting the reversed text on
-                        // '.' and reversing the first piece gives the part after the last dot. For
-                        // example, '12.75' gives '75'.
-                        string normalString = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        // normalString is the first two digits after the dot, filled up with zeros,
+                        // so it counts hundredths. For example, '12.75' gives '75', '12.5' gives
+                        // '50' and '12' gives '00'.
+                        string normalString = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         // The whole part is the text before the first dot, so '12.75' gives '12'.
                         string input = singleStringCODESTATUS.Split('.')[0];
@@ -151,10 +151,11 @@ namespace Xaminals.Views
                         else if (summaF2 < 100)
                         {
                             // No carry is needed below 100. For 12.30, 30 doubles to 60, so the
-                            // label shows '24.60'.
+                            // label shows '24.60'; PadLeft keeps two digits, so 12.02 shows
+                            // '24.04'.
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
 
                         // Joins the whole and fractional strings with a dot. hh1 and hh3 are
@@ -165,6 +166,7 @@ namespace Xaminals.Views
                         // The prefix field, the price and the RUB field are concatenated directly,
                         // with no separator added here.
                         Botswana.Text = BotswanaCoast + skol32 + RUB;
+                        Botswana.IsVisible = true;
 
                     }
                     catch
@@ -227,7 +229,7 @@ namespace Xaminals.Views
 
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
 
-                        string normalString = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        string normalString = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         string input = singleStringCODESTATUS.Split('.')[0];
 
@@ -280,13 +282,14 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
 
                         string skol32 = hh1 + "." + hh3;
 
                         // Only this assignment and the catch blocks touch the Brunei label.
                         Brunei.Text = BruneiCoast + skol32 + RUB;
+                        Brunei.IsVisible = true;
 
                     }
                     catch
@@ -342,7 +345,7 @@ namespace Xaminals.Views
 
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
 
-                        string normalString = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        string normalString = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         string input = singleStringCODESTATUS.Split('.')[0];
 
@@ -396,7 +399,7 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
 
                         string skol32 = hh1 + "." + hh3;
@@ -404,6 +407,7 @@ namespace Xaminals.Views
                         // The Portugal label receives its prefix, the doubled price and the RUB
                         // text.
                         Portugal.Text = PortugalCoast + skol32 + RUB;
+                        Portugal.IsVisible = true;
 
                     }
                     catch
@@ -458,9 +462,9 @@ namespace Xaminals.Views
 
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
 
-                        // The fractional piece is found by the same double-Reverse split as in the
-                        // other methods.
-                        string normalString = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        // The fractional piece is the same two digits after the dot as in the other
+                        // methods.
+                        string normalString = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         string input = singleStringCODESTATUS.Split('.')[0];
 
@@ -511,7 +515,7 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
 
                         string skol32 = hh1 + "." + hh3;
@@ -519,6 +523,7 @@ namespace Xaminals.Views
                         // The Ecuador label receives the combined text. If parsing fails, this
                         // line is never reached.
                         Ecuador.Text = EcuadorCoast + skol32 + RUB;
+                        Ecuador.IsVisible = true;
 
                     }
                     catch
@@ -573,7 +578,7 @@ namespace Xaminals.Views
 
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
 
-                        string normalString = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        string normalString = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         string input = singleStringCODESTATUS.Split('.')[0];
 
@@ -628,13 +633,14 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
 
                         string skol32 = hh1 + "." + hh3;
 
                         // The Jamaica label receives its prefix, the price and the RUB text.
                         Jamaica.Text = JamaicaCoast + skol32 + RUB;
+                        Jamaica.IsVisible = true;
 
                     }
                     catch
@@ -689,7 +695,7 @@ namespace Xaminals.Views
 
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
 
-                        string normalString = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        string normalString = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         string input = singleStringCODESTATUS.Split('.')[0];
 
@@ -742,13 +748,14 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
 
                         string skol32 = hh1 + "." + hh3;
 
                         // The Libya label receives its prefix, the doubled price and the RUB text.
                         Libya.Text = LibyaCoast + skol32 + RUB;
+                        Libya.IsVisible = true;
 
                     }
                     catch

@@ -77,11 +77,10 @@ namespace Xaminals.Views
                         // no quote the whole remainder is kept.
                         singleStringCODESTATUS = RES.Split('"')[0];
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        // Reverse is applied, the result split on '.', its first piece taken and
-                        // Reverse applied again; strReverse is then doubled and carried below as
-                        // the hundredths of the price, while asd holds the text before the first
-                        // dot.
-                        string strReverse = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        // strReverse is the first two digits after the dot, filled up with zeros;
+                        // it is doubled and carried below as the hundredths of the price, while asd
+                        // holds the text before the first dot.
+                        string strReverse = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         string asd = singleStringCODESTATUS.Split('.')[0];
                         // Collects the leading digits of the whole part for the log line only;
@@ -126,19 +125,20 @@ namespace Xaminals.Views
                             hh2 = Convert.ToString(summaF2);
                             hh3 = hh2.Remove(0, 1);
                         }
-                        // Below 100 no carry is needed: asd '3' and strReverse '20' give 6 and 40.
-                        // The two conditions are exclusive, so exactly one of them sets hh1 to
-                        // hh3.
+                        // Below 100 no carry is needed: asd '3' and strReverse '20' give 6 and 40,
+                        // and strReverse '02' gives '04' once padded. The two conditions are
+                        // exclusive, so exactly one of them sets hh1 to hh3.
                         if (summaF2 < 100)
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
                         // Rejoins the parts with a dot, so the carry example becomes '25.50',
                         // placed between the label's prefix field and RUB.
                         string result = hh1 + "." + hh3;
                         Salvador.Text = SalvadorCoast + result + RUB;
+                        Salvador.IsVisible = true;
                     }
                     catch
                     {
@@ -197,7 +197,7 @@ namespace Xaminals.Views
                         singleStringCODESTATUS = RES.Split('"')[0];
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
                         // strReverse is the piece parsed as hundredths, asd below the whole part.
-                        string strReverse = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        string strReverse = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         string asd = singleStringCODESTATUS.Split('.')[0];
                         string nuds = "";
@@ -238,11 +238,12 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
                         string result = hh1 + "." + hh3;
                         // Price text is the Zimbabwe prefix, the rebuilt number and RUB.
                         Zimbabwe.Text = ZimbabweCoast + result + RUB;
+                        Zimbabwe.IsVisible = true;
                     }
                     catch
                     {
@@ -295,7 +296,7 @@ namespace Xaminals.Views
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('"')[0];
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string strReverse = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        string strReverse = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         string asd = singleStringCODESTATUS.Split('.')[0];
                         string nuds = "";
@@ -336,11 +337,12 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
                         string result = hh1 + "." + hh3;
                         // Only reached when both int.Parse calls and the Remove succeed.
                         Bolivia.Text = BoliviaCoast + result + RUB;
+                        Bolivia.IsVisible = true;
                     }
                     catch
                     {
@@ -393,7 +395,7 @@ namespace Xaminals.Views
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('"')[0];
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string strReverse = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        string strReverse = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         string asd = singleStringCODESTATUS.Split('.')[0];
                         string nuds = "";
@@ -434,11 +436,12 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
                         string result = hh1 + "." + hh3;
                         // Writes the Nicaragua prefix, number and RUB.
                         Nicaragua.Text = NicaraguaCoast + result + RUB;
+                        Nicaragua.IsVisible = true;
                     }
                     catch
                     {
@@ -490,7 +493,7 @@ namespace Xaminals.Views
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('"')[0];
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string strReverse = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        string strReverse = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         string asd = singleStringCODESTATUS.Split('.')[0];
                         string nuds = "";
@@ -531,11 +534,12 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
                         string result = hh1 + "." + hh3;
                         // Written only when every parsing step above succeeded.
                         Tunisia.Text = TunisiaCoast + result + RUB;
+                        Tunisia.IsVisible = true;
                     }
                     catch
                     {
@@ -587,7 +591,7 @@ namespace Xaminals.Views
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('"')[0];
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string strReverse = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        string strReverse = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         string asd = singleStringCODESTATUS.Split('.')[0];
                         string nuds = "";
@@ -628,11 +632,12 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
                         string result = hh1 + "." + hh3;
                         // Writes the Honduras prefix, number and RUB.
                         Honduras.Text = HondurasCoast + result + RUB;
+                        Honduras.IsVisible = true;
                     }
                     catch
                     {

@@ -73,10 +73,10 @@ namespace Xaminals.Views
                         singleStringCODESTATUS = RES.Split('"')[0];
 
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        // Reverse is applied, then a split at '.', then Reverse again. If Reverse
-                        // returns its input reversed, z is the text after the last dot: "12.75"
-                        // gives "75". Without a dot, z is the whole string.
-                        string z = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        // z is the first two digits after the dot, filled up with zeros, so it
+                        // counts hundredths: "12.75" gives "75", "12.5" gives "50", and without a
+                        // dot z is "00".
+                        string z = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         // s is the text before the first dot: "12.75" gives "12".
                         string s = singleStringCODESTATUS.Split('.')[0];
@@ -143,7 +143,7 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = (hh2);
+                            hh3 = (hh2.PadLeft(2, '0'));
                         }
 
                         // Joins the whole and fractional parts with a literal dot, without culture
@@ -153,6 +153,7 @@ namespace Xaminals.Views
                         // The label shows the caption field, the doubled price and the RUB suffix
                         // field, with nothing placed between them.
                         Paraguay.Text = "" + ParaguayCoast + "" + summa + "" + RUB + "";
+                        Paraguay.IsVisible = true;
                     }
                     catch
                     {
@@ -207,7 +208,7 @@ namespace Xaminals.Views
                         singleStringCODESTATUS = RES.Split('"')[0];
 
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string z = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        string z = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         string s = singleStringCODESTATUS.Split('.')[0];
 
@@ -261,7 +262,7 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = (hh2);
+                            hh3 = (hh2.PadLeft(2, '0'));
                         }
 
                         string summa = hh1 + "." + hh3;
@@ -269,6 +270,7 @@ namespace Xaminals.Views
                         // Caption, price and RUB suffix are concatenated directly into the Nepal
                         // label.
                         Nepal.Text = "" + NepalCoast + "" + summa + "" + RUB + "";
+                        Nepal.IsVisible = true;
                     }
                     catch
                     {
@@ -321,7 +323,7 @@ namespace Xaminals.Views
                         singleStringCODESTATUS = RES.Split('"')[0];
 
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string z = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        string z = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         string s = singleStringCODESTATUS.Split('.')[0];
 
@@ -363,7 +365,7 @@ namespace Xaminals.Views
                         summaF2 = sss + sss;
 
                         // A doubled fraction of 100 or more carries into the whole part, otherwise
-                        // the fraction is kept unchanged.
+                        // the fraction is kept, padded to two digits.
                         if (summaF2 >= 100)
                         {
                             summaF1 = summaF1 + 1;
@@ -375,14 +377,15 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = (hh2);
+                            hh3 = (hh2.PadLeft(2, '0'));
                         }
 
                         string summa = hh1 + "." + hh3;
 
-                        // Success writes the price into the PapuaNewGuinea label but never sets
-                        // IsVisible to true, so a label hidden by an earlier failure stays hidden.
+                        // Success writes the price into the PapuaNewGuinea label and shows it
+                        // again, in case an earlier failure hid it.
                         PapuaNewGuinea.Text = "" + PapuaNewGuineaCoast + "" + summa + "" + RUB + "";
+                        PapuaNewGuinea.IsVisible = true;
                     }
                     catch
                     {
@@ -433,7 +436,7 @@ namespace Xaminals.Views
                         singleStringCODESTATUS = RES.Split('"')[0];
 
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string z = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        string z = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         string s = singleStringCODESTATUS.Split('.')[0];
 
@@ -487,13 +490,14 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = (hh2);
+                            hh3 = (hh2.PadLeft(2, '0'));
                         }
 
                         string summa = hh1 + "." + hh3;
 
                         // Caption, price and RUB suffix go into the Mongolia label.
                         Mongolia.Text = "" + MongoliaCoast + "" + summa + "" + RUB + "";
+                        Mongolia.IsVisible = true;
                     }
                     catch
                     {
@@ -545,7 +549,7 @@ namespace Xaminals.Views
                         singleStringCODESTATUS = RES.Split('"')[0];
 
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string z = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        string z = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         string s = singleStringCODESTATUS.Split('.')[0];
 
@@ -599,13 +603,15 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = (hh2);
+                            hh3 = (hh2.PadLeft(2, '0'));
                         }
 
                         string summa = hh1 + "." + hh3;
 
-                        // Success sets the text only and does not change visibility.
+                        // Success sets the text and shows the label again, in case an earlier
+                        // failure hid it.
                         Pakistan.Text = "" + PakistanCoast + "" + summa + "" + RUB + "";
+                        Pakistan.IsVisible = true;
                     }
                     catch
                     {
@@ -656,7 +662,7 @@ namespace Xaminals.Views
                         singleStringCODESTATUS = RES.Split('"')[0];
 
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string z = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        string z = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         string s = singleStringCODESTATUS.Split('.')[0];
 
@@ -710,13 +716,14 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = (hh2);
+                            hh3 = (hh2.PadLeft(2, '0'));
                         }
 
                         string summa = hh1 + "." + hh3;
 
                         // Caption, price and RUB suffix are written into the Venezuela label.
                         Venezuela.Text = "" + VenezuelaCoast + "" + summa + "" + RUB + "";
+                        Venezuela.IsVisible = true;
                     }
                     catch
                     {

@@ -287,8 +287,8 @@ namespace Xaminals.Views
         }
 
         /// <summary>
-        /// Returns the characters of s in reverse order. The handlers call it twice around a Split
-        /// to get the text after the last dot. A null s throws when ToCharArray is called on it.
+        /// Returns the characters of s in reverse order. A null s throws when ToCharArray is called
+        /// on it.
         /// </summary>
         public static string Reverse(string s)
         {
@@ -342,9 +342,9 @@ namespace Xaminals.Views
                         singleStringCODESTATUS = RES.Split('"')[0];
 
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        // Takes the text after the last dot. For 12.45, Reverse gives 54.21, the
-                        // part before its first dot is 54, and reversing that again gives 45.
-                        string singleStringCODESTATUS2reversed_BE0 = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        // Takes the first two digits after the dot, filled up with zeros, as
+                        // hundredths: 45 for 12.45, 50 for 12.5 and 00 for 12.
+                        string singleStringCODESTATUS2reversed_BE0 = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
                         // Takes the text before the first dot, 12 in the example.
                         string front_BE1_summSTR = singleStringCODESTATUS.Split('.')[0];
                         string front_BE1_summSTR2 = "";
@@ -395,8 +395,8 @@ namespace Xaminals.Views
                         int backfrontpart_f2 = int.Parse(backPart2);
                         summaF2 = backfrontpart_f2 + backfrontpart_f2;
 
-                        // With a fraction of at most two digits, the doubled value is at most 198,
-                        // so its first character is the carried 1. Example: 12.60 gives 24 and
+                        // With the fraction cut to two digits above, the doubled value is at most
+                        // 198, so its first character is the carried 1. Example: 12.60 gives 24 and
                         // 120, which become 25 and 20, shown as 25.20.
                         if (summaF2 >= 100)
                         {
@@ -408,16 +408,17 @@ namespace Xaminals.Views
                         }
                         else if (summaF2 < 100)
                         {
-                            // Below 100 there is no carry. For 12.45 this gives 24 and 90, shown
-                            // as 24.90.
+                            // Below 100 there is no carry. For 12.45 this gives 24 and 90, shown as
+                            // 24.90; 12.02 gives 24.04.
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
                         // The two halves are rejoined with a dot and placed between the label's
                         // prefix BangladeshCoast and the suffix RUB.
                         string Summadelenie = hh1 + "." + hh3;
                         Bangladesh.Text = BangladeshCoast + Summadelenie + RUB;
+                        Bangladesh.IsVisible = true;
                     }
                     catch
                     {
@@ -473,7 +474,7 @@ namespace Xaminals.Views
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
                         // The dot split gives the same result as in the other handlers: for a
                         // price such as 3.50 the fractional text is 50 and the whole text is 3.
-                        string singleStringCODESTATUS2reversed_BE0 = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        string singleStringCODESTATUS2reversed_BE0 = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
                         string front_BE1_summSTR = singleStringCODESTATUS.Split('.')[0];
                         string front_BE1_summSTR2 = "";
                         int BE1_Frontpart22 = 0;
@@ -528,10 +529,11 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
                         string Summadelenie = hh1 + "." + hh3;
                         Algeria.Text = AlgeriaCoast + Summadelenie + RUB;
+                        Algeria.IsVisible = true;
                     }
                     catch
                     {
@@ -583,9 +585,9 @@ namespace Xaminals.Views
                         singleStringCODESTATUS = RES.Split('"')[0];
 
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        // For a price with no dot, the split returns the whole string both here
-                        // and below, so both halves are parsed from the same text.
-                        string singleStringCODESTATUS2reversed_BE0 = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        // For a price with no dot, the fraction here is "00" and the whole string
+                        // is parsed below as the whole part.
+                        string singleStringCODESTATUS2reversed_BE0 = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
                         string front_BE1_summSTR = singleStringCODESTATUS.Split('.')[0];
                         string front_BE1_summSTR2 = "";
                         int BE1_Frontpart22 = 0;
@@ -639,12 +641,13 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
                         string Summadelenie = hh1 + "." + hh3;
-                        // The result replaces the label's text. The label's visibility is not set
-                        // here, so a label hidden by an earlier failure stays hidden.
+                        // The result replaces the label's text, and the label is shown again in
+                        // case an earlier failure hid it.
                         Iran.Text = IranCoast + Summadelenie + RUB;
+                        Iran.IsVisible = true;
                     }
                     catch
                     {
@@ -692,10 +695,9 @@ namespace Xaminals.Views
                         singleStringCODESTATUS = RES.Split('"')[0];
 
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        // The fractional text is taken after the last dot, while the whole text
-                        // below is taken before the first dot. For a single-dot price these are
-                        // the two sides of that dot.
-                        string singleStringCODESTATUS2reversed_BE0 = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        // The fractional text is the two digits after the dot, filled up with
+                        // zeros, while the whole text below is taken before the first dot.
+                        string singleStringCODESTATUS2reversed_BE0 = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
                         string front_BE1_summSTR = singleStringCODESTATUS.Split('.')[0];
                         string front_BE1_summSTR2 = "";
                         int BE1_Frontpart22 = 0;
@@ -749,10 +751,11 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
                         string Summadelenie = hh1 + "." + hh3;
                         SaudArabia.Text = SaudArabiaCoast + Summadelenie + RUB;
+                        SaudArabia.IsVisible = true;
                     }
                     catch
                     {
@@ -801,7 +804,7 @@ namespace Xaminals.Views
                         singleStringCODESTATUS = RES.Split('"')[0];
 
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string singleStringCODESTATUS2reversed_BE0 = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        string singleStringCODESTATUS2reversed_BE0 = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
                         string front_BE1_summSTR = singleStringCODESTATUS.Split('.')[0];
                         string front_BE1_summSTR2 = "";
                         int BE1_Frontpart22 = 0;
@@ -856,10 +859,11 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
                         string Summadelenie = hh1 + "." + hh3;
                         Argentina.Text = ArgentinaCoast + Summadelenie + RUB;
+                        Argentina.IsVisible = true;
                     }
                     catch
                     {
@@ -908,7 +912,7 @@ namespace Xaminals.Views
                         singleStringCODESTATUS = RES.Split('"')[0];
 
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string singleStringCODESTATUS2reversed_BE0 = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        string singleStringCODESTATUS2reversed_BE0 = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
                         string front_BE1_summSTR = singleStringCODESTATUS.Split('.')[0];
                         string front_BE1_summSTR2 = "";
                         int BE1_Frontpart22 = 0;
@@ -946,7 +950,7 @@ namespace Xaminals.Views
                         string backPart2 = singleStringCODESTATUS2reversed_BE0;
                         int backfrontpart_f2 = int.Parse(backPart2);
                         // The doubled fraction decides the branch below: 100 or more carries into
-                        // the whole part, anything less is shown as it is.
+                        // the whole part, anything less is shown padded to two digits.
                         summaF2 = backfrontpart_f2 + backfrontpart_f2;
 
                         if (summaF2 >= 100)
@@ -961,12 +965,13 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
                         string Summadelenie = hh1 + "." + hh3;
                         // Writes the final text. For 12.45 the label reads ColombiaCoast, then
                         // 24.90, then RUB.
                         Colombia.Text = ColombiaCoast + Summadelenie + RUB;
+                        Colombia.IsVisible = true;
                     }
                     catch
                     {

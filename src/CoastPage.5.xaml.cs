@@ -329,10 +329,9 @@ namespace Xaminals.Views
                         // for example "12.50" in the walk-through below.
                         singleStringCODESTATUS = RES.Split('"')[0];
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        // Reverse is applied before and after splitting on '.', so with Reverse
-                        // turning a string back to front this yields the text after the last dot:
-                        // "50" from "12.50". If there is no dot, it yields the whole string.
-                        var firstZthree = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        // The first two digits after the dot, filled up with zeros, are the
+                        // hundredths: "50" from "12.50", "50" from "12.5" and "00" from "12".
+                        var firstZthree = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
                         // The text before the first dot, "12" for "12.50".
                         var firstZfour = singleStringCODESTATUS.Split('.')[0];
                         string temp;
@@ -385,10 +384,10 @@ namespace Xaminals.Views
                         else if (summaF2 < 100)
                         {
                             // Below 100 there is no carry. For 3.25, summaF1 = 6 and summaF2 = 50
-                            // give 6.50.
+                            // give 6.50; PadLeft keeps two digits, so 3.02 gives 6.04.
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
 
                         // The two parts are joined with a literal dot, whatever decimal separator
@@ -398,6 +397,7 @@ namespace Xaminals.Views
                         // The label text is the prefix held in rusCoast, then the doubled price,
                         // then RUB.
                         rus.Text = rusCoast + hh + RUB;
+                        rus.IsVisible = true;
                     }
                     catch
                     {
@@ -449,9 +449,9 @@ namespace Xaminals.Views
                         RES = singleStringCODESTATUS.Remove(0, 25);
                         singleStringCODESTATUS = RES.Split('"')[0];
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        // The text after the last dot gives the fractional part, and the text
-                        // before the first dot gives the whole part.
-                        var firstZthree = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        // The hundredths after the dot, filled up to two digits, give the
+                        // fractional part, and the text before the first dot gives the whole part.
+                        var firstZthree = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
                         var firstZfour = singleStringCODESTATUS.Split('.')[0];
                         string temp;
                         string temp2;
@@ -496,17 +496,18 @@ namespace Xaminals.Views
                         }
                         else if (summaF2 < 100)
                         {
-                            // Below 100 the doubled fraction is used as is, for example 4.30 gives
-                            // 8 and 60, shown as 8.60.
+                            // Below 100 the doubled fraction is used padded to two digits, for
+                            // example 4.30 gives 8 and 60, shown as 8.60, and 4.03 gives 8.06.
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
 
                         var hh = hh1 + "." + hh3;
 
                         // Combines the ukrCoast prefix, the doubled price and RUB.
                         ukr.Text = ukrCoast + hh + RUB;
+                        ukr.IsVisible = true;
                     }
                     catch
                     {
@@ -553,9 +554,9 @@ namespace Xaminals.Views
                         RES = singleStringCODESTATUS.Remove(0, 25);
                         singleStringCODESTATUS = RES.Split('"')[0];
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        // With Reverse turning a string back to front, this picks the digits after
-                        // the last dot: "60" from "0.60".
-                        var firstZthree = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        // The first two digits after the dot, filled up with zeros: "60" from
+                        // "0.60" and from "0.6".
+                        var firstZthree = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
                         var firstZfour = singleStringCODESTATUS.Split('.')[0];
                         string temp;
                         string temp2;
@@ -605,13 +606,14 @@ namespace Xaminals.Views
                             // 90, shown as 4.90.
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
 
                         var hh = hh1 + "." + hh3;
 
                         // Combines the kazCoast prefix, the doubled price and RUB.
                         kaz.Text = kazCoast + hh + RUB;
+                        kaz.IsVisible = true;
                     }
                     catch
                     {

@@ -73,11 +73,11 @@ namespace Xaminals.Views
                         // no quote follows, the whole remainder is used.
                         singleStringCODESTATUS = RES.Split('"')[0];
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        // Rev is the first dot-separated piece of Reverse(...), passed through
-                        // Reverse again. If Reverse reverses characters, a price string of 12.75
-                        // gives Rev "75" and flower "12". With no dot in the string, both pieces
-                        // are the whole string.
-                        string Rev = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        // Rev is the first two digits after the dot, filled up with zeros, so they
+                        // count as hundredths: a price string of 12.75 gives Rev "75" and flower
+                        // "12", 12.5 gives Rev "50", and 12 with no dot gives Rev "00" and flower
+                        // "12".
+                        string Rev = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
                         String flower = singleStringCODESTATUS.Split('.')[0];
                         string value = "";
                         // This digit-prefix scan and the TryParse after it only feed a console
@@ -133,12 +133,13 @@ namespace Xaminals.Views
                             // No carry: 12.30 gives summaF1 24 and summaF2 60, shown as 24.60.
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
 
                         // The label shows the country's prefix text, then the price, then RUB.
                         string strAMAZONsum = hh1 + "." + hh3;
                         china.Text = ("" + chinaCoast + "" + strAMAZONsum + RUB);
+                        china.IsVisible = true;
                     }
                     catch
                     {
@@ -193,7 +194,7 @@ namespace Xaminals.Views
                         RES = singleStringCODESTATUS.Remove(0, 25);
                         singleStringCODESTATUS = RES.Split('"')[0];
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string Rev = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        string Rev = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
                         String flower = singleStringCODESTATUS.Split('.')[0];
                         string value = "";
                         foreach (char c in flower)
@@ -229,9 +230,8 @@ namespace Xaminals.Views
                         int n1;
                         n1 = int.Parse(Rev);
                         summaF2 = n1 + n1;
-                        // A three-digit fraction goes through the same branch: 500 doubles to
-                        // 1000, the carry adds 1 to summaF1, and dropping the first character
-                        // leaves "000".
+                        // A fraction of three or more digits was cut to its first two above, so
+                        // summaF2 stays below 200 and the carry branch drops only the carried 1.
                         if (summaF2 >= 100)
                         {
                             summaF1 = summaF1 + 1;
@@ -244,12 +244,13 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
 
                         string strAMAZONsum = hh1 + "." + hh3;
                         // On success, manyama shows its prefix, the doubled price and RUB.
                         manyama.Text = ("" + manyamaCoast + "" + strAMAZONsum + RUB);
+                        manyama.IsVisible = true;
                     }
                     catch
                     {
@@ -302,7 +303,7 @@ namespace Xaminals.Views
                         RES = singleStringCODESTATUS.Remove(0, 25);
                         singleStringCODESTATUS = RES.Split('"')[0];
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string Rev = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        string Rev = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
                         String flower = singleStringCODESTATUS.Split('.')[0];
                         string value = "";
                         foreach (char c in flower)
@@ -319,7 +320,7 @@ namespace Xaminals.Views
                         }
                         int n;
                         // The whole integer piece must parse. A price string with no dot sends its
-                        // full text here, and also the same text as Rev.
+                        // full text here, while Rev is "00".
                         n = int.Parse(flower);
                         summaF1 = n + n;
                         string value1 = "";
@@ -352,12 +353,13 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
 
                         string strAMAZONsum = hh1 + "." + hh3;
                         // On success, indonezia shows its prefix, the doubled price and RUB.
                         indonezia.Text = ("" + indoneziaCoast + "" + strAMAZONsum + RUB);
+                        indonezia.IsVisible = true;
                     }
                     catch
                     {
@@ -409,7 +411,7 @@ namespace Xaminals.Views
                         RES = singleStringCODESTATUS.Remove(0, 25);
                         singleStringCODESTATUS = RES.Split('"')[0];
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string Rev = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        string Rev = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
                         String flower = singleStringCODESTATUS.Split('.')[0];
                         string value = "";
                         foreach (char c in flower)
@@ -444,8 +446,8 @@ namespace Xaminals.Views
                         }
                         int n1;
                         n1 = int.Parse(Rev);
-                        // Values below 100 take the second branch unchanged, so hh3 is the doubled
-                        // fraction's own decimal text.
+                        // Values below 100 take the second branch, so hh3 is the doubled fraction's
+                        // decimal text padded to two digits.
                         summaF2 = n1 + n1;
                         if (summaF2 >= 100)
                         {
@@ -459,12 +461,13 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
 
                         string strAMAZONsum = hh1 + "." + hh3;
                         // On success, kenia shows its prefix, the doubled price and RUB.
                         kenia.Text = ("" + keniaCoast + "" + strAMAZONsum + RUB);
+                        kenia.IsVisible = true;
                     }
                     catch
                     {
@@ -518,7 +521,7 @@ namespace Xaminals.Views
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('"')[0];
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string Rev = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        string Rev = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
                         String flower = singleStringCODESTATUS.Split('.')[0];
                         string value = "";
                         foreach (char c in flower)
@@ -568,12 +571,13 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
 
                         string strAMAZONsum = hh1 + "." + hh3;
                         // On success, vietnam shows its prefix, the doubled price and RUB.
                         vietnam.Text = ("" + vietnamCoast + "" + strAMAZONsum + RUB);
+                        vietnam.IsVisible = true;
                     }
                     catch
                     {
@@ -624,7 +628,7 @@ namespace Xaminals.Views
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('"')[0];
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string Rev = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        string Rev = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
                         String flower = singleStringCODESTATUS.Split('.')[0];
                         string value = "";
                         foreach (char c in flower)
@@ -657,7 +661,7 @@ namespace Xaminals.Views
                         }
                         int n1;
                         // The fractional piece goes through int.Parse as well, so a non-numeric
-                        // tail after the last dot hides the label.
+                        // character among the two digits after the dot hides the label.
                         n1 = int.Parse(Rev);
                         summaF2 = n1 + n1;
                         if (summaF2 >= 100)
@@ -674,12 +678,13 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
 
                         string strAMAZONsum = hh1 + "." + hh3;
                         // On success, kirgiz shows its prefix, the doubled price and RUB.
                         kirgiz.Text = ("" + kirgizCoast + "" + strAMAZONsum + RUB);
+                        kirgiz.IsVisible = true;
                     }
                     catch
                     {

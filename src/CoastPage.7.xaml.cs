@@ -72,11 +72,10 @@ namespace Xaminals.Views
                         // whole remainder is kept.
                         singleStringCODESTATUS = RES.Split('"')[0];
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        // Reverse is applied, the text is cut at the first '.', and the first
-                        // piece is reversed back. With Reverse flipping character order, this
-                        // yields the text after the last '.': "12.75" gives "75", and text with no
-                        // '.' comes back whole.
-                        string StringTest3ok = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        // The first two digits after the '.', filled up with zeros, so they count
+                        // as hundredths: "12.75" gives "75", "12.5" gives "50", and text with no
+                        // '.' gives "00".
+                        string StringTest3ok = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         // Text before the first '.', the integer part: "12.75" gives "12".
                         string RES12 = (singleStringCODESTATUS.Split('.')[0]);
@@ -129,7 +128,8 @@ namespace Xaminals.Views
                         }
 
                         // The fraction is parsed as a whole number, so its leading zeros vanish:
-                        // "05" becomes 5, then 10 after doubling.
+                        // "02" becomes 2, then 4 after doubling, which PadLeft below writes back as
+                        // "04".
                         int StringTest2 = Int32.Parse(StringTest3ok);
                         {
                             // Doubles the fraction digits: "75" gives 150.
@@ -150,17 +150,18 @@ namespace Xaminals.Views
                         }
                         else if (summaF2 < 100)
                         {
-                            // Below 100, the doubled fraction is used as it stands: "3.40" gives 6
-                            // and 80, shown as "6.80".
+                            // Below 100, the doubled fraction is used padded to two digits: "3.40"
+                            // gives 6 and 80, shown as "6.80", and "3.02" gives "6.04".
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
 
                         // Joins the integer and fraction texts with a dot. The label gets the
                         // country prefix, then this price, then the RUB suffix.
                         string hh4 = hh1 + "." + hh3;
                         nigeria.Text = nigeriaCoast + hh4 + RUB;
+                        nigeria.IsVisible = true;
 
                     }
                     catch
@@ -215,9 +216,8 @@ namespace Xaminals.Views
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('"')[0];
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        // Fraction text after the last '.', assuming Reverse flips character
-                        // order.
-                        string StringTest3ok = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        // Fraction text: the first two digits after the '.', filled up with zeros.
+                        string StringTest3ok = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         string RES12 = (singleStringCODESTATUS.Split('.')[0]);
 
@@ -277,13 +277,14 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
 
                         string hh4 = hh1 + "." + hh3;
                         // Only reached when both parts parsed. Otherwise the catch below hides the
                         // label.
                         egypt.Text = egyptCoast + hh4 + RUB;
+                        egypt.IsVisible = true;
 
                     }
                     catch
@@ -340,7 +341,7 @@ namespace Xaminals.Views
                         // The fraction and integer texts below are taken from
                         // singleStringCODESTATUS2 and singleStringCODESTATUS, which here hold the
                         // price, the text before the first double quote.
-                        string StringTest3ok = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        string StringTest3ok = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         string RES12 = (singleStringCODESTATUS.Split('.')[0]);
 
@@ -401,12 +402,13 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
 
                         string hh4 = hh1 + "." + hh3;
                         // The price is shown only when every parse above succeeded.
                         poland.Text = polandCoast + hh4 + RUB;
+                        poland.IsVisible = true;
 
 
                     }
@@ -459,7 +461,7 @@ namespace Xaminals.Views
                         // Everything after the first double quote is dropped.
                         singleStringCODESTATUS = RES.Split('"')[0];
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string StringTest3ok = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        string StringTest3ok = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         string RES12 = (singleStringCODESTATUS.Split('.')[0]);
 
@@ -518,12 +520,13 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
 
                         string hh4 = hh1 + "." + hh3;
                         // The label text is the prefix, the doubled price and RUB.
                         england.Text = englandCoast + hh4 + RUB;
+                        england.IsVisible = true;
 
 
                     }
@@ -574,7 +577,7 @@ namespace Xaminals.Views
                         RES = singleStringCODESTATUS.Remove(0, 27);
                         singleStringCODESTATUS = RES.Split('"')[0];
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string StringTest3ok = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        string StringTest3ok = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         string RES12 = (singleStringCODESTATUS.Split('.')[0]);
 
@@ -616,7 +619,8 @@ namespace Xaminals.Views
                             System.Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", StringTest3ok, test2, num3));
                         }
 
-                        // Leading zeros of the fraction are lost here: "08" parses as 8.
+                        // Leading zeros of the fraction are lost here: "02" parses as 2, and
+                        // PadLeft below writes the doubled 4 back as "04".
                         int StringTest2 = Int32.Parse(StringTest3ok);
                         {
                             summaF2 = StringTest2 + StringTest2;
@@ -638,12 +642,13 @@ namespace Xaminals.Views
                             // No carry: 2.25 gives 4 and 50, shown as "4.50".
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
 
                         string hh4 = hh1 + "." + hh3;
                         // Sets the usa label only after a full parse.
                         usa.Text = usaCoast + hh4 + RUB;
+                        usa.IsVisible = true;
 
 
 
@@ -696,7 +701,7 @@ namespace Xaminals.Views
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('"')[0];
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string StringTest3ok = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        string StringTest3ok = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         string RES12 = (singleStringCODESTATUS.Split('.')[0]);
 
@@ -756,12 +761,13 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
 
                         string hh4 = hh1 + "." + hh3;
                         // Written only after both parts parsed.
                         makao.Text = makaoCoast + hh4 + RUB;
+                        makao.IsVisible = true;
 
                     }
                     catch

@@ -69,10 +69,9 @@ namespace Xaminals.Views
                         // string, for example 12.75.
                         singleStringCODESTATUS = RES.Split('"')[0];
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        // Reversing, taking everything before the first dot and reversing back
-                        // gives the text after the last dot: 75 for 12.75. With no dot it is the
-                        // whole string.
-                        var firstsx = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        // The first two digits after the dot, filled up with zeros, are the
+                        // hundredths: 75 for 12.75, 50 for 12.5 and 00 with no dot.
+                        var firstsx = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
                         // x is the text before the first dot: 12 for 12.75.
                         var x = singleStringCODESTATUS.Split('.')[0];
                         string txt = "";
@@ -110,7 +109,8 @@ namespace Xaminals.Views
 
 
                         // Parses the fractional text as an integer, so leading zeros vanish: 75
-                        // stays 75 and 05 becomes 5.
+                        // stays 75 and 05 becomes 5. PadLeft below gives a doubled value under ten
+                        // its zero back.
                         var firstsxx = int.Parse(firstsx);
                         // Doubles the fraction, so 75 becomes 150.
                         summaF2 = firstsxx + firstsxx;
@@ -127,16 +127,17 @@ namespace Xaminals.Views
                         }
                         else if (summaF2 < 100)
                         {
-                            // Without a carry both parts are used as they are: 12.20 gives 24 and
-                            // 40, shown as 24.40.
+                            // Without a carry the fraction is padded to two digits: 12.20 gives 24
+                            // and 40, shown as 24.40, and 12.02 gives 24.04.
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
                         str = hh1 + "." + hh3;
                         // The label text is the country prefix, then the doubled price, then the
                         // RUB suffix.
                         irland.Text = irlandCoast + str + RUB;
+                        irland.IsVisible = true;
 
                     }
                     catch
@@ -192,8 +193,9 @@ namespace Xaminals.Views
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('"')[0];
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        // The fractional part comes from the last dot, for example 40 for 3.40.
-                        var firstsx = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        // The fractional part is the two digits after the dot, for example 40 for
+                        // 3.40 or 3.4.
+                        var firstsx = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
                         var x = singleStringCODESTATUS.Split('.')[0];
                         string txt = "";
                         foreach (char ch in x)
@@ -235,11 +237,12 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
                         str = hh1 + "." + hh3;
                         // Writes only to laos. Each loader sets its own label and no other.
                         laos.Text = laosCoast + str + RUB;
+                        laos.IsVisible = true;
 
                     }
                     catch
@@ -294,9 +297,9 @@ namespace Xaminals.Views
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('"')[0];
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        // The fractional text is taken after the last dot, so a value such as 9.50
-                        // yields 50.
-                        var firstsx = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        // The fractional text is the two digits after the dot, so a value such as
+                        // 9.50 yields 50.
+                        var firstsx = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
                         var x = singleStringCODESTATUS.Split('.')[0];
                         string txt = "";
                         foreach (char ch in x)
@@ -339,11 +342,12 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
                         str = hh1 + "." + hh3;
                         // gaiti shows its prefix, the doubled price and RUB.
                         gaiti.Text = gaitiCoast + str + RUB;
+                        gaiti.IsVisible = true;
 
                     }
                     catch
@@ -394,8 +398,8 @@ namespace Xaminals.Views
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('"')[0];
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        // The fraction is again the text after the last dot.
-                        var firstsx = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        // The fraction is again the two digits after the dot, filled up with zeros.
+                        var firstsx = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
                         var x = singleStringCODESTATUS.Split('.')[0];
                         string txt = "";
                         foreach (char ch in x)
@@ -438,11 +442,12 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
                         str = hh1 + "." + hh3;
                         // Shows the price on kotdi with its prefix and RUB.
                         kotdi.Text = kotdiCoast + str + RUB;
+                        kotdi.IsVisible = true;
 
                     }
                     catch
@@ -496,8 +501,8 @@ namespace Xaminals.Views
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('"')[0];
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        // The fraction is read after the last dot, so 1.99 gives 99.
-                        var firstsx = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        // The fraction is the two digits after the dot, so 1.99 gives 99.
+                        var firstsx = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
                         var x = singleStringCODESTATUS.Split('.')[0];
                         string txt = "";
                         foreach (char ch in x)
@@ -540,11 +545,12 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
                         str = hh1 + "." + hh3;
                         // The gambia label shows prefix, price and RUB.
                         gambia.Text = gambiaCoast + str + RUB;
+                        gambia.IsVisible = true;
 
                     }
                     catch
@@ -598,9 +604,8 @@ namespace Xaminals.Views
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('"')[0];
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        // The fraction is read after the last dot. With no dot it is the same text
-                        // as x.
-                        var firstsx = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        // The fraction is the two digits after the dot. With no dot it is "00".
+                        var firstsx = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
                         var x = singleStringCODESTATUS.Split('.')[0];
                         string txt = "";
                         foreach (char ch in x)
@@ -642,11 +647,12 @@ namespace Xaminals.Views
                         {
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
                         str = hh1 + "." + hh3;
                         // serbia gets its prefix, the doubled price and RUB.
                         serbia.Text = serbiaCoast + str + RUB;
+                        serbia.IsVisible = true;
 
                     }
                     catch

@@ -84,8 +84,8 @@ namespace Xaminals.Views
                         //saving content in the second singleStringCODESTATUS2 var
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
 
-                        //reverse content of singleStringCODESTATUS2
-                        string reversedStr = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        //two digits after the . of singleStringCODESTATUS2
+                        string reversedStr = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         // This is the integer part of the price, the text before the first '.'.
                         // For a price of "12.50" it is "12".
@@ -114,12 +114,11 @@ namespace Xaminals.Views
 
 
 
-                        //reverse from end of query var to before the .0
+                        //fraction digits after the .
                         string text2 = reversedStr;
-                        // If Reverse returns its input backwards, reversedStr holds the text after
-                        // the last '.', for example "50" for "12.50". A price with no '.' yields
-                        // the whole price, so its integer digits are then doubled a second time as
-                        // the fraction.
+                        // reversedStr holds the first two digits after the '.', filled up with
+                        // zeros, so they count as hundredths: "50" for "12.50" and for "12.5", and
+                        // "00" for a price with no '.'.
                         string value2 = "";
 
                         // Runs the same leading-digit scan on the fraction text.
@@ -161,9 +160,9 @@ namespace Xaminals.Views
                             //regular behaveor 
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            // Below 100, the doubled fraction is used as it is. "12.30" gives 60
-                            // and prints as "24.60".
-                            hh3 = hh2;
+                            // Below 100, the doubled fraction is used padded to two digits. "12.30"
+                            // gives 60 and prints as "24.60", and "12.03" prints as "24.06".
+                            hh3 = hh2.PadLeft(2, '0');
                         }
 
 
@@ -173,6 +172,7 @@ namespace Xaminals.Views
 
                         //printing price
                         yemen.Text = yemenCoast + reverse + RUB;
+                        yemen.IsVisible = true;
                     }
                     catch
                     {
@@ -248,8 +248,8 @@ namespace Xaminals.Views
                         //saving content in the second singleStringCODESTATUS2 var
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
 
-                        //reverse content of singleStringCODESTATUS2
-                        string reversedStr = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        //two digits after the . of singleStringCODESTATUS2
+                        string reversedStr = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         // The integer part comes before the first '.'. The fraction comes from
                         // reversedStr, computed just above.
@@ -273,7 +273,7 @@ namespace Xaminals.Views
 
 
 
-                        //reverse from end of query var to before the .0
+                        //fraction digits after the .
                         string text2 = reversedStr;
                         string value2 = "";
 
@@ -302,9 +302,8 @@ namespace Xaminals.Views
                             summaF1 = summaF1 + 1;
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            // Strips the leading '1' of a three-character value such as "150". A
-                            // doubled fraction of 1000 or more, from four input digits, would keep
-                            // three digits here.
+                            // Strips the leading '1' of a three-character value such as "150". With
+                            // the fraction cut to two digits, summaF2 is at most 198.
                             hh3 = hh2.Remove(0, 1);
                         }
 
@@ -313,9 +312,9 @@ namespace Xaminals.Views
                             //regular behaveor 
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            // A single-digit result stays one digit, so a fraction of "3" doubles
-                            // to 6 and prints as ".6".
-                            hh3 = hh2;
+                            // A single-digit result gets its leading zero back, so a fraction of
+                            // "03" doubles to 6 and prints as ".06".
+                            hh3 = hh2.PadLeft(2, '0');
                         }
 
 
@@ -325,6 +324,7 @@ namespace Xaminals.Views
 
                         //printing price
                         southafr.Text = southafrCoast + reverse + RUB;
+                        southafr.IsVisible = true;
                     }
                     catch
                     {
@@ -398,8 +398,8 @@ namespace Xaminals.Views
                         //saving content in the second singleStringCODESTATUS2 var
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
 
-                        //reverse content of singleStringCODESTATUS2
-                        string reversedStr = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        //two digits after the . of singleStringCODESTATUS2
+                        string reversedStr = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         // For "7.25" this is "7", which doubles to 14.
                         string text = singleStringCODESTATUS.Split('.')[0];
@@ -421,7 +421,7 @@ namespace Xaminals.Views
 
 
 
-                        //reverse from end of query var to before the .0
+                        //fraction digits after the .
                         string text2 = reversedStr;
                         string value2 = "";
 
@@ -460,7 +460,7 @@ namespace Xaminals.Views
                             //regular behaveor 
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
 
 
@@ -469,6 +469,7 @@ namespace Xaminals.Views
 
                         //printing price
                         rumin.Text = ruminCoast + reverse + RUB;
+                        rumin.IsVisible = true;
                     }
                     catch
                     {
@@ -540,8 +541,8 @@ namespace Xaminals.Views
                         //saving content in the second singleStringCODESTATUS2 var
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
 
-                        //reverse content of singleStringCODESTATUS2
-                        string reversedStr = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        //two digits after the . of singleStringCODESTATUS2
+                        string reversedStr = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         string text = singleStringCODESTATUS.Split('.')[0];
                         string value = "";
@@ -562,7 +563,7 @@ namespace Xaminals.Views
 
 
 
-                        //reverse from end of query var to before the .0
+                        //fraction digits after the .
                         string text2 = reversedStr;
                         string value2 = "";
 
@@ -601,7 +602,7 @@ namespace Xaminals.Views
                             //regular behaveor 
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
 
 
@@ -610,6 +611,7 @@ namespace Xaminals.Views
 
                         //printing price
                         estonia.Text = estoniaCoast + reverse + RUB;
+                        estonia.IsVisible = true;
                     }
                     catch
                     {
@@ -682,8 +684,8 @@ namespace Xaminals.Views
                         //saving content in the second singleStringCODESTATUS2 var
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
 
-                        //reverse content of singleStringCODESTATUS2
-                        string reversedStr = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        //two digits after the . of singleStringCODESTATUS2
+                        string reversedStr = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         // The integer part is taken from whatever remains after the 27-character
                         // cut and the split at '"'.
@@ -706,7 +708,7 @@ namespace Xaminals.Views
 
 
 
-                        //reverse from end of query var to before the .0
+                        //fraction digits after the .
                         string text2 = reversedStr;
                         string value2 = "";
 
@@ -744,7 +746,7 @@ namespace Xaminals.Views
                             //regular behaveor 
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
 
 
@@ -754,6 +756,7 @@ namespace Xaminals.Views
 
                         //printing price
                         greece.Text = greeceCoast + reverse + RUB;
+                        greece.IsVisible = true;
                     }
                     catch
                     {
@@ -826,8 +829,8 @@ namespace Xaminals.Views
                         //saving content in the second singleStringCODESTATUS2 var
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
 
-                        //reverse content of singleStringCODESTATUS2
-                        string reversedStr = Reverse(Reverse(singleStringCODESTATUS2).Split('.')[0]);
+                        //two digits after the . of singleStringCODESTATUS2
+                        string reversedStr = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         string text = singleStringCODESTATUS.Split('.')[0];
                         string value = "";
@@ -848,7 +851,7 @@ namespace Xaminals.Views
 
 
 
-                        //reverse from end of query var to before the .0
+                        //fraction digits after the .
                         string text2 = reversedStr;
                         string value2 = "";
 
@@ -887,7 +890,7 @@ namespace Xaminals.Views
                             //regular behaveor 
                             hh1 = Convert.ToString(summaF1);
                             hh2 = Convert.ToString(summaF2);
-                            hh3 = hh2;
+                            hh3 = hh2.PadLeft(2, '0');
                         }
 
 
@@ -896,6 +899,7 @@ namespace Xaminals.Views
 
                         //printing price
                         azerb.Text = azerbCoast + reverse + RUB;
+                        azerb.IsVisible = true;
                     }
                     catch
                     {

@@ -36,8 +36,24 @@ namespace Xaminals.Tests
             Assert.Equal(Resource.usaCoast + "81.00" + Resource.RUB, screen.Find<Label>("usa").Text);
             Assert.Equal(Resource.horvatiaCoast + "19.98" + Resource.RUB, screen.Find<Label>("horvatia").Text);
             Assert.Equal(Resource.polandCoast + "15.20" + Resource.RUB, screen.Find<Label>("poland").Text);
+            Assert.Equal(Resource.canadaCoast + "60.00" + Resource.RUB, screen.Find<Label>("canada").Text);
             Assert.True(screen.Find<Label>("rus").IsVisible);
             Assert.False(screen.Find<Label>("kaz").IsVisible);
+        }
+
+        [Fact]
+        public void ALabelThatOneServiceHidShowsAgainForAServiceWithAnOffer()
+        {
+            var screen = Coast();
+            screen.Phone.Execute("pick comboServiceGet Whatsapp");
+            screen.Phone.Execute("tap BtnGetPrice");
+            Assert.False(screen.Find<Label>("ukr").IsVisible);
+
+            screen.Phone.Execute("pick comboServiceGet Telegram");
+            screen.Phone.Execute("tap BtnGetPrice");
+
+            Assert.True(screen.Find<Label>("ukr").IsVisible);
+            Assert.Equal(Resource.ukrCoast + "24.90" + Resource.RUB, screen.Find<Label>("ukr").Text);
         }
 
         [Fact]
