@@ -28,7 +28,7 @@ namespace Xaminals.Views
         private string provKey = Resource.provKey;
         private string loadInfoKey = Resource.loadInfoKey;
         private string ErrorKEY16 = Resource.ErrorKEY16;
-        private string ErrorKEY17 = Resource.ErrorKEY16;
+        private string ErrorKEY17 = Resource.ErrorKEY17;
         private string waitInfo = Resource.waitInfo;
         private string saveInfo = Resource.saveInfo;
         private string savedInfo = Resource.savedInfo;
@@ -189,11 +189,12 @@ namespace Xaminals.Views
         {
             try
             {
+                // The file is read into the editor first, so the length check below sees the
+                // loaded key.
+                await ReadCountAsync();
                 await WaitAndExecute(100, () =>
                 {
-                    // The file is read into the editor, and the Save button label is then changed
-                    // to the saved-key text.
-                    ReadCountAsync();                    
+                    // The Save button label is then changed to the saved-key text.
                     SvBtnApiKey.Text = saveInfoKEy.Replace(" ", "").Replace("\u00A0", "").Replace("\n", "");
 
                     // The Check button shows the loaded-key text only when the field holds at
@@ -203,13 +204,13 @@ namespace Xaminals.Views
                         LoadBtnApiKey.Text = loadInfoKey;
                     }
 
-                    System.Threading.Thread.Sleep(2000);//пауза чтобы текст не заменялся сразу
                     return;
                 });//end Wait
+                await Task.Delay(2000);//пауза чтобы текст не заменялся сразу
             }
             catch
             {
-             
+                await DisplayAlert(DispErrCoast1, ErrorKEY16, ErrorKEY17);
             }
 
         }

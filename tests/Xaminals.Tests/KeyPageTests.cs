@@ -59,6 +59,7 @@ namespace Xaminals.Tests
             screen.Phone.Execute("tap LoadBtnApiKey");
 
             Screen.WaitFor(() => screen.Find<Editor>("txtBxApiKey").Text == "savedKeyFromTheFileOfSixteenAndMore");
+            Screen.WaitFor(() => screen.Find<Button>("LoadBtnApiKey").Text == Resource.loadInfoKey);
         }
 
         [Fact]
