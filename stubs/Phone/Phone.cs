@@ -1,7 +1,7 @@
 // Stand-in for the phone: starts the app on the platform stand-in (Platform.cs) and shows the
 // current page as text, each element with its x:Name; typed commands switch tabs, tap, type, pick
-// a picker entry, call a public method of the page, show the page again and quit. Alerts are
-// printed and answered with their button.
+// a picker entry, call a public method of the page, show the page again and quit, each on the
+// phone's main thread. Alerts are printed and answered with their button.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -28,7 +28,7 @@ namespace Phone
 
         public TextWriter Output { get; }
 
-        public App App { get; }
+        public App App { get; private set; }
 
         public Phone(TextWriter output)
         {
@@ -47,7 +47,7 @@ namespace Phone
                 started = true;
             }
             Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments, Environment.SpecialFolderOption.Create);
-            App = new App();
+            PhonePlatform.Main.Send(_ => App = new App(), null);
         }
 
         ShellItem Tabs => ((Shell)App.MainPage).CurrentItem;
@@ -75,13 +75,15 @@ namespace Phone
         public void Run(TextReader input)
         {
             Output.WriteLine(Commands);
-            Show();
+            Execute("show");
             string line;
             while ((line = input.ReadLine()) != null && line.Trim() != "quit")
                 Execute(line);
         }
 
-        public void Execute(string line)
+        public void Execute(string line) => PhonePlatform.Main.Send(_ => Command(line), null);
+
+        void Command(string line)
         {
             var words = line.Trim().Split(' ', 2);
             var rest = words.Length > 1 ? words[1] : "";

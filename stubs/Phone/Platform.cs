@@ -1,6 +1,8 @@
 // Stand-in for the phone's Xamarin.Forms platform: the services that Forms asks of a device, as
-// far as the app's pages need them, with no screen behind them. Device.OpenUri goes to Browser.
+// far as the app's pages need them, with no screen behind them, and the phone's main thread.
+// Device.OpenUri goes to Browser.
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Net.Http;
@@ -16,13 +18,15 @@ namespace Phone
 {
     class PhonePlatform : IPlatformServices
     {
-        public bool IsInvokeRequired => false;
+        internal static readonly MainThread Main = new MainThread();
+
+        public bool IsInvokeRequired => !Main.IsCurrent;
 
         public string RuntimePlatform => Device.Android;
 
         public OSAppTheme RequestedTheme => OSAppTheme.Light;
 
-        public void BeginInvokeOnMainThread(Action action) => action();
+        public void BeginInvokeOnMainThread(Action action) => Main.Post(_ => action(), null);
 
         public Ticker CreateTicker() => new PhoneTicker();
 
@@ -59,6 +63,47 @@ namespace Phone
         {
             Timer timer = null;
             timer = new Timer(_ => { if (!callback()) timer.Dispose(); }, null, interval, interval);
+        }
+    }
+
+    /// <summary>
+    /// The phone's main thread: the typed commands and what the app posts back to it, such as the
+    /// rest of an async handler after its await, run here one at a time, as on a phone's UI thread.
+    /// </summary>
+    class MainThread : SynchronizationContext
+    {
+        readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
+        readonly Thread thread;
+
+        public MainThread()
+        {
+            thread = new Thread(() =>
+            {
+                SetSynchronizationContext(this);
+                foreach (var action in queue.GetConsumingEnumerable())
+                    action();
+            }) { IsBackground = true, Name = "main" };
+            thread.Start();
+        }
+
+        public bool IsCurrent => Thread.CurrentThread == thread;
+
+        public override void Post(SendOrPostCallback d, object state) => queue.Add(() => d(state));
+
+        public override void Send(SendOrPostCallback d, object state)
+        {
+            if (IsCurrent)
+            {
+                d(state);
+                return;
+            }
+            var done = new TaskCompletionSource<bool>();
+            queue.Add(() =>
+            {
+                try { d(state); done.SetResult(true); }
+                catch (Exception e) { done.SetException(e); }
+            });
+            done.Task.GetAwaiter().GetResult();
         }
     }
 
