@@ -2,12 +2,12 @@
  * Asks the SMS service for the price of a number in six fixed countries (36, 38, 40, 42, 43, 44),
  * for the service returned by GETSERVICE(). Each price is cut out of the raw reply text, doubled,
  * and written into that country's label between a prefix and RUB. Every GetTokenNN method repeats
- * the same steps: a blocking web request, string slicing, integer parses of the whole and
+ * the same steps: an awaited web request, string slicing, integer parses of the whole and
  * fractional parts, doubling with a hand-made carry, then the label update. All of them use the
  * class fields resultNUM, singleStringCODESTATUS, RES, summaF1, summaF2 and hh1–hh3 as scratch
- * space, so each call overwrites what the previous call left there. Any exception hides the
- * country's label and resets its text to the prefix, while an empty key leaves the label
- * unchanged.
+ * space after their last await, so each call overwrites what the previous call left there. Any
+ * exception hides the country's label and resets its text to the prefix, while an empty key leaves
+ * the label unchanged.
  */
 using System;
 using System.Collections.Generic;
@@ -27,9 +27,8 @@ namespace Xaminals.Views
         // KANADA УКАЗАТЬ НОМЕР СТРАНЫ ЧИСЛО 36
         async void GetToken36(string txtBxApiKey)
         {
-            // The outer try catches failures that happen before parsing starts: a null key
-            // (reading Length throws), a bad URI, or a network or HTTP error from GetResponse.
-            // There is no await, so the method runs to the end on the caller's thread, and no
+            // The outer try catches failures that happen before parsing starts: a null key (reading
+            // Length throws), a bad URI, or a network or HTTP error from GetResponseAsync. No
             // exception leaves this async void method.
             try
             {
@@ -41,13 +40,13 @@ namespace Xaminals.Views
                     // with no escaping. The country is fixed at 36 for the canada label.
                     string queryString = "https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=36";
                     WebRequest req = WebRequest.Create(queryString);
-                    // GetResponse blocks until the reply arrives, so a caller on the UI thread
-                    // waits for the whole round trip.
-                    WebResponse resp = req.GetResponse();
+                    // The reply is awaited, so a caller on the UI thread is not held for the round
+                    // trip.
+                    WebResponse resp = await req.GetResponseAsync();
                     using (Stream stream = resp.GetResponseStream())
                     {
                         StreamReader sr = new StreamReader(stream);
-                        string Out = sr.ReadToEnd();
+                        string Out = await sr.ReadToEndAsync();
                         string[] stringSeparators = new string[] { ":" };
                         // Splitting on ":" and later joining with "" only removes every colon from
                         // the reply. resultNUM is a shared field and keeps this reply until the
@@ -195,11 +194,11 @@ namespace Xaminals.Views
                     // same key and service.
                     string queryString = "https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=38";
                     WebRequest req = WebRequest.Create(queryString);
-                    WebResponse resp = req.GetResponse();
+                    WebResponse resp = await req.GetResponseAsync();
                     using (Stream stream = resp.GetResponseStream())
                     {
                         StreamReader sr = new StreamReader(stream);
-                        string Out = sr.ReadToEnd();
+                        string Out = await sr.ReadToEndAsync();
                         string[] stringSeparators = new string[] { ":" };
                         // The reply goes into the shared resultNUM field and replaces whatever an
                         // earlier GetToken call left there.
@@ -318,13 +317,13 @@ namespace Xaminals.Views
                     // so a change in its result changes the query for all six countries.
                     string queryString = "https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=40";
                     WebRequest req = WebRequest.Create(queryString);
-                    WebResponse resp = req.GetResponse();
+                    WebResponse resp = await req.GetResponseAsync();
                     // The using block disposes the response stream once the reply has been read
                     // and split.
                     using (Stream stream = resp.GetResponseStream())
                     {
                         StreamReader sr = new StreamReader(stream);
-                        string Out = sr.ReadToEnd();
+                        string Out = await sr.ReadToEndAsync();
                         string[] stringSeparators = new string[] { ":" };
                         resultNUM = Out.Split(stringSeparators, StringSplitOptions.None);
                         resp.Close();
@@ -444,13 +443,13 @@ namespace Xaminals.Views
                     // methods.
                     string queryString = "https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=42";
                     WebRequest req = WebRequest.Create(queryString);
-                    // The request is synchronous, so the caller waits here until the reply or an
-                    // error arrives.
-                    WebResponse resp = req.GetResponse();
+                    // The request is awaited, so the caller is not held until the reply or an error
+                    // arrives.
+                    WebResponse resp = await req.GetResponseAsync();
                     using (Stream stream = resp.GetResponseStream())
                     {
                         StreamReader sr = new StreamReader(stream);
-                        string Out = sr.ReadToEnd();
+                        string Out = await sr.ReadToEndAsync();
                         string[] stringSeparators = new string[] { ":" };
                         // After the colons are joined away, only colon-free text is passed on to
                         // the parsing steps.
@@ -572,11 +571,11 @@ namespace Xaminals.Views
                     // as in the other methods.
                     string queryString = "https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=43";
                     WebRequest req = WebRequest.Create(queryString);
-                    WebResponse resp = req.GetResponse();
+                    WebResponse resp = await req.GetResponseAsync();
                     using (Stream stream = resp.GetResponseStream())
                     {
                         StreamReader sr = new StreamReader(stream);
-                        string Out = sr.ReadToEnd();
+                        string Out = await sr.ReadToEndAsync();
                         string[] stringSeparators = new string[] { ":" };
                         // resultNUM is overwritten here, so a value left by another country's call
                         // is never read by this method.
@@ -697,11 +696,11 @@ namespace Xaminals.Views
                     // The country is fixed at 44, the last of the six country codes queried.
                     string queryString = "https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=44";
                     WebRequest req = WebRequest.Create(queryString);
-                    WebResponse resp = req.GetResponse();
+                    WebResponse resp = await req.GetResponseAsync();
                     using (Stream stream = resp.GetResponseStream())
                     {
                         StreamReader sr = new StreamReader(stream);
-                        string Out = sr.ReadToEnd();
+                        string Out = await sr.ReadToEndAsync();
                         string[] stringSeparators = new string[] { ":" };
                         // This split writes the shared resultNUM field, which is read straight
                         // afterwards in the same call.

@@ -1,13 +1,13 @@
 /*
  * Fetches a price for each of six country ids from the smshub.org handler API, doubles it with
  * integer arithmetic and writes it into a matching label followed by RUB. All six handlers repeat
- * one pipeline. Each reads the "apikey" preference and sends a blocking GET with action=getPrices,
+ * one pipeline. Each reads the "apikey" preference and sends an awaited GET with action=getPrices,
  * the GETSERVICE() result and a fixed country id. It then strips the body down to one decimal
  * number, doubles the whole and fractional parts separately and rebuilds "whole.fraction".
  * Intermediate values live in class fields (resultNUM, singleStringCODESTATUS, RES, summaF1,
- * summaF2, hh1–hh3) that every handler overwrites; with no await anywhere, each handler runs to
- * completion once invoked. Any exception while fetching or parsing hides that country's label and
- * resets its text to the country prefix.
+ * summaF2, hh1–hh3) that every handler overwrites; they are used only after the last await, so on
+ * the main thread each handler's parse runs through without another cutting in. Any exception
+ * while fetching or parsing hides that country's label and resets its text to the country prefix.
  */
 using System;
 using System.Collections.Generic;
@@ -32,8 +32,8 @@ namespace Xaminals.Views
 	public partial class CoastPage : ContentPage
 	{
 		/// <summary>
-		/// Looks up country=45 and writes the result to horvatia. Although declared async void, the
-		/// body contains no await, so it runs synchronously on the invoking thread and blocks there
+		/// Looks up country=45 and writes the result to horvatia. The request and the read are
+		/// awaited, so the handler returns to its caller at the first await instead of blocking
 		/// until the whole HTTP response has been read.
 		/// </summary>
 		async void SlozhenieDanyh_CONNECTIONCOAST(object sender, EventArgs e)
@@ -47,7 +47,7 @@ namespace Xaminals.Views
             {
                 // The outer try covers building the request and reading the response: a malformed
                 // URL, a network error or a non-success HTTP status (WebException from
-                // GetResponse) all land in the outer catch.
+                // GetResponseAsync) all land in the outer catch.
                 try
                 {
                     // The key and the GETSERVICE() result are placed into the query string as they
@@ -56,13 +56,13 @@ namespace Xaminals.Views
 
                     // Both the response and its stream are disposed when this block ends, so the
                     // body must be fully read inside it.
-                    using (var resp = request.GetResponse())
+                    using (var resp = await request.GetResponseAsync())
                     using (var stream = resp.GetResponseStream())
                     {
                         // Reads the whole body and splits it on every ':'; the pieces are only
                         // glued back together below, so the net effect is that all colons vanish
                         // from the text.
-                        resultNUM = new StreamReader(stream).ReadToEnd().Split(new[] { ":" }, StringSplitOptions.None);
+                        resultNUM = (await new StreamReader(stream).ReadToEndAsync()).Split(new[] { ":" }, StringSplitOptions.None);
                         resp.Close();
                     }
 
@@ -220,10 +220,10 @@ namespace Xaminals.Views
                     // whatever it returns at that moment.
                     var request = System.Net.WebRequest.Create($"https://smshub.org/stubs/handler_api.php?api_key={txtBxApiKey}&action=getPrices&service={GETSERVICE()}&country=46");
 
-                    using (var resp = request.GetResponse())
+                    using (var resp = await request.GetResponseAsync())
                     using (var stream = resp.GetResponseStream())
                     {
-                        resultNUM = new StreamReader(stream).ReadToEnd().Split(new[] { ":" }, StringSplitOptions.None);
+                        resultNUM = (await new StreamReader(stream).ReadToEndAsync()).Split(new[] { ":" }, StringSplitOptions.None);
                         resp.Close();
                     }
 
@@ -336,10 +336,10 @@ namespace Xaminals.Views
                     // handlers.
                     var request = System.Net.WebRequest.Create($"https://smshub.org/stubs/handler_api.php?api_key={txtBxApiKey}&action=getPrices&service={GETSERVICE()}&country=47");
 
-                    using (var resp = request.GetResponse())
+                    using (var resp = await request.GetResponseAsync())
                     using (var stream = resp.GetResponseStream())
                     {
-                        resultNUM = new StreamReader(stream).ReadToEnd().Split(new[] { ":" }, StringSplitOptions.None);
+                        resultNUM = (await new StreamReader(stream).ReadToEndAsync()).Split(new[] { ":" }, StringSplitOptions.None);
                         resp.Close();
                     }
 
@@ -448,14 +448,14 @@ namespace Xaminals.Views
             {
                 try
                 {
-                    // Blocking request for country=48; the thread waits here until the server
-                    // answers or the request fails.
+                    // Awaited request for country=48; the handler returns to its caller here until
+                    // the server answers or the request fails.
                     var request = System.Net.WebRequest.Create($"https://smshub.org/stubs/handler_api.php?api_key={txtBxApiKey}&action=getPrices&service={GETSERVICE()}&country=48");
 
-                    using (var resp = request.GetResponse())
+                    using (var resp = await request.GetResponseAsync())
                     using (var stream = resp.GetResponseStream())
                     {
-                        resultNUM = new StreamReader(stream).ReadToEnd().Split(new[] { ":" }, StringSplitOptions.None);
+                        resultNUM = (await new StreamReader(stream).ReadToEndAsync()).Split(new[] { ":" }, StringSplitOptions.None);
                         resp.Close();
                     }
 
@@ -567,10 +567,10 @@ namespace Xaminals.Views
                     // GETSERVICE() value.
                     var request = System.Net.WebRequest.Create($"https://smshub.org/stubs/handler_api.php?api_key={txtBxApiKey}&action=getPrices&service={GETSERVICE()}&country=49");
 
-                    using (var resp = request.GetResponse())
+                    using (var resp = await request.GetResponseAsync())
                     using (var stream = resp.GetResponseStream())
                     {
-                        resultNUM = new StreamReader(stream).ReadToEnd().Split(new[] { ":" }, StringSplitOptions.None);
+                        resultNUM = (await new StreamReader(stream).ReadToEndAsync()).Split(new[] { ":" }, StringSplitOptions.None);
                         resp.Close();
                     }
 
@@ -677,13 +677,13 @@ namespace Xaminals.Views
             {
                 try
                 {
-                    // Request for country=50; blocking, like the other five.
+                    // Request for country=50; awaited, like the other five.
                     var request = System.Net.WebRequest.Create($"https://smshub.org/stubs/handler_api.php?api_key={txtBxApiKey}&action=getPrices&service={GETSERVICE()}&country=50");
 
-                    using (var resp = request.GetResponse())
+                    using (var resp = await request.GetResponseAsync())
                     using (var stream = resp.GetResponseStream())
                     {
-                        resultNUM = new StreamReader(stream).ReadToEnd().Split(new[] { ":" }, StringSplitOptions.None);
+                        resultNUM = (await new StreamReader(stream).ReadToEndAsync()).Split(new[] { ":" }, StringSplitOptions.None);
                         resp.Close();
                     }
 

@@ -4,10 +4,11 @@
  * service, cuts one price out of the raw reply by fixed string slicing, doubles it, and writes it
  * into that country's label between the label's prefix text and the RUB text. All six use the same
  * instance fields (resultNUM, RES, singleStringCODESTATUS, summaF1, summaF2, hh1, hh2, hh3) as
- * scratch space, so those fields hold whatever the last finished call left. Nothing is awaited and
- * GetResponse blocks, so each call runs to its end before it returns. Any failure, from the
- * request to the number parsing, hides that country's label and resets its text to the prefix
- * alone.
+ * scratch space, so those fields hold whatever the last finished call left. The request and the
+ * read are awaited, so each call returns to its caller at its first await; the slicing after the
+ * read has no await, so it runs through on the main thread before another call's does. Any failure,
+ * from the request to the number parsing, hides that country's label and resets its text to the
+ * prefix alone.
  */
 using System;
 using System.Collections.Generic;
@@ -34,12 +35,11 @@ namespace Xaminals.Views {
         async void beltel1 (string txtBxApiKey) {
             try {
                 if (txtBxApiKey.Length > 0) {
-                    // Builds the getPrices query from the key, the service code and the country
-                    // id, then reads the reply synchronously. A failed request throws into the
-                    // outer catch.
-                    WebResponse response = (WebResponse) WebRequest.Create (@"https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + @"&action=getPrices&service=" + GETSERVICE () + @"&country=51").GetResponse ();
+                    // Builds the getPrices query from the key, the service code and the country id,
+                    // then awaits the reply. A failed request throws into the outer catch.
+                    WebResponse response = (WebResponse) await WebRequest.Create (@"https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + @"&action=getPrices&service=" + GETSERVICE () + @"&country=51").GetResponseAsync ();
                     using (Stream stream = response.GetResponseStream ()) {
-                        string singleString = new StreamReader (stream).ReadToEnd ();
+                        string singleString = await new StreamReader (stream).ReadToEndAsync ();
                         // Splitting on ':' and then joining the pieces with an empty separator
                         // below simply removes every colon from the reply text.
                         string[] multipleStrings = singleString.Split (':');
@@ -173,9 +173,9 @@ namespace Xaminals.Views {
             try {
                 if (txtBxApiKey.Length > 0) {
                     // Only the country parameter differs from the other five requests.
-                    WebResponse response = (WebResponse) WebRequest.Create (@"https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + @"&action=getPrices&service=" + GETSERVICE () + @"&country=56").GetResponse ();
+                    WebResponse response = (WebResponse) await WebRequest.Create (@"https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + @"&action=getPrices&service=" + GETSERVICE () + @"&country=56").GetResponseAsync ();
                     using (Stream stream = response.GetResponseStream ()) {
-                        string singleString = new StreamReader (stream).ReadToEnd ();
+                        string singleString = await new StreamReader (stream).ReadToEndAsync ();
                         string[] multipleStrings = singleString.Split (':');
                         // Overwrites the shared resultNUM that an earlier country's call left
                         // behind.
@@ -286,9 +286,9 @@ namespace Xaminals.Views {
                     // Reads the whole reply before any parsing. A reply that is an error message
                     // rather than a price list usually fails the slicing or Int32.Parse and ends
                     // in the catch.
-                    WebResponse response = (WebResponse) WebRequest.Create (@"https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + @"&action=getPrices&service=" + GETSERVICE () + @"&country=41").GetResponse ();
+                    WebResponse response = (WebResponse) await WebRequest.Create (@"https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + @"&action=getPrices&service=" + GETSERVICE () + @"&country=41").GetResponseAsync ();
                     using (Stream stream = response.GetResponseStream ()) {
-                        string singleString = new StreamReader (stream).ReadToEnd ();
+                        string singleString = await new StreamReader (stream).ReadToEndAsync ();
                         string[] multipleStrings = singleString.Split (':');
                         resultNUM = multipleStrings;
                         response.Close ();
@@ -391,9 +391,9 @@ namespace Xaminals.Views {
                 // keeps its current text and visibility.
                 if (txtBxApiKey.Length > 0) {
                     // The key goes into the query string as given, with no encoding applied here.
-                    WebResponse response = (WebResponse) WebRequest.Create (@"https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + @"&action=getPrices&service=" + GETSERVICE () + @"&country=63").GetResponse ();
+                    WebResponse response = (WebResponse) await WebRequest.Create (@"https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + @"&action=getPrices&service=" + GETSERVICE () + @"&country=63").GetResponseAsync ();
                     using (Stream stream = response.GetResponseStream ()) {
-                        string singleString = new StreamReader (stream).ReadToEnd ();
+                        string singleString = await new StreamReader (stream).ReadToEndAsync ();
                         string[] multipleStrings = singleString.Split (':');
                         resultNUM = multipleStrings;
                         response.Close ();
@@ -495,11 +495,11 @@ namespace Xaminals.Views {
         async void newzeel1 (string txtBxApiKey) {
             try {
                 if (txtBxApiKey.Length > 0) {
-                    // The request blocks the calling thread until the reply arrives or an
-                    // exception is thrown.
-                    WebResponse response = (WebResponse) WebRequest.Create (@"https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + @"&action=getPrices&service=" + GETSERVICE () + @"&country=67").GetResponse ();
+                    // The request is awaited until the reply arrives or an exception is thrown; the
+                    // caller's thread is not held meanwhile.
+                    WebResponse response = (WebResponse) await WebRequest.Create (@"https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + @"&action=getPrices&service=" + GETSERVICE () + @"&country=67").GetResponseAsync ();
                     using (Stream stream = response.GetResponseStream ()) {
-                        string singleString = new StreamReader (stream).ReadToEnd ();
+                        string singleString = await new StreamReader (stream).ReadToEndAsync ();
                         string[] multipleStrings = singleString.Split (':');
                         resultNUM = multipleStrings;
                         response.Close ();
@@ -605,9 +605,9 @@ namespace Xaminals.Views {
             try {
                 if (txtBxApiKey.Length > 0) {
                     // Only the country id separates this request from the others.
-                    WebResponse response = (WebResponse) WebRequest.Create (@"https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + @"&action=getPrices&service=" + GETSERVICE () + @"&country=68").GetResponse ();
+                    WebResponse response = (WebResponse) await WebRequest.Create (@"https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + @"&action=getPrices&service=" + GETSERVICE () + @"&country=68").GetResponseAsync ();
                     using (Stream stream = response.GetResponseStream ()) {
-                        string singleString = new StreamReader (stream).ReadToEnd ();
+                        string singleString = await new StreamReader (stream).ReadToEndAsync ();
                         string[] multipleStrings = singleString.Split (':');
                         resultNUM = multipleStrings;
                         response.Close ();

@@ -4,9 +4,9 @@
  * country's label. If anything fails, that label is hidden instead. Each LoadXPrice method takes
  * the API key and sends one request with its own country value. It then runs the same string steps
  * through class-level fields (resultNUM, singleStringCODESTATUS, RES, summaF1, summaF2, hh1 to
- * hh3) that all six methods share, so every call overwrites what the previous one left. No await
- * runs inside these async void methods, so each request and its parsing finish on the calling
- * thread before the method returns.
+ * hh3) that all six methods share, so every call overwrites what the previous one left. These async
+ * void methods await the request and the read, so each returns to its caller at its first await;
+ * the string steps after the read have no await and run through on the main thread in one go.
  */
 using System;
 using System.Collections.Generic;
@@ -33,15 +33,15 @@ namespace Xaminals.Views
             {
                 if (txtBxApiKey.Length > 0)
                 {
-                    // GetResponse waits for the whole reply. It throws on network errors and error
-                    // status codes, and the outer catch turns those into a hidden label.
-                    WebResponse response = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=69").GetResponse();
+                    // The whole reply is awaited. It throws on network errors and error status
+                    // codes, and the outer catch turns those into a hidden label.
+                    WebResponse response = await WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=69").GetResponseAsync();
                     using (var streamReader = new StreamReader(response.GetResponseStream()))
                     {
                         // Splitting on ':' and then joining the pieces with an empty separator
                         // removes every colon from the reply before the fixed offset below is
                         // counted.
-                        resultNUM = streamReader.ReadToEnd().Split(new string[] { ":" }, StringSplitOptions.None);
+                        resultNUM = (await streamReader.ReadToEndAsync()).Split(new string[] { ":" }, StringSplitOptions.None);
                         response.Close();
                     }
                     try
@@ -160,10 +160,10 @@ namespace Xaminals.Views
                 if (txtBxApiKey.Length > 0)
                 {
                     // Only the country value in this query differs from the other loaders.
-                    WebResponse response = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=73").GetResponse();
+                    WebResponse response = await WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=73").GetResponseAsync();
                     using (var streamReader = new StreamReader(response.GetResponseStream()))
                     {
-                        resultNUM = streamReader.ReadToEnd().Split(new string[] { ":" }, StringSplitOptions.None);
+                        resultNUM = (await streamReader.ReadToEndAsync()).Split(new string[] { ":" }, StringSplitOptions.None);
                         response.Close();
                     }
                     try
@@ -258,10 +258,10 @@ namespace Xaminals.Views
             {
                 if (txtBxApiKey.Length > 0)
                 {
-                    WebResponse response = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=75").GetResponse();
+                    WebResponse response = await WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=75").GetResponseAsync();
                     using (var streamReader = new StreamReader(response.GetResponseStream()))
                     {
-                        resultNUM = streamReader.ReadToEnd().Split(new string[] { ":" }, StringSplitOptions.None);
+                        resultNUM = (await streamReader.ReadToEndAsync()).Split(new string[] { ":" }, StringSplitOptions.None);
                         response.Close();
                     }
                     try
@@ -356,10 +356,10 @@ namespace Xaminals.Views
             {
                 if (txtBxApiKey.Length > 0)
                 {
-                    WebResponse response = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=77").GetResponse();
+                    WebResponse response = await WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=77").GetResponseAsync();
                     using (var streamReader = new StreamReader(response.GetResponseStream()))
                     {
-                        resultNUM = streamReader.ReadToEnd().Split(new string[] { ":" }, StringSplitOptions.None);
+                        resultNUM = (await streamReader.ReadToEndAsync()).Split(new string[] { ":" }, StringSplitOptions.None);
                         response.Close();
                     }
                     try
@@ -454,10 +454,10 @@ namespace Xaminals.Views
             {
                 if (txtBxApiKey.Length > 0)
                 {
-                    WebResponse response = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=78").GetResponse();
+                    WebResponse response = await WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=78").GetResponseAsync();
                     using (var streamReader = new StreamReader(response.GetResponseStream()))
                     {
-                        resultNUM = streamReader.ReadToEnd().Split(new string[] { ":" }, StringSplitOptions.None);
+                        resultNUM = (await streamReader.ReadToEndAsync()).Split(new string[] { ":" }, StringSplitOptions.None);
                         response.Close();
                     }
                     try
@@ -551,10 +551,10 @@ namespace Xaminals.Views
             {
                 if (txtBxApiKey.Length > 0)
                 {
-                    WebResponse response = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=115").GetResponse();
+                    WebResponse response = await WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=115").GetResponseAsync();
                     using (var streamReader = new StreamReader(response.GetResponseStream()))
                     {
-                        resultNUM = streamReader.ReadToEnd().Split(new string[] { ":" }, StringSplitOptions.None);
+                        resultNUM = (await streamReader.ReadToEndAsync()).Split(new string[] { ":" }, StringSplitOptions.None);
                         response.Close();
                     }
                     try

@@ -1,13 +1,12 @@
 /*
  * Fetches, for six countries, the price that a remote price endpoint reports for the service given
  * by GETSERVICE(), doubles it and writes it into that country's label, hiding the label when
- * anything fails. Each update_ method sends a GET request with the API key and reads the whole
+ * anything fails. Each update_ method sends a GET request with the API key and awaits the whole
  * reply as text. It then cuts a price string out of the reply at a fixed offset, splits it on the
  * dot into whole and fractional digit groups, doubles each group and joins them again with a
  * carry. All six methods write the same class-level scratch fields (resultNUM, RES,
- * singleStringCODESTATUS, summaF1, summaF2, hh1, hh2, hh3), so each value is read only within the
- * call that set it. None of the methods awaits anything, so each call runs to completion before it
- * returns.
+ * singleStringCODESTATUS, summaF1, summaF2, hh1, hh2, hh3) after their last await, so on the main
+ * thread each value is read only within the call that set it.
  */
 using System;
 using System.Collections.Generic;
@@ -30,14 +29,14 @@ namespace Xaminals.Views
     {
         /// <summary>
         /// Updates the burkinfaco label from the reply for country=152, using the user's API key
-        /// passed in txtBxApiKey. The body has no await, so despite async void it blocks on the
-        /// network call and returns only after the label has been set or hidden.
+        /// passed in txtBxApiKey. The network call is awaited, so the method returns at its first
+        /// await and sets or hides the label once the reply has been read.
         /// </summary>
         private async void update_burkinfaco(string txtBxApiKey)
         {
             // The outer catch covers the request itself. A null key (Length throws), a failed
-            // connection or an error status from GetResponse all end with the label hidden and its
-            // text reset to the bare prefix.
+            // connection or an error status from GetResponseAsync all end with the label hidden and
+            // its text reset to the bare prefix.
             try
             {
                 // An empty key skips everything and leaves the label's visibility and text exactly
@@ -47,13 +46,13 @@ namespace Xaminals.Views
                     // The key and the service value are concatenated into the query without
                     // encoding, so they are sent exactly as given.
                     WebRequest request = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=152");
-                    // GetResponse is synchronous, so the calling thread waits here until the reply
-                    // arrives or the request fails.
-                    WebResponse resp = request.GetResponse();
+                    // The request is awaited, so the calling thread is free until the reply arrives
+                    // or the request fails.
+                    WebResponse resp = await request.GetResponseAsync();
                     using (Stream stream = resp.GetResponseStream())
                     {
                         StreamReader sr = new StreamReader(stream);
-                        string line = sr.ReadToEnd();
+                        string line = await sr.ReadToEndAsync();
                         // Splitting on ':' here and joining the pieces with an empty separator
                         // below has the net effect of deleting every colon from the reply.
                         resultNUM = line.Split(new string[] { ":" }, StringSplitOptions.None);
@@ -170,11 +169,11 @@ namespace Xaminals.Views
                 if (txtBxApiKey.Length > 0)
                 {
                     WebRequest request = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=85");
-                    WebResponse resp = request.GetResponse();
+                    WebResponse resp = await request.GetResponseAsync();
                     using (Stream stream = resp.GetResponseStream())
                     {
                         StreamReader sr = new StreamReader(stream);
-                        string line = sr.ReadToEnd();
+                        string line = await sr.ReadToEndAsync();
                         // resultNUM is a shared field, but it is assigned just before it is read
                         // below, so no earlier call's value is used.
                         resultNUM = line.Split(new string[] { ":" }, StringSplitOptions.None);
@@ -262,11 +261,11 @@ namespace Xaminals.Views
                 if (txtBxApiKey.Length > 0)
                 {
                     WebRequest request = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=55");
-                    WebResponse resp = request.GetResponse();
+                    WebResponse resp = await request.GetResponseAsync();
                     using (Stream stream = resp.GetResponseStream())
                     {
                         StreamReader sr = new StreamReader(stream);
-                        string line = sr.ReadToEnd();
+                        string line = await sr.ReadToEndAsync();
                         resultNUM = line.Split(new string[] { ":" }, StringSplitOptions.None);
                         resp.Close();
                     }
@@ -353,11 +352,11 @@ namespace Xaminals.Views
                 if (txtBxApiKey.Length > 0)
                 {
                     WebRequest request = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=37");
-                    WebResponse resp = request.GetResponse();
+                    WebResponse resp = await request.GetResponseAsync();
                     using (Stream stream = resp.GetResponseStream())
                     {
                         StreamReader sr = new StreamReader(stream);
-                        string line = sr.ReadToEnd();
+                        string line = await sr.ReadToEndAsync();
                         resultNUM = line.Split(new string[] { ":" }, StringSplitOptions.None);
                         resp.Close();
                     }
@@ -440,11 +439,11 @@ namespace Xaminals.Views
                 if (txtBxApiKey.Length > 0)
                 {
                     WebRequest request = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=135");
-                    WebResponse resp = request.GetResponse();
+                    WebResponse resp = await request.GetResponseAsync();
                     using (Stream stream = resp.GetResponseStream())
                     {
                         StreamReader sr = new StreamReader(stream);
-                        string line = sr.ReadToEnd();
+                        string line = await sr.ReadToEndAsync();
                         resultNUM = line.Split(new string[] { ":" }, StringSplitOptions.None);
                         resp.Close();
                     }
@@ -531,11 +530,11 @@ namespace Xaminals.Views
                 if (txtBxApiKey.Length > 0)
                 {
                     WebRequest request = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=109");
-                    WebResponse resp = request.GetResponse();
+                    WebResponse resp = await request.GetResponseAsync();
                     using (Stream stream = resp.GetResponseStream())
                     {
                         StreamReader sr = new StreamReader(stream);
-                        string line = sr.ReadToEnd();
+                        string line = await sr.ReadToEndAsync();
                         resultNUM = line.Split(new string[] { ":" }, StringSplitOptions.None);
                         resp.Close();
                     }

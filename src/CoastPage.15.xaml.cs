@@ -3,9 +3,9 @@
  * given key. Each trims the reply down to a single decimal price, doubles it with a hand-made
  * carry from the fractional part into the whole part, and writes the result into that country's
  * label. All six write the same page fields (resultNUM, singleStringCODESTATUS, RES, summaF1,
- * summaF2, hh1, hh2, hh3, summa), so those values only describe the call that last set them. No
- * method awaits anything, so each runs synchronously and its blocking GetResponse holds the
- * calling thread until the reply arrives. Any exception from the request or the parsing hides the
+ * summaF2, hh1, hh2, hh3, summa), so those values only describe the call that last set them. Each
+ * method awaits the request and the read, so the calling thread is free until the reply arrives;
+ * the steps after the read have no await. Any exception from the request or the parsing hides the
  * country's label and resets its text to the base caption.
  */
 using System;
@@ -34,14 +34,14 @@ namespace Xaminals.Views
                 if (txtBxApiKey.Length > 0)
                 {
                     // The key and the GETSERVICE() result are concatenated into the query without
-                    // escaping. GetResponse blocks, and it throws on network failures and on error
-                    // HTTP status codes, which the outer catch turns into a hidden label.
-                    WebResponse response = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=12").GetResponse();
+                    // escaping. The request is awaited, and it throws on network failures and on
+                    // error HTTP status codes, which the outer catch turns into a hidden label.
+                    WebResponse response = await WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=12").GetResponseAsync();
                     using (Stream stream = response.GetResponseStream())
                     {
                         // Reads the whole body as one string; the enclosing using disposes the
                         // underlying stream.
-                        string uncleanedResult = new StreamReader(stream).ReadToEnd();
+                        string uncleanedResult = await new StreamReader(stream).ReadToEndAsync();
                         String[] spearator = { ":" };
                         // Splitting on ':' only serves to drop the colons, because the pieces are
                         // rejoined below with nothing between them.
@@ -166,10 +166,10 @@ namespace Xaminals.Views
                 {
                     // Only the country code in the query differs from the other handlers; the key
                     // and service are built the same way.
-                    WebResponse response = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=7").GetResponse();
+                    WebResponse response = await WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=7").GetResponseAsync();
                     using (Stream stream = response.GetResponseStream())
                     {
-                        string uncleanedResult = new StreamReader(stream).ReadToEnd();
+                        string uncleanedResult = await new StreamReader(stream).ReadToEndAsync();
                         String[] spearator = { ":" };
                         // Overwrites the shared resultNUM, so any earlier handler's split reply is
                         // lost from here on.
@@ -269,11 +269,11 @@ namespace Xaminals.Views
             {
                 if (txtBxApiKey.Length > 0)
                 {
-                    // GetResponse blocks the caller until this reply arrives or fails.
-                    WebResponse response = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=4").GetResponse();
+                    // The reply is awaited, so the caller is not held until it arrives or fails.
+                    WebResponse response = await WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=4").GetResponseAsync();
                     using (Stream stream = response.GetResponseStream())
                     {
-                        string uncleanedResult = new StreamReader(stream).ReadToEnd();
+                        string uncleanedResult = await new StreamReader(stream).ReadToEndAsync();
                         String[] spearator = { ":" };
                         resultNUM = uncleanedResult.Split(spearator, System.StringSplitOptions.None);
                         response.Close();
@@ -369,10 +369,10 @@ namespace Xaminals.Views
                 if (txtBxApiKey.Length > 0)
                 {
                     // Country code 188 is the only part of the query that differs here.
-                    WebResponse response = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=188").GetResponse();
+                    WebResponse response = await WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=188").GetResponseAsync();
                     using (Stream stream = response.GetResponseStream())
                     {
-                        string uncleanedResult = new StreamReader(stream).ReadToEnd();
+                        string uncleanedResult = await new StreamReader(stream).ReadToEndAsync();
                         String[] spearator = { ":" };
                         resultNUM = uncleanedResult.Split(spearator, System.StringSplitOptions.None);
                         response.Close();
@@ -468,10 +468,10 @@ namespace Xaminals.Views
                 {
                     // Country code 175 goes into the query; everything else matches the other
                     // handlers.
-                    WebResponse response = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=175").GetResponse();
+                    WebResponse response = await WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=175").GetResponseAsync();
                     using (Stream stream = response.GetResponseStream())
                     {
-                        string uncleanedResult = new StreamReader(stream).ReadToEnd();
+                        string uncleanedResult = await new StreamReader(stream).ReadToEndAsync();
                         String[] spearator = { ":" };
                         resultNUM = uncleanedResult.Split(spearator, System.StringSplitOptions.None);
                         response.Close();
@@ -567,11 +567,11 @@ namespace Xaminals.Views
             {
                 if (txtBxApiKey.Length > 0)
                 {
-                    // Country code 161 goes into the query; the request blocks like the others.
-                    WebResponse response = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=161").GetResponse();
+                    // Country code 161 goes into the query; the request is awaited like the others.
+                    WebResponse response = await WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=161").GetResponseAsync();
                     using (Stream stream = response.GetResponseStream())
                     {
-                        string uncleanedResult = new StreamReader(stream).ReadToEnd();
+                        string uncleanedResult = await new StreamReader(stream).ReadToEndAsync();
                         String[] spearator = { ":" };
                         resultNUM = uncleanedResult.Split(spearator, System.StringSplitOptions.None);
                         response.Close();

@@ -28,21 +28,21 @@ namespace Xaminals.Views
         async void Button_ClickedMaldives(string txtBxApiKey)
         {
             // The outer try covers building and sending the request, so errors raised by
-            // GetResponse or by reading the stream also end with the button hidden.
+            // GetResponseAsync or by reading the stream also end with the button hidden.
             try  
             {
                 if (txtBxApiKey.Length > 0)
                 {
-                    // The handler contains no await, so this request and all the parsing below run
-                    // synchronously on the thread that calls the handler.
+                    // The request and the read are awaited, so the handler returns to its caller at
+                    // the first await; the parsing below runs without another await.
                     WebRequest request = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=159");
-                    WebResponse response = request.GetResponse();
+                    WebResponse response = await request.GetResponseAsync();
                     // Only the stream sits in the using block; response.Close() inside it releases
                     // the response before any parsing starts.
                     using (Stream stream = response.GetResponseStream())
                     {
                         StreamReader reader = new StreamReader(stream);
-                        string urlText = reader.ReadToEnd();
+                        string urlText = await reader.ReadToEndAsync();
                         // Splitting on ':' here and joining the pieces with "" in the inner try
                         // together remove every colon from the reply text.
                         resultNUM = urlText.Split(new string[]{":"}, StringSplitOptions.None);
@@ -169,11 +169,11 @@ namespace Xaminals.Views
                 if (txtBxApiKey.Length > 0)
                 {
                     WebRequest request = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=158");
-                    WebResponse response = request.GetResponse();
+                    WebResponse response = await request.GetResponseAsync();
                     using (Stream stream = response.GetResponseStream())
                     {
                         StreamReader reader = new StreamReader(stream);
-                        string urlText = reader.ReadToEnd();
+                        string urlText = await reader.ReadToEndAsync();
                         // resultNUM is the class member that the other handlers also write; this
                         // handler reads it back straight away in the inner try.
                         resultNUM = urlText.Split(new string[] { ":" }, StringSplitOptions.None);
@@ -269,11 +269,11 @@ namespace Xaminals.Views
                 if (txtBxApiKey.Length > 0)
                 {
                     WebRequest request = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=153");
-                    WebResponse response = request.GetResponse();
+                    WebResponse response = await request.GetResponseAsync();
                     using (Stream stream = response.GetResponseStream())
                     {
                         StreamReader reader = new StreamReader(stream);
-                        string urlText = reader.ReadToEnd();
+                        string urlText = await reader.ReadToEndAsync();
                         resultNUM = urlText.Split(new string[] { ":" }, StringSplitOptions.None);
                         response.Close();
                     }
@@ -365,11 +365,11 @@ namespace Xaminals.Views
                     // The service parameter again comes from GETSERVICE(), so all six buttons
                     // price the same service.
                     WebRequest request = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=150");
-                    WebResponse response = request.GetResponse();
+                    WebResponse response = await request.GetResponseAsync();
                     using (Stream stream = response.GetResponseStream())
                     {
                         StreamReader reader = new StreamReader(stream);
-                        string urlText = reader.ReadToEnd();
+                        string urlText = await reader.ReadToEndAsync();
                         resultNUM = urlText.Split(new string[] { ":" }, StringSplitOptions.None);
                         response.Close();
                     }
@@ -461,11 +461,11 @@ namespace Xaminals.Views
                 {
                     // Only the country id and the target button differ from the other requests.
                     WebRequest request = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=142");
-                    WebResponse response = request.GetResponse();
+                    WebResponse response = await request.GetResponseAsync();
                     using (Stream stream = response.GetResponseStream())
                     {
                         StreamReader reader = new StreamReader(stream);
-                        string urlText = reader.ReadToEnd();
+                        string urlText = await reader.ReadToEndAsync();
                         resultNUM = urlText.Split(new string[] { ":" }, StringSplitOptions.None);
                         response.Close();
                     }
@@ -558,11 +558,11 @@ namespace Xaminals.Views
                     // Country id 126 selects Dominica's price; the key and service are sent the
                     // same way as for every button.
                     WebRequest request = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=126");
-                    WebResponse response = request.GetResponse();
+                    WebResponse response = await request.GetResponseAsync();
                     using (Stream stream = response.GetResponseStream())
                     {
                         StreamReader reader = new StreamReader(stream);
-                        string urlText = reader.ReadToEnd();
+                        string urlText = await reader.ReadToEndAsync();
                         resultNUM = urlText.Split(new string[] { ":" }, StringSplitOptions.None);
                         response.Close();
                     }

@@ -23,8 +23,8 @@ namespace Xaminals.Views
     public partial class CoastPage : ContentPage
     {
         /// <summary>
-        /// Fills the Botswana label. It is declared async void but contains no await, so the whole
-        /// body runs on the caller's thread before returning, and since every exception is caught
+        /// Fills the Botswana label. It is declared async void and awaits the request and the read,
+        /// so it returns to its caller at the first await, and since every exception is caught
         /// inside, nothing reaches the caller. An empty key leaves the label untouched, while a
         /// null key throws on Length and ends in the outer catch, which hides the label.
         /// </summary>
@@ -41,14 +41,13 @@ namespace Xaminals.Views
                     string url = "https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=123";
 
                     WebRequest request = WebRequest.Create(url);
-                    // GetResponse blocks until the reply arrives. A network failure or an HTTP
-                    // error status raises WebException here, and the outer catch turns that into a
-                    // hidden label.
-                    WebResponse response = request.GetResponse();
+                    // The reply is awaited. A network failure or an HTTP error status raises
+                    // WebException here, and the outer catch turns that into a hidden label.
+                    WebResponse response = await request.GetResponseAsync();
                     using (Stream data = response.GetResponseStream())
                     {
                         // The whole body is read into one string before any parsing starts.
-                        string html = new StreamReader(data).ReadToEnd();
+                        string html = await new StreamReader(data).ReadToEndAsync();
 
                         // Splitting on ':' and then joining the pieces with an empty separator
                         // below removes every colon from the reply. The pieces wait in the shared
@@ -204,10 +203,10 @@ namespace Xaminals.Views
                     string url = "https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=121";
 
                     WebRequest request = WebRequest.Create(url);
-                    WebResponse response = request.GetResponse();
+                    WebResponse response = await request.GetResponseAsync();
                     using (Stream data = response.GetResponseStream())
                     {
-                        string html = new StreamReader(data).ReadToEnd();
+                        string html = await new StreamReader(data).ReadToEndAsync();
 
                         // Overwrites whatever resultNUM held from an earlier method, so the
                         // parsing below always reads this call's reply.
@@ -323,10 +322,10 @@ namespace Xaminals.Views
                     string url = "https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=117";
 
                     WebRequest request = WebRequest.Create(url);
-                    WebResponse response = request.GetResponse();
+                    WebResponse response = await request.GetResponseAsync();
                     using (Stream data = response.GetResponseStream())
                     {
-                        string html = new StreamReader(data).ReadToEnd();
+                        string html = await new StreamReader(data).ReadToEndAsync();
 
                         resultNUM = html.Split(':');
                         response.Close();
@@ -441,10 +440,10 @@ namespace Xaminals.Views
                     string url = "https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=105";
 
                     WebRequest request = WebRequest.Create(url);
-                    WebResponse response = request.GetResponse();
+                    WebResponse response = await request.GetResponseAsync();
                     using (Stream data = response.GetResponseStream())
                     {
-                        string html = new StreamReader(data).ReadToEnd();
+                        string html = await new StreamReader(data).ReadToEndAsync();
 
                         resultNUM = html.Split(':');
                         response.Close();
@@ -557,10 +556,10 @@ namespace Xaminals.Views
                     string url = "https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=103";
 
                     WebRequest request = WebRequest.Create(url);
-                    WebResponse response = request.GetResponse();
+                    WebResponse response = await request.GetResponseAsync();
                     using (Stream data = response.GetResponseStream())
                     {
-                        string html = new StreamReader(data).ReadToEnd();
+                        string html = await new StreamReader(data).ReadToEndAsync();
 
                         resultNUM = html.Split(':');
                         response.Close();
@@ -673,10 +672,10 @@ namespace Xaminals.Views
                     string url = "https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=102";
 
                     WebRequest request = WebRequest.Create(url);
-                    WebResponse response = request.GetResponse();
+                    WebResponse response = await request.GetResponseAsync();
                     using (Stream data = response.GetResponseStream())
                     {
-                        string html = new StreamReader(data).ReadToEnd();
+                        string html = await new StreamReader(data).ReadToEndAsync();
 
                         resultNUM = html.Split(':');
                         response.Close();

@@ -2,13 +2,13 @@
  * Fetches a price for each of six countries from the activation service's getPrices endpoint and
  * writes a doubled figure into that country's label, hiding the label when the request or the
  * parsing fails. Each handler builds a URL from the given key, the value of GETSERVICE() and a
- * fixed country number, then reads the whole response body. It strips colons and newlines, cuts a
+ * fixed country number, then awaits the whole response body. It strips colons and newlines, cuts a
  * fixed-length prefix and keeps the text up to the first double quote as the price. The whole and
  * hundredths parts are doubled separately with a manual carry and rejoined with a dot. All six
  * handlers write the same instance fields (resultNUM, singleStringCODESTATUS, RES, summaF1,
- * summaF2, hh1 to hh3) rather than locals, so those fields hold only the last handler's values,
- * and since none of them awaits anything each runs to completion, including the blocking
- * GetResponse, before returning to its caller.
+ * summaF2, hh1 to hh3) rather than locals, so those fields hold only the last handler's values;
+ * each handler returns to its caller at its first await, and the steps after the read have no
+ * await, so on the main thread they run through before another handler's.
  */
 using System;
 using System.Collections.Generic;
@@ -35,16 +35,16 @@ namespace Xaminals.Views
                 {
                     //Salvador
                     var strRequest = "https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=101";
-                    // GetResponse blocks the calling thread until the server answers; a
-                    // WebException from it goes to the outer catch.
+                    // GetResponseAsync is awaited, so the calling thread is free until the server
+                    // answers; a WebException from it goes to the outer catch.
                     var request = WebRequest.Create(strRequest);
-                    var response = request.GetResponse();
+                    var response = await request.GetResponseAsync();
 
                     using (var responseStream = response.GetResponseStream())
                     {
                         var reader = new StreamReader(responseStream);
 
-                        string responseString = reader.ReadToEnd();
+                        string responseString = await reader.ReadToEndAsync();
 
                         // Splitting on ':' and then joining the pieces with an empty separator
                         // below removes every colon from the body; the pieces are never used on
@@ -169,15 +169,15 @@ namespace Xaminals.Views
                     //Zimbabwe
                     var strRequest = "https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=96";
                     var request = WebRequest.Create(strRequest);
-                    // Blocking call; a failure here skips parsing and goes straight to the outer
+                    // Awaited call; a failure here skips parsing and goes straight to the outer
                     // catch.
-                    var response = request.GetResponse();
+                    var response = await request.GetResponseAsync();
 
                     using (var responseStream = response.GetResponseStream())
                     {
                         var reader = new StreamReader(responseStream);
 
-                        string responseString = reader.ReadToEnd();
+                        string responseString = await reader.ReadToEndAsync();
 
                         // This split and the join below together strip every colon from the body.
                         resultNUM = responseString.Split(new[] { ":" }, StringSplitOptions.None);
@@ -273,13 +273,13 @@ namespace Xaminals.Views
                     var strRequest = "https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=92";
                     var request = WebRequest.Create(strRequest);
                     // Request errors hide the Bolivia label through the outer catch.
-                    var response = request.GetResponse();
+                    var response = await request.GetResponseAsync();
 
                     using (var responseStream = response.GetResponseStream())
                     {
                         var reader = new StreamReader(responseStream);
 
-                        string responseString = reader.ReadToEnd();
+                        string responseString = await reader.ReadToEndAsync();
 
                         resultNUM = responseString.Split(new[] { ":" }, StringSplitOptions.None);
 
@@ -372,13 +372,13 @@ namespace Xaminals.Views
                     var strRequest = "https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=90";
                     var request = WebRequest.Create(strRequest);
                     // A WebException here skips parsing and hides Nicaragua in the outer catch.
-                    var response = request.GetResponse();
+                    var response = await request.GetResponseAsync();
 
                     using (var responseStream = response.GetResponseStream())
                     {
                         var reader = new StreamReader(responseStream);
 
-                        string responseString = reader.ReadToEnd();
+                        string responseString = await reader.ReadToEndAsync();
 
                         resultNUM = responseString.Split(new[] { ":" }, StringSplitOptions.None);
 
@@ -470,13 +470,13 @@ namespace Xaminals.Views
                     var strRequest = "https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=89";
                     var request = WebRequest.Create(strRequest);
                     // A failed request goes to the outer catch and hides Tunisia.
-                    var response = request.GetResponse();
+                    var response = await request.GetResponseAsync();
 
                     using (var responseStream = response.GetResponseStream())
                     {
                         var reader = new StreamReader(responseStream);
 
-                        string responseString = reader.ReadToEnd();
+                        string responseString = await reader.ReadToEndAsync();
 
                         resultNUM = responseString.Split(new[] { ":" }, StringSplitOptions.None);
 
@@ -567,14 +567,14 @@ namespace Xaminals.Views
                     //Honduras
                     var strRequest = "https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=88";
                     var request = WebRequest.Create(strRequest);
-                    // A blocking request whose failure reaches the outer catch.
-                    var response = request.GetResponse();
+                    // An awaited request whose failure reaches the outer catch.
+                    var response = await request.GetResponseAsync();
 
                     using (var responseStream = response.GetResponseStream())
                     {
                         var reader = new StreamReader(responseStream);
 
-                        string responseString = reader.ReadToEnd();
+                        string responseString = await reader.ReadToEndAsync();
 
                         resultNUM = responseString.Split(new[] { ":" }, StringSplitOptions.None);
 

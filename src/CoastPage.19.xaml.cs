@@ -2,7 +2,7 @@
  * Fetches the current price of one service for each of six countries from the SMS rental
  * provider's getPrices endpoint, doubles it, and writes it into that country's label on the page.
  * Every getCost method runs the same pipeline and differs only in the country parameter and the
- * label it fills. The pipeline is: blocking HTTP GET, strip colons and newlines, cut a fixed
+ * label it fills. The pipeline is: awaited HTTP GET, strip colons and newlines, cut a fixed
  * prefix, take the text before the first double quote, split it at the dot, double each side, and
  * rebuild a "whole.fraction" string. Intermediate strings and sums live in instance fields shared
  * by all six methods, and each method overwrites them before reading them. Any failure in the
@@ -21,8 +21,8 @@ namespace Xaminals.Views
     {
         /// <summary>
         /// Puts Paraguay's doubled price into the Paraguay label, or hides the label on any
-        /// failure. The method has no await, so it runs to the end on the caller's thread before
-        /// returning, including the blocking network call.
+        /// failure. The network call is awaited, so the method returns to its caller at the first
+        /// await; the parsing after the read has no await.
         /// </summary>
         private async void getCostParaguay(string txtBxApiKey)
         {
@@ -36,13 +36,13 @@ namespace Xaminals.Views
                     // as they are, with no escaping. Only the country value differs between the
                     // six methods.
                     WebRequest request = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "" + "&country=" + "87");
-                    // GetResponse blocks until the server answers. A network error or an HTTP
-                    // error status throws, and the outer catch handles it.
-                    WebResponse response = request.GetResponse();
+                    // The server's answer is awaited. A network error or an HTTP error status
+                    // throws, and the outer catch handles it.
+                    WebResponse response = await request.GetResponseAsync();
                     using (Stream stream = response.GetResponseStream())
                     {
                         StreamReader reader = new StreamReader(stream);
-                        String urlText = reader.ReadToEnd();
+                        String urlText = await reader.ReadToEndAsync();
                         // Splitting on ":" and then joining the pieces with "" removes every colon
                         // from the response text.
                         string[] rub = urlText.Split(new string[] { ":" }, StringSplitOptions.None);
@@ -186,11 +186,11 @@ namespace Xaminals.Views
                 {
                     // Only the country value differs from the other five request URLs.
                     WebRequest request = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "" + "&country=" + "81");
-                    WebResponse response = request.GetResponse();
+                    WebResponse response = await request.GetResponseAsync();
                     using (Stream stream = response.GetResponseStream())
                     {
                         StreamReader reader = new StreamReader(stream);
-                        String urlText = reader.ReadToEnd();
+                        String urlText = await reader.ReadToEndAsync();
                         string[] rub = urlText.Split(new string[] { ":" }, StringSplitOptions.None);
                         resultNUM = rub;
                         response.Close();
@@ -298,14 +298,14 @@ namespace Xaminals.Views
             {
                 if (txtBxApiKey.Length > 0)
                 {
-                    // The request blocks the calling thread like the others, so calling several of
-                    // these methods in a row waits for each response in turn.
+                    // The request is awaited like the others, so calling several of these methods
+                    // in a row sends the requests without waiting for each response in turn.
                     WebRequest request = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "" + "&country=" + "79");
-                    WebResponse response = request.GetResponse();
+                    WebResponse response = await request.GetResponseAsync();
                     using (Stream stream = response.GetResponseStream())
                     {
                         StreamReader reader = new StreamReader(stream);
-                        String urlText = reader.ReadToEnd();
+                        String urlText = await reader.ReadToEndAsync();
                         string[] rub = urlText.Split(new string[] { ":" }, StringSplitOptions.None);
                         resultNUM = rub;
                         response.Close();
@@ -414,11 +414,11 @@ namespace Xaminals.Views
                     // Same concatenated query string: the key and the service code are inserted as
                     // they are.
                     WebRequest request = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "" + "&country=" + "72");
-                    WebResponse response = request.GetResponse();
+                    WebResponse response = await request.GetResponseAsync();
                     using (Stream stream = response.GetResponseStream())
                     {
                         StreamReader reader = new StreamReader(stream);
-                        String urlText = reader.ReadToEnd();
+                        String urlText = await reader.ReadToEndAsync();
                         string[] rub = urlText.Split(new string[] { ":" }, StringSplitOptions.None);
                         resultNUM = rub;
                         response.Close();
@@ -527,11 +527,11 @@ namespace Xaminals.Views
                     // The country parameter for Pakistan's request is the only difference in this
                     // URL.
                     WebRequest request = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "" + "&country=" + "66");
-                    WebResponse response = request.GetResponse();
+                    WebResponse response = await request.GetResponseAsync();
                     using (Stream stream = response.GetResponseStream())
                     {
                         StreamReader reader = new StreamReader(stream);
-                        String urlText = reader.ReadToEnd();
+                        String urlText = await reader.ReadToEndAsync();
                         string[] rub = urlText.Split(new string[] { ":" }, StringSplitOptions.None);
                         resultNUM = rub;
                         response.Close();
@@ -641,11 +641,11 @@ namespace Xaminals.Views
                 {
                     // Only the country parameter differs from the other request URLs.
                     WebRequest request = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "" + "&country=" + "70");
-                    WebResponse response = request.GetResponse();
+                    WebResponse response = await request.GetResponseAsync();
                     using (Stream stream = response.GetResponseStream())
                     {
                         StreamReader reader = new StreamReader(stream);
-                        String urlText = reader.ReadToEnd();
+                        String urlText = await reader.ReadToEndAsync();
                         string[] rub = urlText.Split(new string[] { ":" }, StringSplitOptions.None);
                         resultNUM = rub;
                         response.Close();

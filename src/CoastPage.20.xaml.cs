@@ -1,12 +1,13 @@
 /*
  * Fetches one country's price from a remote price endpoint, reads it as text, doubles it by hand
  * and writes it into that country's label on the page. Each of the six handlers builds the same
- * query from the key passed in, the result of GETSERVICE() and a fixed country id, then blocks on
+ * query from the key passed in, the result of GETSERVICE() and a fixed country id, then awaits
  * the reply. Each then runs the same string pipeline: strip colons and newlines, drop a fixed
  * prefix, cut at the first double quote, split the number at its dots, double both halves, and
  * carry into the whole part when the doubled fraction reaches 100. All handlers share the class
- * fields as scratch space, so each call overwrites what the last one left. Any exception hides the
- * label and resets its text to the bare prefix.
+ * fields as scratch space, so each call overwrites what the last one left; the pipeline has no
+ * await, so on the main thread one handler's run through it is never cut into by another's. Any
+ * exception hides the label and resets its text to the bare prefix.
  */
 using System;
 using Xamarin.Forms;
@@ -298,10 +299,10 @@ namespace Xaminals.Views
         }
        
         /// <summary>
-        /// Fills the Bangladesh label using country id 60. There is no await inside, so despite
-        /// async the whole request and parse run to the end on the calling thread. Two try blocks
-        /// nest: the outer one covers the key check and the request, the inner one the parsing, and
-        /// both end by hiding the label.
+        /// Fills the Bangladesh label using country id 60. The request and the read are awaited, so
+        /// the method returns to its caller at the first await; the parse after the read has no
+        /// await. Two try blocks nest: the outer one covers the key check and the request, the inner
+        /// one the parsing, and both end by hiding the label.
         /// </summary>
         private async void Page_Appearing(string txtBxApiKey)
         {
@@ -315,12 +316,12 @@ namespace Xaminals.Views
                     // The key and the GETSERVICE() result are joined into the query string as they
                     // are, with no encoding.
                     System.Net.WebRequest request = System.Net.WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=60");
-                    // GetResponse blocks until the reply arrives. A network failure or an HTTP
-                    // error status throws a WebException, which the outer catch handles.
-                    System.Net.WebResponse response = request.GetResponse();
+                    // The reply is awaited. A network failure or an HTTP error status throws a
+                    // WebException, which the outer catch handles.
+                    System.Net.WebResponse response = await request.GetResponseAsync();
                     using (Stream stream = response.GetResponseStream())
                     {
-                        string CON = new StreamReader(stream).ReadToEnd();
+                        string CON = await new StreamReader(stream).ReadToEndAsync();
                         // Splitting on colons here and joining the pieces with an empty separator
                         // below has the net effect of deleting every colon from the body.
                         resultNUM = CON.Split(new[] { ":" }, StringSplitOptions.None);
@@ -451,10 +452,10 @@ namespace Xaminals.Views
                     // goes through the same fixed offsets, so every country's reply must share
                     // that layout.
                     System.Net.WebRequest request = System.Net.WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=58");
-                    System.Net.WebResponse response = request.GetResponse();
+                    System.Net.WebResponse response = await request.GetResponseAsync();
                     using (Stream stream = response.GetResponseStream())
                     {
-                        string CON = new StreamReader(stream).ReadToEnd();
+                        string CON = await new StreamReader(stream).ReadToEndAsync();
                         // The colons are removed from resultNUM, a shared field. Any earlier
                         // handler's split is replaced here.
                         resultNUM = CON.Split(new[] { ":" }, StringSplitOptions.None);
@@ -546,8 +547,8 @@ namespace Xaminals.Views
             }
             catch
             {
-                // The outer catch also covers GetResponse and the stream read, so a timeout or a
-                // dropped connection hides the label too.
+                // The outer catch also covers GetResponseAsync and the stream read, so a timeout or
+                // a dropped connection hides the label too.
                 Algeria.IsVisible = false;
                 Algeria.Text = AlgeriaCoast;
             }
@@ -562,12 +563,12 @@ namespace Xaminals.Views
                 if (txtBxApiKey.Length > 0)
                 {
                     System.Net.WebRequest request = System.Net.WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=57");
-                    // Blocks the calling thread while waiting. The next handler cannot start until
-                    // this one returns.
-                    System.Net.WebResponse response = request.GetResponse();
+                    // Awaits the reply, so the calling thread is free meanwhile and the next
+                    // handler can send its request before this one's reply arrives.
+                    System.Net.WebResponse response = await request.GetResponseAsync();
                     using (Stream stream = response.GetResponseStream())
                     {
-                        string CON = new StreamReader(stream).ReadToEnd();
+                        string CON = await new StreamReader(stream).ReadToEndAsync();
                         resultNUM = CON.Split(new[] { ":" }, StringSplitOptions.None);
                         // Closing the response inside the using block runs before the stream
                         // itself is disposed at the end of the block.
@@ -676,10 +677,10 @@ namespace Xaminals.Views
                     // The request is created fresh for each call. Nothing from an earlier
                     // handler's request is reused apart from the shared scratch fields.
                     System.Net.WebRequest request = System.Net.WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=53");
-                    System.Net.WebResponse response = request.GetResponse();
+                    System.Net.WebResponse response = await request.GetResponseAsync();
                     using (Stream stream = response.GetResponseStream())
                     {
-                        string CON = new StreamReader(stream).ReadToEnd();
+                        string CON = await new StreamReader(stream).ReadToEndAsync();
                         resultNUM = CON.Split(new[] { ":" }, StringSplitOptions.None);
                         response.Close();
                     }
@@ -785,10 +786,10 @@ namespace Xaminals.Views
                     System.Net.WebRequest request = System.Net.WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=39");
                     // Any exception from creating the request or reading the reply is handled by
                     // the outer catch below.
-                    System.Net.WebResponse response = request.GetResponse();
+                    System.Net.WebResponse response = await request.GetResponseAsync();
                     using (Stream stream = response.GetResponseStream())
                     {
-                        string CON = new StreamReader(stream).ReadToEnd();
+                        string CON = await new StreamReader(stream).ReadToEndAsync();
                         resultNUM = CON.Split(new[] { ":" }, StringSplitOptions.None);
                         response.Close();
                     }
@@ -893,10 +894,10 @@ namespace Xaminals.Views
                     // Like every handler, the only per-country input is the country id. The key
                     // and GETSERVICE() result are the same for all.
                     System.Net.WebRequest request = System.Net.WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=33");
-                    System.Net.WebResponse response = request.GetResponse();
+                    System.Net.WebResponse response = await request.GetResponseAsync();
                     using (Stream stream = response.GetResponseStream())
                     {
-                        string CON = new StreamReader(stream).ReadToEnd();
+                        string CON = await new StreamReader(stream).ReadToEndAsync();
                         resultNUM = CON.Split(new[] { ":" }, StringSplitOptions.None);
                         response.Close();
                     }

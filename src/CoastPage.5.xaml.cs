@@ -1,12 +1,13 @@
 /*
  * Fetches the provider's price for the service code from GETSERVICE() in three countries and shows
- * twice that price in the labels rus, ukr and kaz. Each of the three methods sends one blocking
- * getPrices request with the key it is given. It cuts the price text out of the reply, doubles the
- * whole and fractional parts separately, and writes the result between the label's prefix and RUB.
- * All three reuse the same scratch members (resultNUM, RES, singleStringCODESTATUS, summaF1,
- * summaF2, hh1 to hh3), each call overwriting what the last one left. Any failure hides that
- * country's label and resets its text to the bare prefix, while an empty key leaves the label
- * untouched.
+ * twice that price in the labels rus, ukr and kaz. Each of the three methods sends one getPrices
+ * request with the key it is given and awaits the reply. It cuts the price text out of the reply,
+ * doubles the whole and fractional parts separately, and writes the result between the label's
+ * prefix and RUB. All three reuse the same scratch members (resultNUM, RES, singleStringCODESTATUS,
+ * summaF1, summaF2, hh1 to hh3), each call overwriting what the last one left; the steps that use
+ * them follow the last await, so on the main thread one call's run through them is never cut into
+ * by another. Any failure hides that country's label and resets its text to the bare prefix, while
+ * an empty key leaves the label untouched.
  */
 using System.Linq;
 using Xamarin.Forms;
@@ -284,9 +285,9 @@ namespace Xaminals.Views
             public string LinkedIN { get; set; }
         }
         /// <summary>
-        /// Queries country=0 and writes the doubled price into rus. Because the body contains no
-        /// await, the whole method runs on the caller's thread, including the blocking network
-        /// call, before control returns.
+        /// Queries country=0 and writes the doubled price into rus. The request and the read are
+        /// awaited, so the method returns to its caller at the first await and the caller's thread
+        /// is free while the reply is on its way; the parsing after the read has no await.
         /// </summary>
         async void RUScoastFunc(string txtBxApiKey)
         {
@@ -301,15 +302,15 @@ namespace Xaminals.Views
                     var request = WebRequest.Create("https://smshub.org/stubs/handler_api.php" + "?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=0");
                     // A failed connection or an error status surfaces here as an exception and is
                     // handled by the outer catch.
-                    var response = request.GetResponse();
+                    var response = await request.GetResponseAsync();
                     using (var reader = new StreamReader(response.GetResponseStream()))
                     {
                         // The reply is split on ':' only so that the Join below can glue the
                         // pieces back together without any colons.
-                        resultNUM = reader.ReadToEnd().Split(new string[] { ":" }, StringSplitOptions.None);
+                        resultNUM = (await reader.ReadToEndAsync()).Split(new string[] { ":" }, StringSplitOptions.None);
                     }
-                    // Runs only if ReadToEnd succeeded. If it throws, the outer catch takes over
-                    // and this line is skipped.
+                    // Runs only if the read succeeded. If it throws, the outer catch takes over and
+                    // this line is skipped.
                     response.Close();
                     // Failures while cutting or parsing the price are caught here, apart from
                     // network failures, but both end with the same hidden label.
@@ -429,15 +430,15 @@ namespace Xaminals.Views
                 {
                     // Only the country number differs from the request in RUScoastFunc.
                     var request = WebRequest.Create("https://smshub.org/stubs/handler_api.php" + "?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=1");
-                    var response = request.GetResponse();
+                    var response = await request.GetResponseAsync();
                     using (var reader = new StreamReader(response.GetResponseStream()))
                     {
                         // The text is split on ':' here and rejoined without colons a few lines
                         // down.
-                        resultNUM = reader.ReadToEnd().Split(new string[] { ":" }, StringSplitOptions.None);
+                        resultNUM = (await reader.ReadToEndAsync()).Split(new string[] { ":" }, StringSplitOptions.None);
                     }
-                    // The response is released after the reader is disposed. An exception from
-                    // ReadToEnd skips this line and goes to the outer catch.
+                    // The response is released after the reader is disposed. An exception from the
+                    // read skips this line and goes to the outer catch.
                     response.Close();
                     try
                     {
@@ -526,7 +527,7 @@ namespace Xaminals.Views
         }
         /// <summary>
         /// Runs the same steps with country=2 and writes into kaz, with kazCoast as the prefix.
-        /// Like the other two, it blocks until the reply arrives.
+        /// Like the other two, it awaits the reply instead of blocking for it.
         /// </summary>
         async void KAZcoastFunc(string txtBxApiKey)
         {
@@ -537,11 +538,11 @@ namespace Xaminals.Views
                 {
                     // Only the country number differs from the other two requests.
                     var request = WebRequest.Create("https://smshub.org/stubs/handler_api.php" + "?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=2");
-                    var response = request.GetResponse();
+                    var response = await request.GetResponseAsync();
                     using (var reader = new StreamReader(response.GetResponseStream()))
                     {
                         // Colons are removed by splitting here and rejoining below.
-                        resultNUM = reader.ReadToEnd().Split(new string[] { ":" }, StringSplitOptions.None);
+                        resultNUM = (await reader.ReadToEndAsync()).Split(new string[] { ":" }, StringSplitOptions.None);
                     }
                     response.Close();
                     try

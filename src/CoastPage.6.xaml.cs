@@ -1,13 +1,15 @@
 /*
  * Fetches a rental price for each of six countries from an online number-rental service and shows
  * it, doubled, in one label per country, with one private method per country. Each method sends a
- * blocking getPrices request with the given API key, the service from GETSERVICE() and a fixed
- * country number. It then cuts the price out of the raw reply text by character position and
- * separators, without parsing it as JSON. The integer and fractional parts are doubled separately,
- * with a carry when the fractional sum reaches 100, and the label shows its prefix text, the price
- * and RUB. Any failure, from the request through the number parsing, hides that country's label
- * and resets its text to the prefix alone. All six methods write their intermediate strings and
- * sums to the same class fields, so each call overwrites what the last one left there.
+ * getPrices request with the given API key, the service from GETSERVICE() and a fixed country
+ * number, and awaits the reply. It then cuts the price out of the raw reply text by character
+ * position and separators, without parsing it as JSON. The integer and fractional parts are doubled
+ * separately, with a carry when the fractional sum reaches 100, and the label shows its prefix
+ * text, the price and RUB. Any failure, from the request through the number parsing, hides that
+ * country's label and resets its text to the prefix alone. All six methods write their
+ * intermediate strings and sums to the same class fields, so each call overwrites what the last
+ * one left there; those steps follow the last await, so on the main thread they run through
+ * without another call cutting in.
  */
 using System;
 using System.Net;
@@ -30,8 +32,9 @@ namespace Xaminals.Views
     public partial class CoastPage : ContentPage
     {
         /// <summary>
-        /// Looks up the price for country 3 and shows it in the china label. The body has no await,
-        /// so the request and all parsing finish on the caller's thread before the method returns.
+        /// Looks up the price for country 3 and shows it in the china label. The request and the
+        /// read are awaited, so the method returns at its first await; the parsing after the read
+        /// runs without another await.
         /// A null key throws on Length and lands in the outer catch, which hides the label. An
         /// empty key skips everything and leaves the label as it was.
         /// </summary>
@@ -46,13 +49,14 @@ namespace Xaminals.Views
                     // given.
                     WebRequest request = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=" + 3 + "");
 
-                    // GetResponse waits for the reply. A network error or an error status throws a
-                    // WebException, which the outer catch handles.
-                    WebResponse response = (WebResponse)request.GetResponse();
+                    // The reply is awaited, so the caller's thread is free while it is on its way.
+                    // A network error or an error status throws a WebException, which the outer
+                    // catch handles.
+                    WebResponse response = (WebResponse)await request.GetResponseAsync();
                     using (Stream stream = response.GetResponseStream())
                     {
                         StreamReader strReader = new StreamReader(stream);
-                        string text2 = strReader.ReadToEnd();
+                        string text2 = await strReader.ReadToEndAsync();
 
                         // Splitting on ':' and then joining with "" below amounts to deleting
                         // every colon in the reply: a:b:c becomes abc.
@@ -174,11 +178,11 @@ namespace Xaminals.Views
                     // Only the country number differs from the request built in kazahstan.
                     WebRequest request = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=" + 5 + "");
 
-                    WebResponse response = (WebResponse)request.GetResponse();
+                    WebResponse response = (WebResponse)await request.GetResponseAsync();
                     using (Stream stream = response.GetResponseStream())
                     {
                         StreamReader strReader = new StreamReader(stream);
-                        string text2 = strReader.ReadToEnd();
+                        string text2 = await strReader.ReadToEndAsync();
 
                         // The shared resultNUM field is overwritten here, so any reply stored by
                         // an earlier call is gone.
@@ -283,11 +287,11 @@ namespace Xaminals.Views
                 {
                     WebRequest request = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=" + 6 + "");
 
-                    WebResponse response = (WebResponse)request.GetResponse();
+                    WebResponse response = (WebResponse)await request.GetResponseAsync();
                     using (Stream stream = response.GetResponseStream())
                     {
                         StreamReader strReader = new StreamReader(stream);
-                        string text2 = strReader.ReadToEnd();
+                        string text2 = await strReader.ReadToEndAsync();
 
                         // The reply's colons are removed by this split together with the join
                         // below.
@@ -392,11 +396,11 @@ namespace Xaminals.Views
                 {
                     WebRequest request = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=" + 8 + "");
 
-                    WebResponse response = (WebResponse)request.GetResponse();
+                    WebResponse response = (WebResponse)await request.GetResponseAsync();
                     using (Stream stream = response.GetResponseStream())
                     {
                         StreamReader strReader = new StreamReader(stream);
-                        string text2 = strReader.ReadToEnd();
+                        string text2 = await strReader.ReadToEndAsync();
 
                         resultNUM = text2.Split(new string[] { ":" }, StringSplitOptions.None);
                         // The response is closed inside the using block, before parsing begins.
@@ -501,11 +505,11 @@ namespace Xaminals.Views
                     // The same request as the others, with country number 10.
                     WebRequest request = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=" + 10 + "");
 
-                    WebResponse response = (WebResponse)request.GetResponse();
+                    WebResponse response = (WebResponse)await request.GetResponseAsync();
                     using (Stream stream = response.GetResponseStream())
                     {
                         StreamReader strReader = new StreamReader(stream);
-                        string text2 = strReader.ReadToEnd();
+                        string text2 = await strReader.ReadToEndAsync();
 
                         resultNUM = text2.Split(new string[] { ":" }, StringSplitOptions.None);
                         response.Close();
@@ -610,11 +614,11 @@ namespace Xaminals.Views
                     // The same request as the others, with country number 11.
                     WebRequest request = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=" + 11 + "");
 
-                    WebResponse response = (WebResponse)request.GetResponse();
+                    WebResponse response = (WebResponse)await request.GetResponseAsync();
                     using (Stream stream = response.GetResponseStream())
                     {
                         StreamReader strReader = new StreamReader(stream);
-                        string text2 = strReader.ReadToEnd();
+                        string text2 = await strReader.ReadToEndAsync();
 
                         resultNUM = text2.Split(new string[] { ":" }, StringSplitOptions.None);
                         response.Close();

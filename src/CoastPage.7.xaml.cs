@@ -1,12 +1,12 @@
 /*
  * Fetches one price per country from the getPrices handler and shows it, doubled, in that
- * country's label. Each of the six methods sends a blocking WebRequest with the key, the
- * GETSERVICE() result and a fixed country id. It then splits the reply text into an integer part
- * and a fraction part and doubles both, carrying one into the integer part when the doubled
- * fraction reaches 100. The label text becomes its prefix field, the price and RUB. All methods
- * reuse the same class-level scratch fields (resultNUM, singleStringCODESTATUS, RES, summaF1,
- * summaF2, hh1 to hh3), and each call writes every one of them before reading it. Any failure
- * hides the country's label and resets its text to the bare prefix.
+ * country's label. Each of the six methods sends a WebRequest with the key, the GETSERVICE()
+ * result and a fixed country id, and awaits the reply. It then splits the reply text into an
+ * integer part and a fraction part and doubles both, carrying one into the integer part when the
+ * doubled fraction reaches 100. The label text becomes its prefix field, the price and RUB. All
+ * methods reuse the same class-level scratch fields (resultNUM, singleStringCODESTATUS, RES,
+ * summaF1, summaF2, hh1 to hh3), and each call writes every one of them before reading it, after
+ * its last await. Any failure hides the country's label and resets its text to the bare prefix.
  */
 using System;
 using System.Collections.Generic;
@@ -24,8 +24,8 @@ namespace Xaminals.Views
     public partial class CoastPage : ContentPage
     {
         /// <summary>
-        /// Marked async but has no await, so the whole method, including the blocking GetResponse,
-        /// runs synchronously on the caller's thread and finishes before it returns. The two catch
+        /// The request and the read are awaited, so the method returns to its caller at the first
+        /// await and finishes when the reply has been read; the parsing has no await. The two catch
         /// blocks mean no exception ever reaches the caller.
         /// </summary>
         private async void nigeriaGetCOAST(string txtBxApiKey)
@@ -40,16 +40,16 @@ namespace Xaminals.Views
                     // Only the country id differs between the six methods; the key and the service
                     // text are concatenated straight into the query string.
                     WebRequest request = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=19");
-                    // Blocks until the server answers. A network failure or an HTTP error status
-                    // throws WebException here, which the outer catch handles.
-                    WebResponse response = request.GetResponse();
+                    // Awaits the server's answer. A network failure or an HTTP error status throws
+                    // WebException here, which the outer catch handles.
+                    WebResponse response = await request.GetResponseAsync();
                     using (Stream stream = response.GetResponseStream())
                     using (StreamReader reader = new StreamReader(stream))
                     {
                         // Splitting on ":" and then joining the pieces with "" below amounts to
                         // deleting every colon from the body. resultNUM is a field shared by all
                         // six methods.
-                        resultNUM = reader.ReadToEnd().Split(new string[] { ":" }, StringSplitOptions.None);
+                        resultNUM = (await reader.ReadToEndAsync()).Split(new string[] { ":" }, StringSplitOptions.None);
                     }
                     response.Close();
 
@@ -184,9 +184,9 @@ namespace Xaminals.Views
         }
         /// <summary>
         /// Runs the same request and parsing steps as the method above, for another country id,
-        /// writing to the egypt label with the egyptCoast prefix. Because there is no await, each
-        /// call finishes before the next starts, so the shared fields never hold two countries at
-        /// once.
+        /// writing to the egypt label with the egyptCoast prefix. The shared fields are used only
+        /// after the last await, so on the main thread one call's steps through them are never
+        /// cut into by another's.
         /// </summary>
         private async void egyptGetCOAST(string txtBxApiKey)
         {
@@ -198,12 +198,12 @@ namespace Xaminals.Views
                 {
                     WebRequest request = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=21");
                     // A WebException thrown here skips all parsing and hides the label.
-                    WebResponse response = request.GetResponse();
+                    WebResponse response = await request.GetResponseAsync();
                     using (Stream stream = response.GetResponseStream())
                     using (StreamReader reader = new StreamReader(stream))
                     {
                         // Overwrites resultNUM, the field the previous country's call also wrote.
-                        resultNUM = reader.ReadToEnd().Split(new string[] { ":" }, StringSplitOptions.None);
+                        resultNUM = (await reader.ReadToEndAsync()).Split(new string[] { ":" }, StringSplitOptions.None);
                     }
                     response.Close();
 
@@ -319,12 +319,12 @@ namespace Xaminals.Views
 
                     WebRequest request = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=15");
                     // A failed request throws WebException, which the outer catch handles.
-                    WebResponse response = request.GetResponse();
+                    WebResponse response = await request.GetResponseAsync();
                     using (Stream stream = response.GetResponseStream())
                     using (StreamReader reader = new StreamReader(stream))
                     {
                         // Colons are removed by the split here and the join below.
-                        resultNUM = reader.ReadToEnd().Split(new string[] { ":" }, StringSplitOptions.None);
+                        resultNUM = (await reader.ReadToEndAsync()).Split(new string[] { ":" }, StringSplitOptions.None);
                     }
                     response.Close();
 
@@ -441,12 +441,12 @@ namespace Xaminals.Views
 
                     WebRequest request = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=16");
                     // A network or HTTP error throws WebException here.
-                    WebResponse response = request.GetResponse();
+                    WebResponse response = await request.GetResponseAsync();
 
                     using (Stream stream = response.GetResponseStream())
                     using (StreamReader reader = new StreamReader(stream))
                     {
-                        resultNUM = reader.ReadToEnd().Split(new string[] { ":" }, StringSplitOptions.None);
+                        resultNUM = (await reader.ReadToEndAsync()).Split(new string[] { ":" }, StringSplitOptions.None);
                     }
                     response.Close();
 
@@ -557,13 +557,13 @@ namespace Xaminals.Views
                 if (txtBxApiKey.Length > 0)
                 {
                     WebRequest request = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=187");
-                    // Blocks the caller until the reply arrives or a WebException is thrown.
-                    WebResponse response = request.GetResponse();
+                    // Awaits the reply or a WebException.
+                    WebResponse response = await request.GetResponseAsync();
 
                     using (Stream stream = response.GetResponseStream())
                     using (StreamReader reader = new StreamReader(stream))
                     {
-                        resultNUM = reader.ReadToEnd().Split(new string[] { ":" }, StringSplitOptions.None);
+                        resultNUM = (await reader.ReadToEndAsync()).Split(new string[] { ":" }, StringSplitOptions.None);
                     }
                     response.Close();
 
@@ -682,12 +682,12 @@ namespace Xaminals.Views
                 {
                     WebRequest request = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=20");
                     // A failed request throws WebException, handled by the outer catch below.
-                    WebResponse response = request.GetResponse();
+                    WebResponse response = await request.GetResponseAsync();
 
                     using (Stream stream = response.GetResponseStream())
                     using (StreamReader reader = new StreamReader(stream))
                     {
-                        resultNUM = reader.ReadToEnd().Split(new string[] { ":" }, StringSplitOptions.None);
+                        resultNUM = (await reader.ReadToEndAsync()).Split(new string[] { ":" }, StringSplitOptions.None);
                     }
                     response.Close();
 

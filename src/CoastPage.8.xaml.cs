@@ -20,9 +20,9 @@ namespace Xaminals.Views
     {
 
         /// <summary>
-        /// Loads the price for the irland label. There is no await inside, so the blocking web call
-        /// and all parsing run on the calling thread before the method returns. Every exception is
-        /// caught inside, so nothing escapes through the async void signature.
+        /// Loads the price for the irland label. The web call and the read are awaited, so the
+        /// method returns at its first await; the parsing after the read runs without another.
+        /// Every exception is caught inside, so nothing escapes through the async void signature.
         /// </summary>
         private async void myLoadMethodIrland_Clicked(string txtBxApiKey)
         {
@@ -37,12 +37,12 @@ namespace Xaminals.Views
                     // Builds the getPrices query from the key, the service code returned by
                     // GETSERVICE() and the fixed country value 23 used only by this label.
                     WebRequest reqGet = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "" + "&country=23");
-                    // This is a synchronous request. Network errors and HTTP error statuses throw
+                    // The request is awaited. Network errors and HTTP error statuses throw
                     // WebException, which the outer catch handles.
-                    WebResponse respGet = reqGet.GetResponse();
+                    WebResponse respGet = await reqGet.GetResponseAsync();
                     using (Stream Answer = respGet.GetResponseStream())
                     {
-                        string resultGOLOS = new StreamReader(Answer).ReadToEnd();
+                        string resultGOLOS = await new StreamReader(Answer).ReadToEndAsync();
 
                         // Splitting on ':' and then rejoining below with an empty separator
                         // removes every colon from the reply.
@@ -172,10 +172,10 @@ namespace Xaminals.Views
                 {
                     // Only the country value, 25, differs from the other loaders' queries.
                     WebRequest reqGet = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "" + "&country=25");
-                    WebResponse respGet = reqGet.GetResponse();
+                    WebResponse respGet = await reqGet.GetResponseAsync();
                     using (Stream Answer = respGet.GetResponseStream())
                     {
-                        string resultGOLOS = new StreamReader(Answer).ReadToEnd();
+                        string resultGOLOS = await new StreamReader(Answer).ReadToEndAsync();
 
                         string[] MAINarray = new string[] { ":" };
                         // Overwrites the shared resultNUM field, which the try block below reads
@@ -276,10 +276,10 @@ namespace Xaminals.Views
                 {
                     // The query differs from the laos one only in country=26.
                     WebRequest reqGet = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "" + "&country=26");
-                    WebResponse respGet = reqGet.GetResponse();
+                    WebResponse respGet = await reqGet.GetResponseAsync();
                     using (Stream Answer = respGet.GetResponseStream())
                     {
-                        string resultGOLOS = new StreamReader(Answer).ReadToEnd();
+                        string resultGOLOS = await new StreamReader(Answer).ReadToEndAsync();
 
                         string[] MAINarray = new string[] { ":" };
                         resultNUM = resultGOLOS.Split(MAINarray, StringSplitOptions.None);
@@ -380,10 +380,10 @@ namespace Xaminals.Views
                 {
                     // Country value 27 is the only difference in this query.
                     WebRequest reqGet = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "" + "&country=27");
-                    WebResponse respGet = reqGet.GetResponse();
+                    WebResponse respGet = await reqGet.GetResponseAsync();
                     using (Stream Answer = respGet.GetResponseStream())
                     {
-                        string resultGOLOS = new StreamReader(Answer).ReadToEnd();
+                        string resultGOLOS = await new StreamReader(Answer).ReadToEndAsync();
 
                         string[] MAINarray = new string[] { ":" };
                         resultNUM = resultGOLOS.Split(MAINarray, StringSplitOptions.None);
@@ -481,10 +481,10 @@ namespace Xaminals.Views
                 {
                     // The country value in this query is 28.
                     WebRequest reqGet = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "" + "&country=28");
-                    WebResponse respGet = reqGet.GetResponse();
+                    WebResponse respGet = await reqGet.GetResponseAsync();
                     using (Stream Answer = respGet.GetResponseStream())
                     {
-                        string resultGOLOS = new StreamReader(Answer).ReadToEnd();
+                        string resultGOLOS = await new StreamReader(Answer).ReadToEndAsync();
                         string[] MAINarray = new string[] { ":" };
                         // Fills the shared resultNUM field with this reply, replacing whatever the
                         // previous loader left there.
@@ -585,10 +585,10 @@ namespace Xaminals.Views
                 {
                     // The country value 29 is the only difference in this query.
                     WebRequest reqGet = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "" + "&country=29");
-                    WebResponse respGet = reqGet.GetResponse();
+                    WebResponse respGet = await reqGet.GetResponseAsync();
                     using (Stream Answer = respGet.GetResponseStream())
                     {
-                        string resultGOLOS = new StreamReader(Answer).ReadToEnd();
+                        string resultGOLOS = await new StreamReader(Answer).ReadToEndAsync();
                         string[] MAINarray = new string[] { ":" };
                         resultNUM = resultGOLOS.Split(MAINarray, StringSplitOptions.None);
                         // Closes the response before parsing starts.

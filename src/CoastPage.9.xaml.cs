@@ -2,13 +2,13 @@
  * Queries the SMS-verification service's getPrices action for one country at a time, cuts the
  * price out of the raw response text, doubles it and writes it into that country's label, or hides
  * the label when any step throws. Each displayPriceNN method hard-codes its country number in the
- * URL, its target label and its caption field, and all of them run the same pipeline: a blocking
+ * URL, its target label and its caption field, and all of them run the same pipeline: an awaited
  * HTTP GET, colon stripping, newline removal, a fixed-length prefix cut, a cut at the first double
  * quote, then separate doubling of the integer part and of the digits after the dot. The
  * intermediate values live in fields shared by every method (resultNUM, singleStringCODESTATUS,
- * RES, summaF1, summaF2, hh1 to hh3), so each call overwrites what the previous one left. None of
- * the methods awaits anything, so each runs to completion on the calling thread before the next
- * one can start.
+ * RES, summaF1, summaF2, hh1 to hh3), so each call overwrites what the previous one left. Every
+ * step after the read runs without another await, so on the main thread no other method cuts in
+ * while one is using those fields.
  */
 using System;
 using System.IO;
@@ -31,8 +31,8 @@ namespace Xaminals.Views
         private async void displayPrice30(string txtBxApiKey)
         {
             // The outer try catches failures of the request itself, such as a network error, an
-            // HTTP error status that GetResponse raises as a WebException, or a null key. All of
-            // them hide the label in the same way the parse failures do.
+            // HTTP error status that GetResponseAsync raises as a WebException, or a null key. All
+            // of them hide the label in the same way the parse failures do.
             try
             {
                 // Only a non-empty key triggers a request. There is no else branch, so with an
@@ -43,13 +43,13 @@ namespace Xaminals.Views
                     // string as they are. The country number is fixed per method, here 30.
                     var httpWebRequest = (HttpWebRequest)WebRequest.Create(
                         "https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=30");
-                    // GetResponse blocks until the server answers. Because this async void method
-                    // never awaits, the caller waits for the whole round trip.
-                    HttpWebResponse response = (HttpWebResponse)httpWebRequest.GetResponse();
+                    // The answer is awaited, so the caller's thread is free during the round trip;
+                    // the method returns to its caller here.
+                    HttpWebResponse response = (HttpWebResponse)await httpWebRequest.GetResponseAsync();
                     using (var streamReader = new StreamReader(response.GetResponseStream()))
                     {
                         // The whole body is read into memory before any parsing starts.
-                        var resultString = streamReader.ReadToEnd();
+                        var resultString = await streamReader.ReadToEndAsync();
                         char[] delimiterChars = { ':' };
                         // Splitting on ':' and then joining with an empty separator removes every
                         // colon from the body. The later prefix length of 26 therefore counts
@@ -211,12 +211,12 @@ namespace Xaminals.Views
                 {
                     var httpWebRequest = (HttpWebRequest)WebRequest.Create(
                         "https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=31");
-                    // This is a blocking call. Any exception it throws, including one for an error
+                    // This call is awaited. Any exception it throws, including one for an error
                     // status, skips the parsing entirely and goes to the outer catch.
-                    HttpWebResponse response = (HttpWebResponse)httpWebRequest.GetResponse();
+                    HttpWebResponse response = (HttpWebResponse)await httpWebRequest.GetResponseAsync();
                     using (var streamReader = new StreamReader(response.GetResponseStream()))
                     {
-                        var resultString = streamReader.ReadToEnd();
+                        var resultString = await streamReader.ReadToEndAsync();
                         char[] delimiterChars = { ':' };
                         // This overwrites the shared resultNUM field. The parsing below reads that
                         // field, not a local, so it depends on this assignment coming first.
@@ -362,10 +362,10 @@ namespace Xaminals.Views
                         "https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=32");
                     // The response is only closed inside the using block. If reading throws before
                     // Close, the exception reaches the outer catch.
-                    HttpWebResponse response = (HttpWebResponse)httpWebRequest.GetResponse();
+                    HttpWebResponse response = (HttpWebResponse)await httpWebRequest.GetResponseAsync();
                     using (var streamReader = new StreamReader(response.GetResponseStream()))
                     {
-                        var resultString = streamReader.ReadToEnd();
+                        var resultString = await streamReader.ReadToEndAsync();
                         char[] delimiterChars = { ':' };
                         // Colons are dropped by this split and the join that follows, before the
                         // newline removal.
@@ -506,11 +506,11 @@ namespace Xaminals.Views
                 {
                     var httpWebRequest = (HttpWebRequest)WebRequest.Create(
                         "https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=34");
-                    // Blocks until the server responds. Exceptions go to the outer catch below.
-                    HttpWebResponse response = (HttpWebResponse)httpWebRequest.GetResponse();
+                    // Awaits the server's answer. Exceptions go to the outer catch below.
+                    HttpWebResponse response = (HttpWebResponse)await httpWebRequest.GetResponseAsync();
                     using (var streamReader = new StreamReader(response.GetResponseStream()))
                     {
-                        var resultString = streamReader.ReadToEnd();
+                        var resultString = await streamReader.ReadToEndAsync();
                         char[] delimiterChars = { ':' };
                         resultNUM = resultString.Split(delimiterChars);
                         // Close is called while the reader is still open. The using block then
@@ -647,12 +647,12 @@ namespace Xaminals.Views
                 {
                     var httpWebRequest = (HttpWebRequest)WebRequest.Create(
                         "https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=129");
-                    // A blocking request with country=129. This is the only country number here
+                    // An awaited request with country=129. This is the only country number here
                     // that has three digits.
-                    HttpWebResponse response = (HttpWebResponse)httpWebRequest.GetResponse();
+                    HttpWebResponse response = (HttpWebResponse)await httpWebRequest.GetResponseAsync();
                     using (var streamReader = new StreamReader(response.GetResponseStream()))
                     {
-                        var resultString = streamReader.ReadToEnd();
+                        var resultString = await streamReader.ReadToEndAsync();
                         char[] delimiterChars = { ':' };
                         // Colons are stripped from the body as in the other methods.
                         resultNUM = resultString.Split(delimiterChars);
@@ -793,11 +793,11 @@ namespace Xaminals.Views
                 {
                     var httpWebRequest = (HttpWebRequest)WebRequest.Create(
                         "https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=35");
-                    // Blocks the calling thread until country 35's reply arrives.
-                    HttpWebResponse response = (HttpWebResponse)httpWebRequest.GetResponse();
+                    // Awaits country 35's reply.
+                    HttpWebResponse response = (HttpWebResponse)await httpWebRequest.GetResponseAsync();
                     using (var streamReader = new StreamReader(response.GetResponseStream()))
                     {
-                        var resultString = streamReader.ReadToEnd();
+                        var resultString = await streamReader.ReadToEndAsync();
                         char[] delimiterChars = { ':' };
                         resultNUM = resultString.Split(delimiterChars);
                         // The body has already been split into resultNUM by this point, so closing

@@ -50,10 +50,7 @@ namespace Xaminals.Tests
             screen.Phone.Execute("tap BtnGetPrice");
 
             foreach (var label in PriceLabels)
-            {
-                Assert.False(screen.Find<Label>(label).IsVisible);
-                Assert.Equal(Prefix(label), screen.Find<Label>(label).Text);
-            }
+                Screen.WaitFor(() => !screen.Find<Label>(label).IsVisible && screen.Find<Label>(label).Text == Prefix(label));
             Assert.True(screen.Find<Label>("India").IsVisible);
         }
 
@@ -65,9 +62,9 @@ namespace Xaminals.Tests
 
             screen.Phone.Execute("tap BtnGetPrice");
 
+            Screen.WaitFor(() => !screen.Find<Label>("horvatia").IsVisible);
             Assert.True(screen.Find<Label>("rus").IsVisible);
             Assert.Equal("before", screen.Find<Label>("rus").Text);
-            Assert.False(screen.Find<Label>("horvatia").IsVisible);
         }
 
         [Fact]
@@ -78,8 +75,7 @@ namespace Xaminals.Tests
 
             screen.Phone.Execute("tap irland");
 
-            Assert.False(screen.Find<Label>("irland").IsVisible);
-            Assert.Equal(Prefix("irland"), screen.Find<Label>("irland").Text);
+            Screen.WaitFor(() => !screen.Find<Label>("irland").IsVisible && screen.Find<Label>("irland").Text == Prefix("irland"));
             Assert.True(screen.Find<Label>("laos").IsVisible);
             Assert.Equal("before", screen.Find<Label>("laos").Text);
         }

@@ -31,14 +31,34 @@ namespace Xaminals.Tests
 
             screen.Phone.Execute("tap BtnGetPrice");
 
-            Assert.Equal(Resource.rusCoast + "25.50" + Resource.RUB, screen.Find<Label>("rus").Text);
-            Assert.Equal(Resource.ukrCoast + "24.90" + Resource.RUB, screen.Find<Label>("ukr").Text);
-            Assert.Equal(Resource.usaCoast + "81.00" + Resource.RUB, screen.Find<Label>("usa").Text);
-            Assert.Equal(Resource.horvatiaCoast + "19.98" + Resource.RUB, screen.Find<Label>("horvatia").Text);
-            Assert.Equal(Resource.polandCoast + "15.20" + Resource.RUB, screen.Find<Label>("poland").Text);
-            Assert.Equal(Resource.canadaCoast + "60.00" + Resource.RUB, screen.Find<Label>("canada").Text);
+            Shows(screen, "rus", Resource.rusCoast + "25.50" + Resource.RUB);
+            Shows(screen, "ukr", Resource.ukrCoast + "24.90" + Resource.RUB);
+            Shows(screen, "usa", Resource.usaCoast + "81.00" + Resource.RUB);
+            Shows(screen, "horvatia", Resource.horvatiaCoast + "19.98" + Resource.RUB);
+            Shows(screen, "poland", Resource.polandCoast + "15.20" + Resource.RUB);
+            Shows(screen, "canada", Resource.canadaCoast + "60.00" + Resource.RUB);
             Assert.True(screen.Find<Label>("rus").IsVisible);
-            Assert.False(screen.Find<Label>("kaz").IsVisible);
+            Screen.WaitFor(() => !screen.Find<Label>("kaz").IsVisible);
+        }
+
+        static void Shows(Screen screen, string label, string text) =>
+            Screen.WaitFor(() => screen.Find<Label>(label).Text == text);
+
+        [Fact]
+        public void TheTapReturnsBeforeTheRepliesComeAndThePricesFollow()
+        {
+            var screen = Coast();
+            screen.Find<Label>("rus").Text = "before";
+            string whenTheTapReturned = null;
+
+            Device.InvokeOnMainThreadAsync(() =>
+            {
+                screen.Phone.Execute("tap BtnGetPrice");
+                whenTheTapReturned = screen.Find<Label>("rus").Text;
+            }).Wait();
+
+            Assert.Equal("before", whenTheTapReturned);
+            Shows(screen, "rus", Resource.rusCoast + "25.50" + Resource.RUB);
         }
 
         [Fact]
@@ -47,13 +67,13 @@ namespace Xaminals.Tests
             var screen = Coast();
             screen.Phone.Execute("pick comboServiceGet Whatsapp");
             screen.Phone.Execute("tap BtnGetPrice");
-            Assert.False(screen.Find<Label>("ukr").IsVisible);
+            Screen.WaitFor(() => !screen.Find<Label>("ukr").IsVisible);
 
             screen.Phone.Execute("pick comboServiceGet Telegram");
             screen.Phone.Execute("tap BtnGetPrice");
 
+            Shows(screen, "ukr", Resource.ukrCoast + "24.90" + Resource.RUB);
             Assert.True(screen.Find<Label>("ukr").IsVisible);
-            Assert.Equal(Resource.ukrCoast + "24.90" + Resource.RUB, screen.Find<Label>("ukr").Text);
         }
 
         [Fact]
@@ -63,7 +83,7 @@ namespace Xaminals.Tests
 
             screen.Phone.Execute("tap irland");
 
-            Assert.Equal(Resource.irlandCoast + "16.40" + Resource.RUB, screen.Find<Label>("irland").Text);
+            Shows(screen, "irland", Resource.irlandCoast + "16.40" + Resource.RUB);
             Assert.Equal("", screen.Find<Label>("laos").Text ?? "");
         }
 
@@ -85,6 +105,10 @@ namespace Xaminals.Tests
             page.IRLAND(Key);
 
             Screen.WaitFor(() => Balance(screen, page) == before - 5.00m);
+
+            page.BUTANE(Key);
+
+            Screen.WaitFor(() => Balance(screen, page) == before - 8.00m);
         }
 
         [Fact]
