@@ -37,6 +37,8 @@ namespace Xaminals.Tests
             Shows(screen, "horvatia", Resource.horvatiaCoast + "19.98" + Resource.RUB);
             Shows(screen, "poland", Resource.polandCoast + "15.20" + Resource.RUB);
             Shows(screen, "canada", Resource.canadaCoast + "60.00" + Resource.RUB);
+            Shows(screen, "moldova", Resource.moldovaCoast + "5.00" + Resource.RUB);
+            Shows(screen, "taiwan", Resource.taiwanCoast + "8.00" + Resource.RUB);
             Assert.True(screen.Find<Label>("rus").IsVisible);
             Screen.WaitFor(() => !screen.Find<Label>("kaz").IsVisible);
         }
