@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using Xamarin.Forms;
 using Xunit;
@@ -60,6 +61,9 @@ namespace Xaminals.Tests
 
             Screen.WaitFor(() => screen.Find<Editor>("txtBxApiKey").Text == "savedKeyFromTheFileOfSixteenAndMore");
             Screen.WaitFor(() => screen.Find<Button>("LoadBtnApiKey").Text == Resource.loadInfoKey);
+            var tapped = DateTime.Now;
+            screen.Phone.Execute("tap ClearBtnApiKey");
+            Assert.True(DateTime.Now - tapped < TimeSpan.FromSeconds(1), "the phone's main thread was held");
         }
 
         [Fact]
