@@ -288,17 +288,6 @@ namespace Xaminals.Views
         }
 
         /// <summary>
-        /// Returns the characters of s in reverse order. A null s throws when ToCharArray is called
-        /// on it.
-        /// </summary>
-        public static string Reverse(string s)
-        {
-            char[] charArray = s.ToCharArray();
-            Array.Reverse(charArray);
-            return new string(charArray);
-        }
-       
-        /// <summary>
         /// Fills the Bangladesh label using country id 60. The request and the read are awaited, so
         /// the method returns to its caller at the first await; the parse after the read has no
         /// await. Two try blocks nest: the outer one covers the key check and the request, the inner
