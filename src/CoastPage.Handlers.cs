@@ -7,7 +7,8 @@
  * carry into the whole part when the doubled fraction reaches 100. All handlers share the class
  * fields as scratch space, so each call overwrites what the last one left; the pipeline has no
  * await, so on the main thread one handler's run through it is never cut into by another's. Any
- * exception hides the label and resets its text to the bare prefix.
+ * exception hides the label and resets its text to the bare prefix. The page's fields, its
+ * constructor and its button, tap and toolbar handlers are here too.
  */
 using System;
 using Xamarin.Forms;
