@@ -155,48 +155,48 @@ namespace Xaminals.Views
             RUScoastFunc(txtBxApiKey);
             UAcoastFunc(txtBxApiKey);
             KAZcoastFunc(txtBxApiKey);
-            kazahstan(txtBxApiKey);
-            uzbek1(txtBxApiKey);
-            indonez(txtBxApiKey);
-            keniya(txtBxApiKey);
-            onta(txtBxApiKey);
-            engels(txtBxApiKey);
+            LoadChinaPrice(txtBxApiKey);
+            LoadMyanmarPrice(txtBxApiKey);
+            LoadIndonesiaPrice(txtBxApiKey);
+            LoadKenyaPrice(txtBxApiKey);
+            LoadVietnamPrice(txtBxApiKey);
+            LoadKyrgyzstanPrice(txtBxApiKey);
             nigeriaGetCOAST(txtBxApiKey);
             egyptGetCOAST(txtBxApiKey);
             polandGetCOAST(txtBxApiKey);
             englandGetCOAST(txtBxApiKey);
             usaGetCOAST(txtBxApiKey);
             makaoGetCOAST(txtBxApiKey);
-            myLoadMethodIrland_Clicked(txtBxApiKey);
-            myLoadMethodLaos_Clicked(txtBxApiKey);
-            myLoadMethodGaiti_Clicked(txtBxApiKey);
-            myLoadMethodKotdi_Clicked(txtBxApiKey);
-            myLoadMethodGambia_Clicked(txtBxApiKey);
-            myLoadMethodSerbia_Clicked(txtBxApiKey);
-            displayPrice30(txtBxApiKey);
-            displayPrice31(txtBxApiKey);
-            displayPrice32(txtBxApiKey);
-            displayPrice34(txtBxApiKey);
-            displayPrice129(txtBxApiKey);
-            displayPrice35(txtBxApiKey);
-            GetToken36(txtBxApiKey);
-            GetToken38(txtBxApiKey);
-            GetToken40(txtBxApiKey);
-            GetToken42(txtBxApiKey);
-            GetToken43(txtBxApiKey);
-            GetToken44(txtBxApiKey);
-            SlozhenieDanyh_CONNECTIONCOAST(sender, e);
-            SlozhenieDanyh_CONNECTIONSWEDEN(sender, e);
-            SlozhenieDanyh_CONNECTIONIRAK(sender, e);
-            SlozhenieDanyh_CONNECTIONNEDERLAND(sender, e);
-            SlozhenieDanyh_CONNECTIONLATVIA(sender, e);
-            SlozhenieDanyh_CONNECTIONAUSTRIA(sender, e);
-            beltel1(txtBxApiKey);
-            spain1(txtBxApiKey);
-            slovenia1(txtBxApiKey);
-            chehia1(txtBxApiKey);
-            newzeel1(txtBxApiKey);
-            gvinea1(txtBxApiKey);
+            LoadIrelandPrice(txtBxApiKey);
+            LoadLaosPrice(txtBxApiKey);
+            LoadHaitiPrice(txtBxApiKey);
+            LoadIvoryCoastPrice(txtBxApiKey);
+            LoadGambiaPrice(txtBxApiKey);
+            LoadSerbiaPrice(txtBxApiKey);
+            LoadYemenPrice(txtBxApiKey);
+            LoadSouthAfricaPrice(txtBxApiKey);
+            LoadRomaniaPrice(txtBxApiKey);
+            LoadEstoniaPrice(txtBxApiKey);
+            LoadGreecePrice(txtBxApiKey);
+            LoadAzerbaijanPrice(txtBxApiKey);
+            LoadCanadaPrice(txtBxApiKey);
+            LoadGhanaPrice(txtBxApiKey);
+            LoadUzbekistanPrice(txtBxApiKey);
+            LoadChadPrice(txtBxApiKey);
+            LoadGermanyPrice(txtBxApiKey);
+            LoadLithuaniaPrice(txtBxApiKey);
+            LoadCroatiaPrice(sender, e);
+            LoadSwedenPrice(sender, e);
+            LoadIraqPrice(sender, e);
+            LoadNetherlandsPrice(sender, e);
+            LoadLatviaPrice(sender, e);
+            LoadAustriaPrice(sender, e);
+            LoadBelarusPrice(txtBxApiKey);
+            LoadSpainPrice(txtBxApiKey);
+            LoadSloveniaPrice(txtBxApiKey);
+            LoadCzechPrice(txtBxApiKey);
+            LoadNewZealandPrice(txtBxApiKey);
+            LoadGuineaPrice(txtBxApiKey);
             LoadMaliPrice(txtBxApiKey);
             LoadBrazilPrice(txtBxApiKey);
             LoadUgandaPrice(txtBxApiKey);
@@ -209,42 +209,42 @@ namespace Xaminals.Views
             update_marokko(txtBxApiKey);
             update_liberia(txtBxApiKey);
             update_dominic(txtBxApiKey);
-            GVIRTUSA4(txtBxApiKey);
-            GVIRTMALAYSIA(txtBxApiKey);
-            GVIRTPHILIPP(txtBxApiKey);
-            GVIRTPALESTINE(txtBxApiKey);
-            GVIRTAUSTRALIA(txtBxApiKey);
-            GVIRTTURKMENISTAN(txtBxApiKey);
-            Button_ClickedMaldives(txtBxApiKey);
-            Button_ClickedButane(txtBxApiKey);
-            Button_ClickedLebanon(txtBxApiKey);
-            Button_ClickedCongo(txtBxApiKey);
-            Button_ClickedSuriname(txtBxApiKey);
-            Button_ClickedDominica(txtBxApiKey);
+            LoadUsaVirtualPrice(txtBxApiKey);
+            LoadMalaysiaPrice(txtBxApiKey);
+            LoadPhilippinesPrice(txtBxApiKey);
+            LoadPalestinePrice(txtBxApiKey);
+            LoadAustraliaPrice(txtBxApiKey);
+            LoadTurkmenistanPrice(txtBxApiKey);
+            LoadMaldivesPrice(txtBxApiKey);
+            LoadBhutanPrice(txtBxApiKey);
+            LoadLebanonPrice(txtBxApiKey);
+            LoadCongoPrice(txtBxApiKey);
+            LoadSurinamePrice(txtBxApiKey);
+            LoadDominicaPrice(txtBxApiKey);
             Botswana_price(txtBxApiKey);
             Brunei_price(txtBxApiKey);
             Portugal_price(txtBxApiKey);
             Ecuador_price(txtBxApiKey);
             Jamaica_price(txtBxApiKey);
             Libya_price(txtBxApiKey);
-            OnGetCoastClicked(txtBxApiKey);
-            OnGetCoast1Clicked(txtBxApiKey);
-            OnGetCoast3Clicked(txtBxApiKey);
-            OnGetCoast4Clicked(txtBxApiKey);
-            OnGetCoast5Clicked(txtBxApiKey);
-            OnGetCoast6Clicked(txtBxApiKey);
+            LoadSalvadorPrice(txtBxApiKey);
+            LoadZimbabwePrice(txtBxApiKey);
+            LoadBoliviaPrice(txtBxApiKey);
+            LoadNicaraguaPrice(txtBxApiKey);
+            LoadTunisiaPrice(txtBxApiKey);
+            LoadHondurasPrice(txtBxApiKey);
             getCostParaguay(txtBxApiKey);
             getCostNepal(txtBxApiKey);
             getCostPapuaNewGuinea(txtBxApiKey);
             getCostMongolia(txtBxApiKey);
-            getPakistan(txtBxApiKey);
-            getPeru(txtBxApiKey);
-            Page_Appearing(txtBxApiKey);
-            Page_Appearing_Algeria(txtBxApiKey);
-            Page_Appearing_Iran(txtBxApiKey);
-            Page_Appearing_SaudArabia(txtBxApiKey);
-            Page_Appearing_Argentina(txtBxApiKey);
-            Page_Appearing_Colombia(txtBxApiKey);
+            getCostPakistan(txtBxApiKey);
+            getCostVenezuela(txtBxApiKey);
+            LoadBangladeshPrice(txtBxApiKey);
+            LoadAlgeriaPrice(txtBxApiKey);
+            LoadIranPrice(txtBxApiKey);
+            LoadSaudiArabiaPrice(txtBxApiKey);
+            LoadArgentinaPrice(txtBxApiKey);
+            LoadColombiaPrice(txtBxApiKey);
         }
 
         /// <summary>
@@ -252,32 +252,32 @@ namespace Xaminals.Views
         /// </summary>
         private void OnItemTappedIrland(object sender, EventArgs e)
         {
-            myLoadMethodIrland_Clicked(Preferences.Get("apikey", ""));
+            LoadIrelandPrice(Preferences.Get("apikey", ""));
         }
 
         private void OnItemTappedLaos(object sender, EventArgs e)
         {
-            myLoadMethodLaos_Clicked(Preferences.Get("apikey", ""));
+            LoadLaosPrice(Preferences.Get("apikey", ""));
         }
 
         private void OnItemTappedGaiti(object sender, EventArgs e)
         {
-            myLoadMethodGaiti_Clicked(Preferences.Get("apikey", ""));
+            LoadHaitiPrice(Preferences.Get("apikey", ""));
         }
 
         private void OnItemTappedKotdi(object sender, EventArgs e)
         {
-            myLoadMethodKotdi_Clicked(Preferences.Get("apikey", ""));
+            LoadIvoryCoastPrice(Preferences.Get("apikey", ""));
         }
 
         private void OnItemTappedGambia(object sender, EventArgs e)
         {
-            myLoadMethodGambia_Clicked(Preferences.Get("apikey", ""));
+            LoadGambiaPrice(Preferences.Get("apikey", ""));
         }
 
         private void OnItemTappedSerbia(object sender, EventArgs e)
         {
-            myLoadMethodSerbia_Clicked(Preferences.Get("apikey", ""));
+            LoadSerbiaPrice(Preferences.Get("apikey", ""));
         }
 
         /// <summary>
@@ -294,7 +294,7 @@ namespace Xaminals.Views
         /// await. Two try blocks nest: the outer one covers the key check and the request, the inner
         /// one the parsing, and both end by hiding the label.
         /// </summary>
-        private async void Page_Appearing(string txtBxApiKey)
+        private async void LoadBangladeshPrice(string txtBxApiKey)
         {
             try
             {
@@ -432,7 +432,7 @@ namespace Xaminals.Views
         /// Fills the Algeria label by the same steps as the Bangladesh handler, with country id 58
         /// in the query.
         /// </summary>
-        private async void Page_Appearing_Algeria(string txtBxApiKey)
+        private async void LoadAlgeriaPrice(string txtBxApiKey)
         {
             try
             {
@@ -546,7 +546,7 @@ namespace Xaminals.Views
         /// <summary>
         /// Fills the Iran label by the same steps, with country id 57 in the query.
         /// </summary>
-        private async void Page_Appearing_Iran(string txtBxApiKey)
+        private async void LoadIranPrice(string txtBxApiKey)
         {
             try
             {
@@ -658,7 +658,7 @@ namespace Xaminals.Views
         /// <summary>
         /// Fills the SaudArabia label by the same steps, with country id 53 in the query.
         /// </summary>
-        private async void Page_Appearing_SaudArabia(string txtBxApiKey)
+        private async void LoadSaudiArabiaPrice(string txtBxApiKey)
         {
             try
             {
@@ -767,7 +767,7 @@ namespace Xaminals.Views
         /// <summary>
         /// Fills the Argentina label by the same steps, with country id 39 in the query.
         /// </summary>
-        private async void Page_Appearing_Argentina(string txtBxApiKey)
+        private async void LoadArgentinaPrice(string txtBxApiKey)
         {
             try
             {
@@ -875,7 +875,7 @@ namespace Xaminals.Views
         /// <summary>
         /// Fills the Colombia label by the same steps, with country id 33 in the query.
         /// </summary>
-        private async void Page_Appearing_Colombia(string txtBxApiKey)
+        private async void LoadColombiaPrice(string txtBxApiKey)
         {
             try
             {

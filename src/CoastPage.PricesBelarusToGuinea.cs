@@ -32,7 +32,7 @@ namespace Xaminals.Views {
         /// everything and leaves the label as it was. A null key throws on Length and lands in the
         /// outer catch, which hides the label.
         /// </summary>
-        async void beltel1 (string txtBxApiKey) {
+        async void LoadBelarusPrice (string txtBxApiKey) {
             try {
                 if (txtBxApiKey.Length > 0) {
                     // Builds the getPrices query from the key, the service code and the country id,
@@ -166,10 +166,10 @@ namespace Xaminals.Views {
             }
         }
         /// <summary>
-        /// Same steps as beltel1, but for country id 56, writing to the spain label with the
-        /// spainCoast prefix.
+        /// Same steps as LoadBelarusPrice, but for country id 56, writing to the spain label with
+        /// the spainCoast prefix.
         /// </summary>
-        async void spain1 (string txtBxApiKey) {
+        async void LoadSpainPrice (string txtBxApiKey) {
             try {
                 if (txtBxApiKey.Length > 0) {
                     // Only the country parameter differs from the other five requests.
@@ -195,8 +195,8 @@ namespace Xaminals.Views {
                         singleStringCODESTATUS2 = singleStringCODESTATUS;
 
 
-                        // As in beltel1, this keeps the two digits after the dot. Here, for "3.55"
-                        // it gives "55".
+                        // As in LoadBelarusPrice, this keeps the two digits after the dot. Here,
+                        // for "3.55" it gives "55".
                         string value2 = ((singleStringCODESTATUS2 + ".").Split ('.') [1] + "00").Substring (0, 2);
                         string value = singleStringCODESTATUS.Split ('.') [0];
 
@@ -280,7 +280,7 @@ namespace Xaminals.Views {
         /// <summary>
         /// Same steps for country id 41 and the slovenia label with the sloveniaCoast prefix.
         /// </summary>
-        async void slovenia1 (string txtBxApiKey) {
+        async void LoadSloveniaPrice (string txtBxApiKey) {
             try {
                 if (txtBxApiKey.Length > 0) {
                     // Reads the whole reply before any parsing. A reply that is an error message
@@ -385,7 +385,7 @@ namespace Xaminals.Views {
         /// <summary>
         /// Same steps for country id 63 and the chehia label with the chehiaCoast prefix.
         /// </summary>
-        async void chehia1 (string txtBxApiKey) {
+        async void LoadCzechPrice (string txtBxApiKey) {
             try {
                 // A zero-length key skips both the request and every label change, so the label
                 // keeps its current text and visibility.
@@ -492,7 +492,7 @@ namespace Xaminals.Views {
         /// <summary>
         /// Same steps for country id 67 and the newzeel label with the newzeelCoast prefix.
         /// </summary>
-        async void newzeel1 (string txtBxApiKey) {
+        async void LoadNewZealandPrice (string txtBxApiKey) {
             try {
                 if (txtBxApiKey.Length > 0) {
                     // The request is awaited until the reply arrives or an exception is thrown; the
@@ -601,7 +601,7 @@ namespace Xaminals.Views {
         /// Same steps for country id 68 and the gvinea label with the gvineaCoast prefix. This is
         /// the last of the six methods sharing the scratch fields.
         /// </summary>
-        async void gvinea1 (string txtBxApiKey) {
+        async void LoadGuineaPrice (string txtBxApiKey) {
             try {
                 if (txtBxApiKey.Length > 0) {
                     // Only the country id separates this request from the others.

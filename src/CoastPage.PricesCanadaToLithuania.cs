@@ -1,7 +1,7 @@
 /*
  * Asks the SMS service for the price of a number in six fixed countries (36, 38, 40, 42, 43, 44),
  * for the service returned by GETSERVICE(). Each price is cut out of the raw reply text, doubled,
- * and written into that country's label between a prefix and RUB. Every GetTokenNN method repeats
+ * and written into that country's label between a prefix and RUB. Every LoadXPrice method repeats
  * the same steps: an awaited web request, string slicing, integer parses of the whole and
  * fractional parts, doubling with a hand-made carry, then the label update. All of them use the
  * class fields resultNUM, singleStringCODESTATUS, RES, summaF1, summaF2 and hh1–hh3 as scratch
@@ -25,7 +25,7 @@ namespace Xaminals.Views
     {
 
         // KANADA УКАЗАТЬ НОМЕР СТРАНЫ ЧИСЛО 36
-        async void GetToken36(string txtBxApiKey)
+        async void LoadCanadaPrice(string txtBxApiKey)
         {
             // The outer try catches failures that happen before parsing starts: a null key (reading
             // Length throws), a bad URI, or a network or HTTP error from GetResponseAsync. No
@@ -50,7 +50,7 @@ namespace Xaminals.Views
                         string[] stringSeparators = new string[] { ":" };
                         // Splitting on ":" and later joining with "" only removes every colon from
                         // the reply. resultNUM is a shared field and keeps this reply until the
-                        // next GetToken call replaces it.
+                        // next LoadXPrice call replaces it.
                         resultNUM = Out.Split(stringSeparators, StringSplitOptions.None);
                         resp.Close();
                     }
@@ -182,7 +182,7 @@ namespace Xaminals.Views
 
 
         // GANA УКАЗАТЬ НОМЕР СТРАНЫ ЧИСЛО 38
-        async void GetToken38(string txtBxApiKey)
+        async void LoadGhanaPrice(string txtBxApiKey)
         {
             // Same two-level guard as the canada method: this outer catch handles request failures
             // and the inner one handles parsing failures, and both hide the gana label.
@@ -201,7 +201,7 @@ namespace Xaminals.Views
                         string Out = await sr.ReadToEndAsync();
                         string[] stringSeparators = new string[] { ":" };
                         // The reply goes into the shared resultNUM field and replaces whatever an
-                        // earlier GetToken call left there.
+                        // earlier LoadXPrice call left there.
                         resultNUM = Out.Split(stringSeparators, StringSplitOptions.None);
                         resp.Close();
                     }
@@ -306,7 +306,7 @@ namespace Xaminals.Views
 
 
         // UZBEKISTAN УКАЗАТЬ НОМЕР СТРАНЫ ЧИСЛО 40
-        async void GetToken40(string txtBxApiKey)
+        async void LoadUzbekistanPrice(string txtBxApiKey)
         {
             try
             {
@@ -431,7 +431,7 @@ namespace Xaminals.Views
 
 
         // CHAD УКАЗАТЬ НОМЕР СТРАНЫ ЧИСЛО 42
-        async void GetToken42(string txtBxApiKey)
+        async void LoadChadPrice(string txtBxApiKey)
         {
             try
             {
@@ -559,7 +559,7 @@ namespace Xaminals.Views
 
 
         // GERMANY УКАЗАТЬ НОМЕР СТРАНЫ ЧИСЛО 43
-        async void GetToken43(string txtBxApiKey)
+        async void LoadGermanyPrice(string txtBxApiKey)
         {
             try
             {
@@ -686,7 +686,7 @@ namespace Xaminals.Views
 
 
         // LITVA УКАЗАТЬ НОМЕР СТРАНЫ ЧИСЛО 44
-        async void GetToken44(string txtBxApiKey)
+        async void LoadLithuaniaPrice(string txtBxApiKey)
         {
             try
             {

@@ -38,7 +38,7 @@ namespace Xaminals.Views
         /// A null key throws on Length and lands in the outer catch, which hides the label. An
         /// empty key skips everything and leaves the label as it was.
         /// </summary>
-        private async void kazahstan(string txtBxApiKey)
+        private async void LoadChinaPrice(string txtBxApiKey)
         {
             try
             {
@@ -166,16 +166,16 @@ namespace Xaminals.Views
 
         }
         /// <summary>
-        /// Same lookup and arithmetic as kazahstan, for country 5. It writes to the manyama label,
-        /// using the manyamaCoast prefix.
+        /// Same lookup and arithmetic as LoadChinaPrice, for country 5. It writes to the manyama
+        /// label, using the manyamaCoast prefix.
         /// </summary>
-        private async void uzbek1(string txtBxApiKey)
+        private async void LoadMyanmarPrice(string txtBxApiKey)
         {
             try
             {
                 if (txtBxApiKey.Length > 0)
                 {
-                    // Only the country number differs from the request built in kazahstan.
+                    // Only the country number differs from the request built in LoadChinaPrice.
                     WebRequest request = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=" + 5 + "");
 
                     WebResponse response = (WebResponse)await request.GetResponseAsync();
@@ -277,9 +277,9 @@ namespace Xaminals.Views
         }
         /// <summary>
         /// Country 6, shown in the indonezia label with the indoneziaCoast prefix. The steps are
-        /// otherwise the same as in kazahstan.
+        /// otherwise the same as in LoadChinaPrice.
         /// </summary>
-        private async void indonez(string txtBxApiKey)
+        private async void LoadIndonesiaPrice(string txtBxApiKey)
         {
             try
             {
@@ -386,9 +386,9 @@ namespace Xaminals.Views
 
         /// <summary>
         /// Country 8, shown in the kenia label with the keniaCoast prefix. The rest follows
-        /// kazahstan step for step.
+        /// LoadChinaPrice step for step.
         /// </summary>
-        private async void keniya(string txtBxApiKey)
+        private async void LoadKenyaPrice(string txtBxApiKey)
         {
             try
             {
@@ -494,9 +494,9 @@ namespace Xaminals.Views
 
         /// <summary>
         /// Country 10, shown in the vietnam label with the vietnamCoast prefix. The parsing differs
-        /// from kazahstan only in the length of the cut.
+        /// from LoadChinaPrice only in the length of the cut.
         /// </summary>
-        private async void onta(string txtBxApiKey)
+        private async void LoadVietnamPrice(string txtBxApiKey)
         {
             try
             {
@@ -603,9 +603,9 @@ namespace Xaminals.Views
         }
         /// <summary>
         /// Country 11, shown in the kirgiz label with the kirgizCoast prefix. It uses the same
-        /// steps and the same 26-character cut as onta.
+        /// steps and the same 26-character cut as LoadVietnamPrice.
         /// </summary>
-        private async void engels(string txtBxApiKey)
+        private async void LoadKyrgyzstanPrice(string txtBxApiKey)
         {
             try
             {
@@ -628,7 +628,7 @@ namespace Xaminals.Views
                         singleStringCODESTATUS = String.Join("", resultNUM);
                         RES = Regex.Replace(singleStringCODESTATUS, @"[\n]", "");
                         singleStringCODESTATUS = string.Join("", new string[] { RES });
-                        // The 26-character offset, as in onta.
+                        // The 26-character offset, as in LoadVietnamPrice.
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('"')[0];
                         singleStringCODESTATUS2 = singleStringCODESTATUS;

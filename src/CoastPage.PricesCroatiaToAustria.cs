@@ -36,7 +36,7 @@ namespace Xaminals.Views
 		/// awaited, so the handler returns to its caller at the first await instead of blocking
 		/// until the whole HTTP response has been read.
 		/// </summary>
-		async void SlozhenieDanyh_CONNECTIONCOAST(object sender, EventArgs e)
+		async void LoadCroatiaPrice(object sender, EventArgs e)
         {
             // Preferences.Get returns "default_value" when no key has been saved, so the length
             // check still passes and a request is sent with that text as the key; only a stored
@@ -202,11 +202,11 @@ namespace Xaminals.Views
 
 
 		/// <summary>
-		/// Runs the same pipeline as SlozhenieDanyh_CONNECTIONCOAST for country=46 and writes to
+		/// Runs the same pipeline as LoadCroatiaPrice for country=46 and writes to
 		/// shvetsia. It overwrites the same shared fields, so after it runs they hold this
 		/// country's values.
 		/// </summary>
-		async void SlozhenieDanyh_CONNECTIONSWEDEN(object sender, EventArgs e)
+		async void LoadSwedenPrice(object sender, EventArgs e)
 		{
             string txtBxApiKey = Preferences.Get("apikey", "default_value");
 
@@ -322,9 +322,9 @@ namespace Xaminals.Views
 
         /// <summary>
         /// Runs the same pipeline for country=47 and writes to irak; the steps and failure handling
-        /// match SlozhenieDanyh_CONNECTIONCOAST.
+        /// match LoadCroatiaPrice.
         /// </summary>
-        async void SlozhenieDanyh_CONNECTIONIRAK(object sender, EventArgs e)
+        async void LoadIraqPrice(object sender, EventArgs e)
 		{
             string txtBxApiKey = Preferences.Get("apikey", "default_value");
 
@@ -440,7 +440,7 @@ namespace Xaminals.Views
         /// Runs the same pipeline for country=48 and writes to neederl, sharing every intermediate
         /// field with the other five handlers.
         /// </summary>
-        async void SlozhenieDanyh_CONNECTIONNEDERLAND(object sender, EventArgs e)
+        async void LoadNetherlandsPrice(object sender, EventArgs e)
 		{
             string txtBxApiKey = Preferences.Get("apikey", "default_value");
 
@@ -555,7 +555,7 @@ namespace Xaminals.Views
         /// <summary>
         /// Runs the same pipeline for country=49 and writes to latvia.
         /// </summary>
-        async void SlozhenieDanyh_CONNECTIONLATVIA(object sender, EventArgs e)
+        async void LoadLatviaPrice(object sender, EventArgs e)
 		{
             string txtBxApiKey = Preferences.Get("apikey", "default_value");
 
@@ -669,7 +669,7 @@ namespace Xaminals.Views
         /// Runs the same pipeline for country=50 and writes to avstria; it is the last of the six
         /// handlers.
         /// </summary>
-        async void SlozhenieDanyh_CONNECTIONAUSTRIA(object sender, EventArgs e)
+        async void LoadAustriaPrice(object sender, EventArgs e)
 		{
             string txtBxApiKey = Preferences.Get("apikey", "default_value");
 

@@ -24,7 +24,7 @@ namespace Xaminals.Views
         /// method returns at its first await; the parsing after the read runs without another.
         /// Every exception is caught inside, so nothing escapes through the async void signature.
         /// </summary>
-        private async void myLoadMethodIrland_Clicked(string txtBxApiKey)
+        private async void LoadIrelandPrice(string txtBxApiKey)
         {
             // The outer guard covers the key check and the HTTP round trip. A null key throws
             // NullReferenceException on Length, lands here and hides the label.
@@ -163,7 +163,7 @@ namespace Xaminals.Views
         /// Loads the price for the laos label with the same request, parse and doubling steps as
         /// the irland loader.
         /// </summary>
-        private async void myLoadMethodLaos_Clicked(string txtBxApiKey)
+        private async void LoadLaosPrice(string txtBxApiKey)
         {
             try
             {
@@ -267,7 +267,7 @@ namespace Xaminals.Views
         /// <summary>
         /// Loads the price for the gaiti label, using country value 26.
         /// </summary>
-        private async void myLoadMethodGaiti_Clicked(string txtBxApiKey)
+        private async void LoadHaitiPrice(string txtBxApiKey)
         {
             try
             {
@@ -371,7 +371,7 @@ namespace Xaminals.Views
         /// <summary>
         /// Loads the price for the kotdi label, using country value 27.
         /// </summary>
-        private async void myLoadMethodKotdi_Clicked(string txtBxApiKey)
+        private async void LoadIvoryCoastPrice(string txtBxApiKey)
         {
             try
             {
@@ -472,7 +472,7 @@ namespace Xaminals.Views
         /// <summary>
         /// Loads the price for the gambia label, using country value 28.
         /// </summary>
-        private async void myLoadMethodGambia_Clicked(string txtBxApiKey)
+        private async void LoadGambiaPrice(string txtBxApiKey)
         {
             try
             {
@@ -576,7 +576,7 @@ namespace Xaminals.Views
         /// Loads the price for the serbia label, using country value 29, with the same steps as the
         /// other five loaders.
         /// </summary>
-        private async void myLoadMethodSerbia_Clicked(string txtBxApiKey)
+        private async void LoadSerbiaPrice(string txtBxApiKey)
         {
             try
             {

@@ -1,12 +1,12 @@
 /*
- * Fills six country buttons with a doubled price for the chosen service. Each handler sends the
+ * Fills six country labels with a doubled price for the chosen service. Each handler sends the
  * API key, the service from GETSERVICE() and a fixed country id to the getPrices query. It reads
  * the whole reply as text and cuts the price out with character removals, a fixed 27-character
  * offset and quote and dot splits. It then doubles the whole and fractional parts separately,
- * carrying one when needed, and writes label, price and RUB onto the button. The working members
+ * carrying one when needed, and writes prefix, price and RUB into the label. The working members
  * (resultNUM, singleStringCODESTATUS, RES, summaF1, summaF2, hh1 to hh3) are class members, not
  * locals, so every handler overwrites what the last run left in them. Any failure in the request
- * or the parsing hides that country's button and resets its text to the bare label.
+ * or the parsing hides that country's label and resets its text to the bare prefix.
  */
 using System;
 using System.Collections.Generic;
@@ -21,14 +21,14 @@ namespace Xaminals.Views
     public partial class CoastPage : ContentPage
     {
         /// <summary>
-        /// Prices the Maldives button with country id 159. An empty key skips everything and leaves
-        /// the button as it was; a null key throws on Length and lands in the outer catch, which
-        /// hides the button.
+        /// Prices the Maldives label with country id 159. An empty key skips everything and leaves
+        /// the label as it was; a null key throws on Length and lands in the outer catch, which
+        /// hides the label.
         /// </summary>
-        async void Button_ClickedMaldives(string txtBxApiKey)
+        async void LoadMaldivesPrice(string txtBxApiKey)
         {
             // The outer try covers building and sending the request, so errors raised by
-            // GetResponseAsync or by reading the stream also end with the button hidden.
+            // GetResponseAsync or by reading the stream also end with the label hidden.
             try  
             {
                 if (txtBxApiKey.Length > 0)
@@ -49,7 +49,7 @@ namespace Xaminals.Views
                         response.Close();
                     }
                     // The inner try guards only the parsing, so exceptions from Remove, Split
-                    // indexing or int.Parse hide the button just as a failed request does.
+                    // indexing or int.Parse hide the label just as a failed request does.
                     try
                     {
 
@@ -64,7 +64,7 @@ namespace Xaminals.Views
                         singleStringCODESTATUS = string.Join("", new string[] { RES });
                         // Drops the first 27 characters. If the cleaned reply is shorter than
                         // that, Remove throws ArgumentOutOfRangeException and the inner catch
-                        // hides the button.
+                        // hides the label.
                         RES = singleStringCODESTATUS.Remove(0, 27);
                         // Keeps the text up to the first double quote as the price string. If what
                         // remains starts with 3.60 followed by a quote, the price string is
@@ -92,7 +92,7 @@ namespace Xaminals.Views
                             Console.WriteLine($"'{BEFORECOMMA}' --> '{first}' --> {n}");
                         // The value actually used is int.Parse over all of BEFORECOMMA, not the
                         // digit prefix. A non-digit, an empty string or a number beyond int range
-                        // throws here and the inner catch hides the button.
+                        // throws here and the inner catch hides the label.
                         var BEFORECOMMA2 = int.Parse(BEFORECOMMA);
                         // Doubles the whole part: "3" gives summaF1 = 6.
                         summaF1 = BEFORECOMMA2 + BEFORECOMMA2;
@@ -134,14 +134,14 @@ namespace Xaminals.Views
                         // Joins the parts with a dot: the 3.60 trace gives "7.20" and 3.25 gives
                         // "6.50".
                         var hh4 = hh1 + "." + hh3;
-                        // The button text is the MaldivesCoast label, then the doubled price, then
+                        // The label text is the MaldivesCoast prefix, then the doubled price, then
                         // the RUB member.
                         Maldives.Text = MaldivesCoast + hh4 + RUB;
                         Maldives.IsVisible = true;
                     }
                     catch
                     {
-                        // On a parse failure the button is hidden and its text reset to the bare
+                        // On a parse failure the label is hidden and its text reset to the bare
                         // label, so no price from an earlier run stays on it.
                         Maldives.IsVisible = false;
                         Maldives.Text = MaldivesCoast;
@@ -151,7 +151,7 @@ namespace Xaminals.Views
             }
             catch
             {
-                // Reached on a null key, a failed request or a read error. The button ends in the
+                // Reached on a null key, a failed request or a read error. The label ends in the
                 // same hidden, label-only state as after a parse failure.
                 Maldives.IsVisible = false;
                 Maldives.Text = MaldivesCoast;
@@ -159,10 +159,10 @@ namespace Xaminals.Views
             }
         }
         /// <summary>
-        /// Same flow for the Butane button, using country id 158. The price is written to Butane
+        /// Same flow for the Butane label, using country id 158. The price is written to Butane
         /// and the label comes from ButaneCoast.
         /// </summary>
-        async void Button_ClickedButane(string txtBxApiKey)
+        async void LoadBhutanPrice(string txtBxApiKey)
         {
             try
             {
@@ -257,15 +257,15 @@ namespace Xaminals.Views
             }
         }
         /// <summary>
-        /// Lebanon button, country id 153. Reading, parsing and doubling follow the same steps as
+        /// Lebanon label, country id 153. Reading, parsing and doubling follow the same steps as
         /// the other handlers.
         /// </summary>
-        async void Button_ClickedLebanon(string txtBxApiKey)
+        async void LoadLebanonPrice(string txtBxApiKey)
         {
             try
             {
                 // Only a non-empty key starts the request; with an empty key nothing on the
-                // Lebanon button changes.
+                // Lebanon label changes.
                 if (txtBxApiKey.Length > 0)
                 {
                     WebRequest request = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=153");
@@ -354,15 +354,15 @@ namespace Xaminals.Views
             }
         }
         /// <summary>
-        /// Congo button, country id 150. It updates only the Congo button and CongoCoast text.
+        /// Congo label, country id 150. It updates only the Congo label and CongoCoast text.
         /// </summary>
-        async void Button_ClickedCongo(string txtBxApiKey)
+        async void LoadCongoPrice(string txtBxApiKey)
         {
             try
             {
                 if (txtBxApiKey.Length > 0)
                 {
-                    // The service parameter again comes from GETSERVICE(), so all six buttons
+                    // The service parameter again comes from GETSERVICE(), so all six labels
                     // price the same service.
                     WebRequest request = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=150");
                     WebResponse response = await request.GetResponseAsync();
@@ -434,7 +434,7 @@ namespace Xaminals.Views
                     }
                     catch
                     {
-                        // A parsing exception hides Congo and resets its text to the bare label.
+                        // A parsing exception hides Congo and resets its text to the bare prefix.
                         Congo.IsVisible = false;
                         Congo.Text = CongoCoast;
 
@@ -450,16 +450,16 @@ namespace Xaminals.Views
             }
         }
         /// <summary>
-        /// Suriname button, country id 142. Its success and failure paths mirror the other
+        /// Suriname label, country id 142. Its success and failure paths mirror the other
         /// handlers.
         /// </summary>
-        async void Button_ClickedSuriname(string txtBxApiKey)
+        async void LoadSurinamePrice(string txtBxApiKey)
         {
             try
             {
                 if (txtBxApiKey.Length > 0)
                 {
-                    // Only the country id and the target button differ from the other requests.
+                    // Only the country id and the target label differ from the other requests.
                     WebRequest request = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=142");
                     WebResponse response = await request.GetResponseAsync();
                     using (Stream stream = response.GetResponseStream())
@@ -546,17 +546,17 @@ namespace Xaminals.Views
             }
         }
         /// <summary>
-        /// Dominica button, country id 126. It follows the same request, cut, double and carry
+        /// Dominica label, country id 126. It follows the same request, cut, double and carry
         /// steps.
         /// </summary>
-        async void Button_ClickedDominica(string txtBxApiKey)
+        async void LoadDominicaPrice(string txtBxApiKey)
         {
             try
             {
                 if (txtBxApiKey.Length > 0)
                 {
                     // Country id 126 selects Dominica's price; the key and service are sent the
-                    // same way as for every button.
+                    // same way as for every label.
                     WebRequest request = WebRequest.Create("https://smshub.org/stubs/handler_api.php?api_key=" + txtBxApiKey + "&action=getPrices&service=" + GETSERVICE() + "&country=126");
                     WebResponse response = await request.GetResponseAsync();
                     using (Stream stream = response.GetResponseStream())

@@ -518,7 +518,7 @@ namespace Xaminals.Views
         /// <summary>
         /// Same pipeline, writing the result to the Pakistan label.
         /// </summary>
-        private async void getPakistan(string txtBxApiKey)
+        private async void getCostPakistan(string txtBxApiKey)
         {
             try
             {
@@ -633,7 +633,7 @@ namespace Xaminals.Views
         /// Same pipeline, but its result goes to the Venezuela label and uses the Venezuela
         /// caption, with the country value from this URL.
         /// </summary>
-        private async void getPeru(string txtBxApiKey)
+        private async void getCostVenezuela(string txtBxApiKey)
         {
             try
             {

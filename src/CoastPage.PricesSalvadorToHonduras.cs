@@ -27,7 +27,7 @@ namespace Xaminals.Views
         /// outer catch, which hides the label; an empty key skips all the work and leaves the label
         /// as it was.
         /// </summary>
-        async void OnGetCoastClicked(string txtBxApiKey)
+        async void LoadSalvadorPrice(string txtBxApiKey)
         {
             try
             {
@@ -160,7 +160,7 @@ namespace Xaminals.Views
         /// Same flow as the Salvador handler for country 96, writing the Zimbabwe label; an empty
         /// key leaves it untouched.
         /// </summary>
-        async void OnGetCoast1Clicked(string txtBxApiKey)
+        async void LoadZimbabwePrice(string txtBxApiKey)
         {
             try
             {
@@ -263,7 +263,7 @@ namespace Xaminals.Views
         /// <summary>
         /// Bolivia handler, country 92, otherwise step for step the same as the Salvador one.
         /// </summary>
-        async void OnGetCoast3Clicked(string txtBxApiKey)
+        async void LoadBoliviaPrice(string txtBxApiKey)
         {
             try
             {
@@ -362,7 +362,7 @@ namespace Xaminals.Views
         /// <summary>
         /// Nicaragua handler, country 90, same steps as the others.
         /// </summary>
-        async void OnGetCoast4Clicked(string txtBxApiKey)
+        async void LoadNicaraguaPrice(string txtBxApiKey)
         {
             try
             {
@@ -460,7 +460,7 @@ namespace Xaminals.Views
         /// <summary>
         /// Tunisia handler, country 89, same steps as the others.
         /// </summary>
-        async void OnGetCoast5Clicked(string txtBxApiKey)
+        async void LoadTunisiaPrice(string txtBxApiKey)
         {
             try
             {
@@ -558,7 +558,7 @@ namespace Xaminals.Views
         /// <summary>
         /// Honduras handler, country 88, the last of the six and the same as the others.
         /// </summary>
-        async void OnGetCoast6Clicked(string txtBxApiKey)
+        async void LoadHondurasPrice(string txtBxApiKey)
         {
             try
             {

@@ -25,7 +25,7 @@ namespace Xaminals.Views
         /// Length and lands in the outer catch, which hides the label. An empty key skips all the
         /// work and leaves the label untouched.
         /// </summary>
-        private async void GVIRTUSA4(string txtBxApiKey)
+        private async void LoadUsaVirtualPrice(string txtBxApiKey)
         {
             try
             {
@@ -155,10 +155,10 @@ namespace Xaminals.Views
             }
         }
         /// <summary>
-        /// Same steps as GVIRTUSA4, but for country code 7 and the malazia label, with 25 leading
-        /// characters skipped instead of 26.
+        /// Same steps as LoadUsaVirtualPrice, but for country code 7 and the malazia label, with
+        /// 25 leading characters skipped instead of 26.
         /// </summary>
-        private async void GVIRTMALAYSIA(string txtBxApiKey)
+        private async void LoadMalaysiaPrice(string txtBxApiKey)
         {
             try
             {
@@ -260,10 +260,10 @@ namespace Xaminals.Views
             }
         }
         /// <summary>
-        /// Same steps as GVIRTUSA4, but for country code 4 and the philipp label, skipping 25
-        /// leading characters.
+        /// Same steps as LoadUsaVirtualPrice, but for country code 4 and the philipp label,
+        /// skipping 25 leading characters.
         /// </summary>
-        private async void GVIRTPHILIPP(string txtBxApiKey)
+        private async void LoadPhilippinesPrice(string txtBxApiKey)
         {
             try
             {
@@ -359,10 +359,10 @@ namespace Xaminals.Views
             }
         }
         /// <summary>
-        /// Same steps as GVIRTUSA4, but for country code 188 and the Palestine label, skipping 27
-        /// leading characters.
+        /// Same steps as LoadUsaVirtualPrice, but for country code 188 and the Palestine label,
+        /// skipping 27 leading characters.
         /// </summary>
-        private async void GVIRTPALESTINE(string txtBxApiKey)
+        private async void LoadPalestinePrice(string txtBxApiKey)
         {
             try
             {
@@ -457,10 +457,10 @@ namespace Xaminals.Views
             }
         }
         /// <summary>
-        /// Same steps as GVIRTUSA4, but for country code 175 and the Australia label, skipping 27
-        /// leading characters.
+        /// Same steps as LoadUsaVirtualPrice, but for country code 175 and the Australia label,
+        /// skipping 27 leading characters.
         /// </summary>
-        private async void GVIRTAUSTRALIA(string txtBxApiKey)
+        private async void LoadAustraliaPrice(string txtBxApiKey)
         {
             try
             {
@@ -558,10 +558,10 @@ namespace Xaminals.Views
             }
         }
         /// <summary>
-        /// Same steps as GVIRTUSA4, but for country code 161 and the Turkmenistan label, skipping
-        /// 27 leading characters.
+        /// Same steps as LoadUsaVirtualPrice, but for country code 161 and the Turkmenistan
+        /// label, skipping 27 leading characters.
         /// </summary>
-        private async void GVIRTTURKMENISTAN(string txtBxApiKey)
+        private async void LoadTurkmenistanPrice(string txtBxApiKey)
         {
             try
             {

@@ -1,7 +1,7 @@
 /*
  * Queries the SMS-verification service's getPrices action for one country at a time, cuts the
  * price out of the raw response text, doubles it and writes it into that country's label, or hides
- * the label when any step throws. Each displayPriceNN method hard-codes its country number in the
+ * the label when any step throws. Each LoadXPrice method hard-codes its country number in the
  * URL, its target label and its caption field, and all of them run the same pipeline: an awaited
  * HTTP GET, colon stripping, newline removal, a fixed-length prefix cut, a cut at the first double
  * quote, then separate doubling of the integer part and of the digits after the dot. The
@@ -28,7 +28,7 @@ namespace Xaminals.Views
         /// key does nothing and leaves the label as it was. A null key throws on Length and lands
         /// in the outer catch, which hides the label.
         /// </summary>
-        private async void displayPrice30(string txtBxApiKey)
+        private async void LoadYemenPrice(string txtBxApiKey)
         {
             // The outer try catches failures of the request itself, such as a network error, an
             // HTTP error status that GetResponseAsync raises as a WebException, or a null key. All
@@ -201,7 +201,7 @@ namespace Xaminals.Views
         /// Runs the country 30 pipeline for country 31 and writes to the southafr label with the
         /// southafrCoast caption.
         /// </summary>
-        private async void displayPrice31(string txtBxApiKey)
+        private async void LoadSouthAfricaPrice(string txtBxApiKey)
         {
             try
             {
@@ -351,7 +351,7 @@ namespace Xaminals.Views
         /// Runs the same request-and-double pipeline for country 32 and writes to the rumin label
         /// with the ruminCoast caption.
         /// </summary>
-        private async void displayPrice32(string txtBxApiKey)
+        private async void LoadRomaniaPrice(string txtBxApiKey)
         {
             try
             {
@@ -497,7 +497,7 @@ namespace Xaminals.Views
         /// Runs the same pipeline for country 34 and writes to the estonia label with the
         /// estoniaCoast caption.
         /// </summary>
-        private async void displayPrice34(string txtBxApiKey)
+        private async void LoadEstoniaPrice(string txtBxApiKey)
         {
             try
             {
@@ -639,7 +639,7 @@ namespace Xaminals.Views
         /// Runs the same pipeline for country 129 and writes to the greece label with the
         /// greeceCoast caption. Its prefix cut differs from the other countries.
         /// </summary>
-        private async void displayPrice129(string txtBxApiKey)
+        private async void LoadGreecePrice(string txtBxApiKey)
         {
             try
             {
@@ -784,7 +784,7 @@ namespace Xaminals.Views
         /// Runs the same pipeline for country 35 and writes to the azerb label with the azerbCoast
         /// caption.
         /// </summary>
-        private async void displayPrice35(string txtBxApiKey)
+        private async void LoadAzerbaijanPrice(string txtBxApiKey)
         {
             try
             {
