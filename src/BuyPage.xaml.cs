@@ -120,8 +120,7 @@ namespace Xaminals.Views
         /// </summary>
         async void OnCollectionViewSelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            var currentSelection = e.CurrentSelection.FirstOrDefault() as Animal;
-            var name = currentSelection.Name;
+            var name = (e.CurrentSelection.FirstOrDefault() as Animal).Name;
             await Shell.Current.GoToAsync($"beardetails?name={name}");
         }
 

@@ -2,7 +2,7 @@
  * Lets the user save and reload an access key. The Save button cleans the editor text, rejects it
  * if any character other than Latin letters and a few listed symbols is left, and otherwise
  * overwrites a file named z.z in the personal documents folder and the preference apikey. The Check button reads that file
- * back into the editor through ReadCountAsync, and the Clear button empties the field. Save and
+ * back into the editor through ReadKeyAsync, and the Clear button empties the field. Save and
  * load show progress by changing button labels, and WaitAndExecute runs each load step after a
  * short delay. All labels and alert texts come from Resource.
  */
@@ -51,7 +51,6 @@ namespace Xaminals.Views
             SvBtnApiKey.Text = Resource.SvBtnApiKey;
             LoadBtnApiKey.Text = Resource.LoadBtnApiKey;
             infotxtKey.Text = Resource.infotxtKey;
-            kinfotitle.Title = Resource.kinfotitle;
             ClearBtnApiKey.Text = Resource.ClearBtnApiKey1;
             infotxtKey1.Text = Resource.infoTxtkey1;
         }
@@ -75,7 +74,7 @@ namespace Xaminals.Views
         }
         // *******
 
-        private async void SaveCountAsync()
+        private async void SaveKeyAsync()
         {
             try
             {
@@ -127,7 +126,7 @@ namespace Xaminals.Views
                 }
                 else
                 {
-                    // ReadCountAsync builds the same path, so the file name must match in both
+                    // ReadKeyAsync builds the same path, so the file name must match in both
                     // places.
                     string filename = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "z.z");
                     // CreateText replaces any earlier file, so only the latest saved key is kept.
@@ -174,9 +173,9 @@ namespace Xaminals.Views
             try
             {
                 LoadBtnApiKey.Text = provKey;
-                // SaveCountAsync is not awaited; its own catch handles its failures and restores
+                // SaveKeyAsync is not awaited; its own catch handles its failures and restores
                 // the Save button.
-                SaveCountAsync();
+                SaveKeyAsync();
             }
             catch//при ошибке выполнить код ниже
             {
@@ -191,7 +190,7 @@ namespace Xaminals.Views
             {
                 // The file is read into the editor first, so the length check below sees the
                 // loaded key.
-                await ReadCountAsync();
+                await ReadKeyAsync();
                 await WaitAndExecute(100, () =>
                 {
                     // The Save button label is then changed to the saved-key text.
@@ -215,7 +214,7 @@ namespace Xaminals.Views
 
         }
 
-        public async Task<string> ReadCountAsync()
+        public async Task<string> ReadKeyAsync()
         {
             try
             {
@@ -225,14 +224,14 @@ namespace Xaminals.Views
                     if (filename != null)
                         if (File.Exists(filename))
                         {
-                            string ht = "";
+                            string line;
                             using (System.IO.StreamReader reader = new System.IO.StreamReader(filename, true))
                             {
                                 // Every line is written to the editor in turn, so the last line of
                                 // the file ends up in the field.
-                                while ((ht = reader.ReadLine()) != null)
+                                while ((line = reader.ReadLine()) != null)
                                 {
-                                    txtBxApiKey.Text = ht;
+                                    txtBxApiKey.Text = line;
                                 }
                             }
                         }
