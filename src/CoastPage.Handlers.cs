@@ -29,7 +29,6 @@ namespace Xaminals.Views
         /// </summary>
         string[] resultNUM;
         string singleStringCODESTATUS;
-        string singleStringCODESTATUS2;
         string RES;
         int summaF1;
         int summaF2;
@@ -332,10 +331,9 @@ namespace Xaminals.Views
                         // the price, for example 12.45 in the traces below.
                         singleStringCODESTATUS = RES.Split('"')[0];
 
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
                         // Takes the first two digits after the dot, filled up with zeros, as
                         // hundredths: 45 for 12.45, 50 for 12.5 and 00 for 12.
-                        string singleStringCODESTATUS2reversed_BE0 = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
                         // Takes the text before the first dot, 12 in the example.
                         string front_BE1_summSTR = singleStringCODESTATUS.Split('.')[0];
                         string front_BE1_summSTR2 = "";
@@ -355,20 +353,18 @@ namespace Xaminals.Views
                             Console.WriteLine($"'{front_BE1_summSTR}' --> '{front_BE1_summSTR2}' --> {BE1_Frontpart22}");
                         }
 
-                        string BE1_BACkpart11 = front_BE1_summSTR;
                         // The doubling parses the unfiltered whole part. Any text int.Parse cannot
                         // read throws here, and the inner catch hides the label. For 12 the
                         // doubled whole part is 24.
-                        int back_BE1 = int.Parse(BE1_BACkpart11);
+                        int back_BE1 = int.Parse(front_BE1_summSTR);
                         summaF1 = back_BE1 + back_BE1;
-                        string backBefore_0_BACKpartSummarr = singleStringCODESTATUS2reversed_BE0;
 
                         string backBefore_1_BACKpartSummarr = "";
                         int BE1_BACkpart22 = 0;
 
                         // The same digit filter is applied to the fractional text. Again, its
                         // value only reaches the console message.
-                        foreach (char c in backBefore_0_BACKpartSummarr)
+                        foreach (char c in fraction)
                         {
                             if ((c < '0') || (c > '9'))
                                 break;
@@ -376,14 +372,13 @@ namespace Xaminals.Views
                         }
                         if (int.TryParse(backBefore_1_BACKpartSummarr, out BE1_BACkpart22))
                         {
-                            Console.WriteLine($"'{backBefore_0_BACKpartSummarr}' --> '{backBefore_1_BACKpartSummarr}' --> {BE1_BACkpart22}");
+                            Console.WriteLine($"'{fraction}' --> '{backBefore_1_BACKpartSummarr}' --> {BE1_BACkpart22}");
                         }
 
-                        string backPart2 = singleStringCODESTATUS2reversed_BE0;
                         // Parses the fractional text as an integer and doubles it. Text that does
                         // not parse throws into the inner catch. For 45 the doubled fraction is
                         // 90.
-                        int backfrontpart_f2 = int.Parse(backPart2);
+                        int backfrontpart_f2 = int.Parse(fraction);
                         summaF2 = backfrontpart_f2 + backfrontpart_f2;
 
                         // With the fraction cut to two digits above, the doubled value is at most
@@ -407,8 +402,8 @@ namespace Xaminals.Views
                         }
                         // The two halves are rejoined with a dot and placed between the label's
                         // prefix BangladeshCoast and the suffix RUB.
-                        string Summadelenie = hh1 + "." + hh3;
-                        Bangladesh.Text = BangladeshCoast + Summadelenie + RUB;
+                        string price = hh1 + "." + hh3;
+                        Bangladesh.Text = BangladeshCoast + price + RUB;
                         Bangladesh.IsVisible = true;
                     }
                     catch
@@ -462,10 +457,9 @@ namespace Xaminals.Views
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('"')[0];
 
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
                         // The dot split gives the same result as in the other handlers: for a
                         // price such as 3.50 the fractional text is 50 and the whole text is 3.
-                        string singleStringCODESTATUS2reversed_BE0 = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
                         string front_BE1_summSTR = singleStringCODESTATUS.Split('.')[0];
                         string front_BE1_summSTR2 = "";
                         int BE1_Frontpart22 = 0;
@@ -481,16 +475,14 @@ namespace Xaminals.Views
                             Console.WriteLine($"'{front_BE1_summSTR}' --> '{front_BE1_summSTR2}' --> {BE1_Frontpart22}");
                         }
 
-                        string BE1_BACkpart11 = front_BE1_summSTR;
-                        int back_BE1 = int.Parse(BE1_BACkpart11);
+                        int back_BE1 = int.Parse(front_BE1_summSTR);
                         // For 3 the doubled whole part is 6.
                         summaF1 = back_BE1 + back_BE1;
-                        string backBefore_0_BACKpartSummarr = singleStringCODESTATUS2reversed_BE0;
 
                         string backBefore_1_BACKpartSummarr = "";
                         int BE1_BACkpart22 = 0;
 
-                        foreach (char c in backBefore_0_BACKpartSummarr)
+                        foreach (char c in fraction)
                         {
                             if ((c < '0') || (c > '9'))
                                 break;
@@ -498,11 +490,10 @@ namespace Xaminals.Views
                         }
                         if (int.TryParse(backBefore_1_BACKpartSummarr, out BE1_BACkpart22))
                         {
-                            Console.WriteLine($"'{backBefore_0_BACKpartSummarr}' --> '{backBefore_1_BACKpartSummarr}' --> {BE1_BACkpart22}");
+                            Console.WriteLine($"'{fraction}' --> '{backBefore_1_BACKpartSummarr}' --> {BE1_BACkpart22}");
                         }
 
-                        string backPart2 = singleStringCODESTATUS2reversed_BE0;
-                        int backfrontpart_f2 = int.Parse(backPart2);
+                        int backfrontpart_f2 = int.Parse(fraction);
                         summaF2 = backfrontpart_f2 + backfrontpart_f2;
 
                         // For 3.50 the doubled fraction is 100, which reaches the carry. The whole
@@ -522,8 +513,8 @@ namespace Xaminals.Views
                             hh2 = Convert.ToString(summaF2);
                             hh3 = hh2.PadLeft(2, '0');
                         }
-                        string Summadelenie = hh1 + "." + hh3;
-                        Algeria.Text = AlgeriaCoast + Summadelenie + RUB;
+                        string price = hh1 + "." + hh3;
+                        Algeria.Text = AlgeriaCoast + price + RUB;
                         Algeria.IsVisible = true;
                     }
                     catch
@@ -575,10 +566,9 @@ namespace Xaminals.Views
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('"')[0];
 
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
                         // For a price with no dot, the fraction here is "00" and the whole string
                         // is parsed below as the whole part.
-                        string singleStringCODESTATUS2reversed_BE0 = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
                         string front_BE1_summSTR = singleStringCODESTATUS.Split('.')[0];
                         string front_BE1_summSTR2 = "";
                         int BE1_Frontpart22 = 0;
@@ -594,16 +584,14 @@ namespace Xaminals.Views
                             Console.WriteLine($"'{front_BE1_summSTR}' --> '{front_BE1_summSTR2}' --> {BE1_Frontpart22}");
                         }
 
-                        string BE1_BACkpart11 = front_BE1_summSTR;
                         // The whole part is doubled as a plain int. For example, 40 becomes 80.
-                        int back_BE1 = int.Parse(BE1_BACkpart11);
+                        int back_BE1 = int.Parse(front_BE1_summSTR);
                         summaF1 = back_BE1 + back_BE1;
-                        string backBefore_0_BACKpartSummarr = singleStringCODESTATUS2reversed_BE0;
 
                         string backBefore_1_BACKpartSummarr = "";
                         int BE1_BACkpart22 = 0;
 
-                        foreach (char c in backBefore_0_BACKpartSummarr)
+                        foreach (char c in fraction)
                         {
                             if ((c < '0') || (c > '9'))
                                 break;
@@ -611,11 +599,10 @@ namespace Xaminals.Views
                         }
                         if (int.TryParse(backBefore_1_BACKpartSummarr, out BE1_BACkpart22))
                         {
-                            Console.WriteLine($"'{backBefore_0_BACKpartSummarr}' --> '{backBefore_1_BACKpartSummarr}' --> {BE1_BACkpart22}");
+                            Console.WriteLine($"'{fraction}' --> '{backBefore_1_BACKpartSummarr}' --> {BE1_BACkpart22}");
                         }
 
-                        string backPart2 = singleStringCODESTATUS2reversed_BE0;
-                        int backfrontpart_f2 = int.Parse(backPart2);
+                        int backfrontpart_f2 = int.Parse(fraction);
                         summaF2 = backfrontpart_f2 + backfrontpart_f2;
 
                         // The carry test is the only place where the fraction can change the whole
@@ -634,10 +621,10 @@ namespace Xaminals.Views
                             hh2 = Convert.ToString(summaF2);
                             hh3 = hh2.PadLeft(2, '0');
                         }
-                        string Summadelenie = hh1 + "." + hh3;
+                        string price = hh1 + "." + hh3;
                         // The result replaces the label's text, and the label is shown again in
                         // case an earlier failure hid it.
-                        Iran.Text = IranCoast + Summadelenie + RUB;
+                        Iran.Text = IranCoast + price + RUB;
                         Iran.IsVisible = true;
                     }
                     catch
@@ -685,10 +672,9 @@ namespace Xaminals.Views
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('"')[0];
 
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
                         // The fractional text is the two digits after the dot, filled up with
                         // zeros, while the whole text below is taken before the first dot.
-                        string singleStringCODESTATUS2reversed_BE0 = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
                         string front_BE1_summSTR = singleStringCODESTATUS.Split('.')[0];
                         string front_BE1_summSTR2 = "";
                         int BE1_Frontpart22 = 0;
@@ -704,15 +690,13 @@ namespace Xaminals.Views
                             Console.WriteLine($"'{front_BE1_summSTR}' --> '{front_BE1_summSTR2}' --> {BE1_Frontpart22}");
                         }
 
-                        string BE1_BACkpart11 = front_BE1_summSTR;
-                        int back_BE1 = int.Parse(BE1_BACkpart11);
+                        int back_BE1 = int.Parse(front_BE1_summSTR);
                         summaF1 = back_BE1 + back_BE1;
-                        string backBefore_0_BACKpartSummarr = singleStringCODESTATUS2reversed_BE0;
 
                         string backBefore_1_BACKpartSummarr = "";
                         int BE1_BACkpart22 = 0;
 
-                        foreach (char c in backBefore_0_BACKpartSummarr)
+                        foreach (char c in fraction)
                         {
                             if ((c < '0') || (c > '9'))
                                 break;
@@ -720,11 +704,10 @@ namespace Xaminals.Views
                         }
                         if (int.TryParse(backBefore_1_BACKpartSummarr, out BE1_BACkpart22))
                         {
-                            Console.WriteLine($"'{backBefore_0_BACKpartSummarr}' --> '{backBefore_1_BACKpartSummarr}' --> {BE1_BACkpart22}");
+                            Console.WriteLine($"'{fraction}' --> '{backBefore_1_BACKpartSummarr}' --> {BE1_BACkpart22}");
                         }
 
-                        string backPart2 = singleStringCODESTATUS2reversed_BE0;
-                        int backfrontpart_f2 = int.Parse(backPart2);
+                        int backfrontpart_f2 = int.Parse(fraction);
                         // For a fraction of 25 the doubled value is 50, no carry.
                         summaF2 = backfrontpart_f2 + backfrontpart_f2;
 
@@ -744,8 +727,8 @@ namespace Xaminals.Views
                             hh2 = Convert.ToString(summaF2);
                             hh3 = hh2.PadLeft(2, '0');
                         }
-                        string Summadelenie = hh1 + "." + hh3;
-                        SaudArabia.Text = SaudArabiaCoast + Summadelenie + RUB;
+                        string price = hh1 + "." + hh3;
+                        SaudArabia.Text = SaudArabiaCoast + price + RUB;
                         SaudArabia.IsVisible = true;
                     }
                     catch
@@ -794,8 +777,7 @@ namespace Xaminals.Views
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('"')[0];
 
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string singleStringCODESTATUS2reversed_BE0 = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
                         string front_BE1_summSTR = singleStringCODESTATUS.Split('.')[0];
                         string front_BE1_summSTR2 = "";
                         int BE1_Frontpart22 = 0;
@@ -811,17 +793,15 @@ namespace Xaminals.Views
                             Console.WriteLine($"'{front_BE1_summSTR}' --> '{front_BE1_summSTR2}' --> {BE1_Frontpart22}");
                         }
 
-                        string BE1_BACkpart11 = front_BE1_summSTR;
-                        int back_BE1 = int.Parse(BE1_BACkpart11);
+                        int back_BE1 = int.Parse(front_BE1_summSTR);
                         // summaF1 is set here and may be raised by one in the carry branch before
                         // being turned into text.
                         summaF1 = back_BE1 + back_BE1;
-                        string backBefore_0_BACKpartSummarr = singleStringCODESTATUS2reversed_BE0;
 
                         string backBefore_1_BACKpartSummarr = "";
                         int BE1_BACkpart22 = 0;
 
-                        foreach (char c in backBefore_0_BACKpartSummarr)
+                        foreach (char c in fraction)
                         {
                             if ((c < '0') || (c > '9'))
                                 break;
@@ -829,11 +809,10 @@ namespace Xaminals.Views
                         }
                         if (int.TryParse(backBefore_1_BACKpartSummarr, out BE1_BACkpart22))
                         {
-                            Console.WriteLine($"'{backBefore_0_BACKpartSummarr}' --> '{backBefore_1_BACKpartSummarr}' --> {BE1_BACkpart22}");
+                            Console.WriteLine($"'{fraction}' --> '{backBefore_1_BACKpartSummarr}' --> {BE1_BACkpart22}");
                         }
 
-                        string backPart2 = singleStringCODESTATUS2reversed_BE0;
-                        int backfrontpart_f2 = int.Parse(backPart2);
+                        int backfrontpart_f2 = int.Parse(fraction);
                         summaF2 = backfrontpart_f2 + backfrontpart_f2;
 
                         // Traced: 7.75 gives 14 and 150. The carry makes 15 and 50, shown as
@@ -852,8 +831,8 @@ namespace Xaminals.Views
                             hh2 = Convert.ToString(summaF2);
                             hh3 = hh2.PadLeft(2, '0');
                         }
-                        string Summadelenie = hh1 + "." + hh3;
-                        Argentina.Text = ArgentinaCoast + Summadelenie + RUB;
+                        string price = hh1 + "." + hh3;
+                        Argentina.Text = ArgentinaCoast + price + RUB;
                         Argentina.IsVisible = true;
                     }
                     catch
@@ -902,8 +881,7 @@ namespace Xaminals.Views
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('"')[0];
 
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string singleStringCODESTATUS2reversed_BE0 = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
                         string front_BE1_summSTR = singleStringCODESTATUS.Split('.')[0];
                         string front_BE1_summSTR2 = "";
                         int BE1_Frontpart22 = 0;
@@ -919,15 +897,13 @@ namespace Xaminals.Views
                             Console.WriteLine($"'{front_BE1_summSTR}' --> '{front_BE1_summSTR2}' --> {BE1_Frontpart22}");
                         }
 
-                        string BE1_BACkpart11 = front_BE1_summSTR;
-                        int back_BE1 = int.Parse(BE1_BACkpart11);
+                        int back_BE1 = int.Parse(front_BE1_summSTR);
                         summaF1 = back_BE1 + back_BE1;
-                        string backBefore_0_BACKpartSummarr = singleStringCODESTATUS2reversed_BE0;
 
                         string backBefore_1_BACKpartSummarr = "";
                         int BE1_BACkpart22 = 0;
 
-                        foreach (char c in backBefore_0_BACKpartSummarr)
+                        foreach (char c in fraction)
                         {
                             if ((c < '0') || (c > '9'))
                                 break;
@@ -935,11 +911,10 @@ namespace Xaminals.Views
                         }
                         if (int.TryParse(backBefore_1_BACKpartSummarr, out BE1_BACkpart22))
                         {
-                            Console.WriteLine($"'{backBefore_0_BACKpartSummarr}' --> '{backBefore_1_BACKpartSummarr}' --> {BE1_BACkpart22}");
+                            Console.WriteLine($"'{fraction}' --> '{backBefore_1_BACKpartSummarr}' --> {BE1_BACkpart22}");
                         }
 
-                        string backPart2 = singleStringCODESTATUS2reversed_BE0;
-                        int backfrontpart_f2 = int.Parse(backPart2);
+                        int backfrontpart_f2 = int.Parse(fraction);
                         // The doubled fraction decides the branch below: 100 or more carries into
                         // the whole part, anything less is shown padded to two digits.
                         summaF2 = backfrontpart_f2 + backfrontpart_f2;
@@ -958,10 +933,10 @@ namespace Xaminals.Views
                             hh2 = Convert.ToString(summaF2);
                             hh3 = hh2.PadLeft(2, '0');
                         }
-                        string Summadelenie = hh1 + "." + hh3;
+                        string price = hh1 + "." + hh3;
                         // Writes the final text. For 12.45 the label reads ColombiaCoast, then
                         // 24.90, then RUB.
-                        Colombia.Text = ColombiaCoast + Summadelenie + RUB;
+                        Colombia.Text = ColombiaCoast + price + RUB;
                         Colombia.IsVisible = true;
                     }
                     catch

@@ -63,12 +63,12 @@ namespace Xaminals.Views {
                         // With no double quote left, Split returns the whole remainder as its
                         // first piece.
                         singleStringCODESTATUS = RES.Split ('"') [0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
 
 
-                        // value2 is the first two digits after the dot, filled up with zeros, so it
-                        // counts hundredths: "75" for "12.75", "50" for "12.5" and "00" for "12".
-                        string value2 = ((singleStringCODESTATUS2 + ".").Split ('.') [1] + "00").Substring (0, 2);
+                        // fraction is the first two digits after the dot, filled up with zeros, so
+                        // it counts hundredths: "75" for "12.75", "50" for "12.5" and "00" for
+                        // "12".
+                        string fraction = ((singleStringCODESTATUS + ".").Split ('.') [1] + "00").Substring (0, 2);
                         // value is the part before the first dot, "12" for "12.75".
                         string value = singleStringCODESTATUS.Split ('.') [0];
 
@@ -100,7 +100,7 @@ namespace Xaminals.Views {
 
                         // Same digit-prefix trace as above, this time for the fractional part.
                         string holder2 = "";
-                        foreach (char c in value2) {
+                        foreach (char c in fraction) {
                             // Check for numeric characters
                             if ((c >= '0' && c <= '9')) {
                                 // Append results
@@ -112,12 +112,12 @@ namespace Xaminals.Views {
                         }
 
                         if (Int32.TryParse (holder2, out var i2)) {
-                            Console.WriteLine ("'{0}' --> '{1}' --> {2}", value2, holder2, i2);
+                            Console.WriteLine ("'{0}' --> '{1}' --> {2}", fraction, holder2, i2);
                         }
 
                         // The fractional digits are doubled as a plain whole number: "75" becomes
                         // 150, "40" becomes 80.
-                        int value222 = Int32.Parse (value2);
+                        int value222 = Int32.Parse (fraction);
                         summaF2 = value222 + value222;
 
 
@@ -142,11 +142,11 @@ namespace Xaminals.Views {
 
                         // The separator is always a literal dot. The traced examples give "25.50"
                         // and "24.80".
-                        string hhh = hh1 + "." + hh3;
+                        string price = hh1 + "." + hh3;
 
                         // The success path also shows the label again, in case an earlier failed
                         // call hid it.
-                        belarus.Text = belarusCoast + hhh + RUB;
+                        belarus.Text = belarusCoast + price + RUB;
                         belarus.IsVisible = true;
 
 
@@ -192,12 +192,11 @@ namespace Xaminals.Views {
                         // price.
                         RES = singleStringCODESTATUS.Remove (0, 26);
                         singleStringCODESTATUS = RES.Split ('"') [0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
 
 
                         // As in LoadBelarusPrice, this keeps the two digits after the dot. Here,
                         // for "3.55" it gives "55".
-                        string value2 = ((singleStringCODESTATUS2 + ".").Split ('.') [1] + "00").Substring (0, 2);
+                        string fraction = ((singleStringCODESTATUS + ".").Split ('.') [1] + "00").Substring (0, 2);
                         string value = singleStringCODESTATUS.Split ('.') [0];
 
                         string holder = "";
@@ -221,7 +220,7 @@ namespace Xaminals.Views {
                         summaF1 = value22 + value22;
 
                         string holder2 = "";
-                        foreach (char c in value2) {
+                        foreach (char c in fraction) {
                             // Check for numeric characters
                             if ((c >= '0' && c <= '9')) {
                                 // Append results
@@ -233,11 +232,11 @@ namespace Xaminals.Views {
                         }
 
                         if (Int32.TryParse (holder2, out var i2)) {
-                            Console.WriteLine ("'{0}' --> '{1}' --> {2}", value2, holder2, i2);
+                            Console.WriteLine ("'{0}' --> '{1}' --> {2}", fraction, holder2, i2);
                         }
 
                         // "55" parses to 55 and doubles to 110.
-                        int value222 = Int32.Parse (value2);
+                        int value222 = Int32.Parse (fraction);
                         summaF2 = value222 + value222;
 
 
@@ -257,10 +256,10 @@ namespace Xaminals.Views {
 
                         }
 
-                        string hhh = hh1 + "." + hh3;
+                        string price = hh1 + "." + hh3;
 
                         // spain.Text takes the spainCoast prefix, the price and the RUB text.
-                        spain.Text = spainCoast + hhh + RUB;
+                        spain.Text = spainCoast + price + RUB;
                         spain.IsVisible = true;
 
 
@@ -301,11 +300,10 @@ namespace Xaminals.Views {
                         // Same fixed offset as for the other countries.
                         RES = singleStringCODESTATUS.Remove (0, 26);
                         singleStringCODESTATUS = RES.Split ('"') [0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
 
 
                         // For "3.05", the part after the dot is "05".
-                        string value2 = ((singleStringCODESTATUS2 + ".").Split ('.') [1] + "00").Substring (0, 2);
+                        string fraction = ((singleStringCODESTATUS + ".").Split ('.') [1] + "00").Substring (0, 2);
                         string value = singleStringCODESTATUS.Split ('.') [0];
 
                         string holder = "";
@@ -328,7 +326,7 @@ namespace Xaminals.Views {
                         summaF1 = value22 + value22;
 
                         string holder2 = "";
-                        foreach (char c in value2) {
+                        foreach (char c in fraction) {
                             // Check for numeric characters
                             if ((c >= '0' && c <= '9')) {
                                 // Append results
@@ -340,11 +338,11 @@ namespace Xaminals.Views {
                         }
 
                         if (Int32.TryParse (holder2, out var i2)) {
-                            Console.WriteLine ("'{0}' --> '{1}' --> {2}", value2, holder2, i2);
+                            Console.WriteLine ("'{0}' --> '{1}' --> {2}", fraction, holder2, i2);
                         }
 
                         // Int32.Parse("05") gives 5, so summaF2 is 10.
-                        int value222 = Int32.Parse (value2);
+                        int value222 = Int32.Parse (fraction);
                         summaF2 = value222 + value222;
 
 
@@ -362,10 +360,10 @@ namespace Xaminals.Views {
 
                         }
 
-                        string hhh = hh1 + "." + hh3;
+                        string price = hh1 + "." + hh3;
 
                         // The RUB text is appended after the number for every country.
-                        slovenia.Text = sloveniaCoast + hhh + RUB;
+                        slovenia.Text = sloveniaCoast + price + RUB;
                         slovenia.IsVisible = true;
 
 
@@ -406,10 +404,9 @@ namespace Xaminals.Views {
                         RES = singleStringCODESTATUS.Remove (0, 26);
                         // Whatever follows the first double quote after the cut is ignored.
                         singleStringCODESTATUS = RES.Split ('"') [0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
 
 
-                        string value2 = ((singleStringCODESTATUS2 + ".").Split ('.') [1] + "00").Substring (0, 2);
+                        string fraction = ((singleStringCODESTATUS + ".").Split ('.') [1] + "00").Substring (0, 2);
                         string value = singleStringCODESTATUS.Split ('.') [0];
 
                         string holder = "";
@@ -434,7 +431,7 @@ namespace Xaminals.Views {
                         summaF1 = value22 + value22;
 
                         string holder2 = "";
-                        foreach (char c in value2) {
+                        foreach (char c in fraction) {
                             // Check for numeric characters
                             if ((c >= '0' && c <= '9')) {
                                 // Append results
@@ -446,10 +443,10 @@ namespace Xaminals.Views {
                         }
 
                         if (Int32.TryParse (holder2, out var i2)) {
-                            Console.WriteLine ("'{0}' --> '{1}' --> {2}", value2, holder2, i2);
+                            Console.WriteLine ("'{0}' --> '{1}' --> {2}", fraction, holder2, i2);
                         }
 
-                        int value222 = Int32.Parse (value2);
+                        int value222 = Int32.Parse (fraction);
                         summaF2 = value222 + value222;
 
 
@@ -468,11 +465,11 @@ namespace Xaminals.Views {
 
                         }
 
-                        string hhh = hh1 + "." + hh3;
+                        string price = hh1 + "." + hh3;
 
                         // chehia.Text is built from the shared hh1 and hh3 values this call has
                         // just set.
-                        chehia.Text = chehiaCoast + hhh + RUB;
+                        chehia.Text = chehiaCoast + price + RUB;
                         chehia.IsVisible = true;
 
 
@@ -513,10 +510,9 @@ namespace Xaminals.Views {
                         // way ends in the catch.
                         RES = singleStringCODESTATUS.Remove (0, 26);
                         singleStringCODESTATUS = RES.Split ('"') [0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
 
 
-                        string value2 = ((singleStringCODESTATUS2 + ".").Split ('.') [1] + "00").Substring (0, 2);
+                        string fraction = ((singleStringCODESTATUS + ".").Split ('.') [1] + "00").Substring (0, 2);
                         string value = singleStringCODESTATUS.Split ('.') [0];
 
                         string holder = "";
@@ -541,7 +537,7 @@ namespace Xaminals.Views {
                         summaF1 = value22 + value22;
 
                         string holder2 = "";
-                        foreach (char c in value2) {
+                        foreach (char c in fraction) {
                             // Check for numeric characters
                             if ((c >= '0' && c <= '9')) {
                                 // Append results
@@ -553,10 +549,10 @@ namespace Xaminals.Views {
                         }
 
                         if (Int32.TryParse (holder2, out var i2)) {
-                            Console.WriteLine ("'{0}' --> '{1}' --> {2}", value2, holder2, i2);
+                            Console.WriteLine ("'{0}' --> '{1}' --> {2}", fraction, holder2, i2);
                         }
 
-                        int value222 = Int32.Parse (value2);
+                        int value222 = Int32.Parse (fraction);
                         summaF2 = value222 + value222;
 
 
@@ -576,10 +572,10 @@ namespace Xaminals.Views {
 
                         }
 
-                        string hhh = hh1 + "." + hh3;
+                        string price = hh1 + "." + hh3;
 
                         // The label shows newzeelCoast, then the price, then the RUB text.
-                        newzeel.Text = newzeelCoast + hhh + RUB;
+                        newzeel.Text = newzeelCoast + price + RUB;
                         newzeel.IsVisible = true;
 
 
@@ -620,10 +616,9 @@ namespace Xaminals.Views {
                         // The same 26-character cut as in the other five methods.
                         RES = singleStringCODESTATUS.Remove (0, 26);
                         singleStringCODESTATUS = RES.Split ('"') [0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
 
 
-                        string value2 = ((singleStringCODESTATUS2 + ".").Split ('.') [1] + "00").Substring (0, 2);
+                        string fraction = ((singleStringCODESTATUS + ".").Split ('.') [1] + "00").Substring (0, 2);
                         string value = singleStringCODESTATUS.Split ('.') [0];
 
                         string holder = "";
@@ -647,7 +642,7 @@ namespace Xaminals.Views {
                         summaF1 = value22 + value22;
 
                         string holder2 = "";
-                        foreach (char c in value2) {
+                        foreach (char c in fraction) {
                             // Check for numeric characters
                             if ((c >= '0' && c <= '9')) {
                                 // Append results
@@ -659,10 +654,10 @@ namespace Xaminals.Views {
                         }
 
                         if (Int32.TryParse (holder2, out var i2)) {
-                            Console.WriteLine ("'{0}' --> '{1}' --> {2}", value2, holder2, i2);
+                            Console.WriteLine ("'{0}' --> '{1}' --> {2}", fraction, holder2, i2);
                         }
 
-                        int value222 = Int32.Parse (value2);
+                        int value222 = Int32.Parse (fraction);
                         summaF2 = value222 + value222;
 
 
@@ -682,10 +677,10 @@ namespace Xaminals.Views {
 
                         }
 
-                        string hhh = hh1 + "." + hh3;
+                        string price = hh1 + "." + hh3;
 
                         // After this call the shared fields hold gvinea's values.
-                        gvinea.Text = gvineaCoast + hhh + RUB;
+                        gvinea.Text = gvineaCoast + price + RUB;
                         gvinea.IsVisible = true;
 
 

@@ -79,12 +79,11 @@ namespace Xaminals.Views
 
                         // The fractional part is taken from this copy and the whole part from the
                         // original. Both fields refer to the same text.
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
 
-                        // normalString is the first two digits after the dot, filled up with zeros,
+                        // fraction is the first two digits after the dot, filled up with zeros,
                         // so it counts hundredths. For example, '12.75' gives '75', '12.5' gives
                         // '50' and '12' gives '00'.
-                        string normalString = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         // The whole part is the text before the first dot, so '12.75' gives '12'.
                         string input = singleStringCODESTATUS.Split('.')[0];
@@ -117,7 +116,7 @@ namespace Xaminals.Views
                         string number_2 = "";
                         // Same leading-digit scan for the fractional text. Like the first scan, it
                         // only feeds the log line.
-                        foreach (char c in normalString)
+                        foreach (char c in fraction)
                         {
                             if (c >= '0' && c <= '9') // Check if the character is a digit
                                 number_2 += c; //append it
@@ -128,12 +127,12 @@ namespace Xaminals.Views
                         int result_2;
                         if (int.TryParse(number_2, out result_2))
                         {
-                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", normalString, number_2, result_2));
+                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", fraction, number_2, result_2));
                         }
 
                         // The fractional text is parsed and doubled the same way: '75' gives
                         // summaF2 = 150.
-                        int m = int.Parse(normalString.ToString());
+                        int m = int.Parse(fraction.ToString());
                         summaF2 = m + m;
 
                         // A doubled fraction of 100 or more carries one unit into the whole part,
@@ -160,11 +159,11 @@ namespace Xaminals.Views
                         // Joins the whole and fractional strings with a dot. hh1 and hh3 are
                         // shared fields and keep this call's values only until the next method
                         // overwrites them.
-                        string skol32 = hh1 + "." + hh3;
+                        string price = hh1 + "." + hh3;
 
                         // The prefix field, the price and the RUB field are concatenated directly,
                         // with no separator added here.
-                        Botswana.Text = BotswanaCoast + skol32 + RUB;
+                        Botswana.Text = BotswanaCoast + price + RUB;
                         Botswana.IsVisible = true;
 
                     }
@@ -226,9 +225,8 @@ namespace Xaminals.Views
                         var parts = RES.Split('"');
                         singleStringCODESTATUS = parts[0];
 
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
 
-                        string normalString = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         string input = singleStringCODESTATUS.Split('.')[0];
 
@@ -251,7 +249,7 @@ namespace Xaminals.Views
                         summaF1 = n + n;
 
                         string number_2 = "";
-                        foreach (char c in normalString)
+                        foreach (char c in fraction)
                         {
                             if (c >= '0' && c <= '9') // Check if the character is a digit
                                 number_2 += c; //append it
@@ -262,10 +260,10 @@ namespace Xaminals.Views
                         int result_2;
                         if (int.TryParse(number_2, out result_2))
                         {
-                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", normalString, number_2, result_2));
+                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", fraction, number_2, result_2));
                         }
 
-                        int m = int.Parse(normalString.ToString());
+                        int m = int.Parse(fraction.ToString());
                         summaF2 = m + m;
 
                         // Same carry rule. For example, a fraction of '50' doubles to 100, so the
@@ -284,10 +282,10 @@ namespace Xaminals.Views
                             hh3 = hh2.PadLeft(2, '0');
                         }
 
-                        string skol32 = hh1 + "." + hh3;
+                        string price = hh1 + "." + hh3;
 
                         // Only this assignment and the catch blocks touch the Brunei label.
-                        Brunei.Text = BruneiCoast + skol32 + RUB;
+                        Brunei.Text = BruneiCoast + price + RUB;
                         Brunei.IsVisible = true;
 
                     }
@@ -342,9 +340,8 @@ namespace Xaminals.Views
                         var parts = RES.Split('"');
                         singleStringCODESTATUS = parts[0];
 
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
 
-                        string normalString = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         string input = singleStringCODESTATUS.Split('.')[0];
 
@@ -368,7 +365,7 @@ namespace Xaminals.Views
                         summaF1 = n + n;
 
                         string number_2 = "";
-                        foreach (char c in normalString)
+                        foreach (char c in fraction)
                         {
                             if (c >= '0' && c <= '9') // Check if the character is a digit
                                 number_2 += c; //append it
@@ -379,10 +376,10 @@ namespace Xaminals.Views
                         int result_2;
                         if (int.TryParse(number_2, out result_2))
                         {
-                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", normalString, number_2, result_2));
+                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", fraction, number_2, result_2));
                         }
 
-                        int m = int.Parse(normalString.ToString());
+                        int m = int.Parse(fraction.ToString());
                         summaF2 = m + m;
 
                         // For '5.40' the fraction 40 doubles to 80, which takes the branch without
@@ -401,11 +398,11 @@ namespace Xaminals.Views
                             hh3 = hh2.PadLeft(2, '0');
                         }
 
-                        string skol32 = hh1 + "." + hh3;
+                        string price = hh1 + "." + hh3;
 
                         // The Portugal label receives its prefix, the doubled price and the RUB
                         // text.
-                        Portugal.Text = PortugalCoast + skol32 + RUB;
+                        Portugal.Text = PortugalCoast + price + RUB;
                         Portugal.IsVisible = true;
 
                     }
@@ -459,11 +456,10 @@ namespace Xaminals.Views
                         var parts = RES.Split('"');
                         singleStringCODESTATUS = parts[0];
 
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
 
                         // The fractional piece is the same two digits after the dot as in the other
                         // methods.
-                        string normalString = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         string input = singleStringCODESTATUS.Split('.')[0];
 
@@ -486,7 +482,7 @@ namespace Xaminals.Views
                         summaF1 = n + n;
 
                         string number_2 = "";
-                        foreach (char c in normalString)
+                        foreach (char c in fraction)
                         {
                             if (c >= '0' && c <= '9') // Check if the character is a digit
                                 number_2 += c; //append it
@@ -497,10 +493,10 @@ namespace Xaminals.Views
                         int result_2;
                         if (int.TryParse(number_2, out result_2))
                         {
-                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", normalString, number_2, result_2));
+                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", fraction, number_2, result_2));
                         }
 
-                        int m = int.Parse(normalString.ToString());
+                        int m = int.Parse(fraction.ToString());
                         summaF2 = m + m;
 
                         if (summaF2 >= 100)
@@ -517,11 +513,11 @@ namespace Xaminals.Views
                             hh3 = hh2.PadLeft(2, '0');
                         }
 
-                        string skol32 = hh1 + "." + hh3;
+                        string price = hh1 + "." + hh3;
 
                         // The Ecuador label receives the combined text. If parsing fails, this
                         // line is never reached.
-                        Ecuador.Text = EcuadorCoast + skol32 + RUB;
+                        Ecuador.Text = EcuadorCoast + price + RUB;
                         Ecuador.IsVisible = true;
 
                     }
@@ -575,9 +571,8 @@ namespace Xaminals.Views
                         var parts = RES.Split('"');
                         singleStringCODESTATUS = parts[0];
 
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
 
-                        string normalString = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         string input = singleStringCODESTATUS.Split('.')[0];
 
@@ -602,7 +597,7 @@ namespace Xaminals.Views
                         summaF1 = n + n;
 
                         string number_2 = "";
-                        foreach (char c in normalString)
+                        foreach (char c in fraction)
                         {
                             if (c >= '0' && c <= '9') // Check if the character is a digit
                                 number_2 += c; //append it
@@ -613,10 +608,10 @@ namespace Xaminals.Views
                         int result_2;
                         if (int.TryParse(number_2, out result_2))
                         {
-                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", normalString, number_2, result_2));
+                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", fraction, number_2, result_2));
                         }
 
-                        int m = int.Parse(normalString.ToString());
+                        int m = int.Parse(fraction.ToString());
                         summaF2 = m + m;
 
                         // The carry also works from zero. For 0.99, 99 doubles to 198, so summaF1
@@ -635,10 +630,10 @@ namespace Xaminals.Views
                             hh3 = hh2.PadLeft(2, '0');
                         }
 
-                        string skol32 = hh1 + "." + hh3;
+                        string price = hh1 + "." + hh3;
 
                         // The Jamaica label receives its prefix, the price and the RUB text.
-                        Jamaica.Text = JamaicaCoast + skol32 + RUB;
+                        Jamaica.Text = JamaicaCoast + price + RUB;
                         Jamaica.IsVisible = true;
 
                     }
@@ -692,9 +687,8 @@ namespace Xaminals.Views
                         var parts = RES.Split('"');
                         singleStringCODESTATUS = parts[0];
 
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
 
-                        string normalString = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         string input = singleStringCODESTATUS.Split('.')[0];
 
@@ -717,7 +711,7 @@ namespace Xaminals.Views
                         summaF1 = n + n;
 
                         string number_2 = "";
-                        foreach (char c in normalString)
+                        foreach (char c in fraction)
                         {
                             if (c >= '0' && c <= '9') // Check if the character is a digit
                                 number_2 += c; //append it
@@ -728,10 +722,10 @@ namespace Xaminals.Views
                         int result_2;
                         if (int.TryParse(number_2, out result_2))
                         {
-                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", normalString, number_2, result_2));
+                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", fraction, number_2, result_2));
                         }
 
-                        int m = int.Parse(normalString.ToString());
+                        int m = int.Parse(fraction.ToString());
                         summaF2 = m + m;
 
                         // Same carry rule as the other methods. A doubled fraction at or above 100
@@ -750,10 +744,10 @@ namespace Xaminals.Views
                             hh3 = hh2.PadLeft(2, '0');
                         }
 
-                        string skol32 = hh1 + "." + hh3;
+                        string price = hh1 + "." + hh3;
 
                         // The Libya label receives its prefix, the doubled price and the RUB text.
-                        Libya.Text = LibyaCoast + skol32 + RUB;
+                        Libya.Text = LibyaCoast + price + RUB;
                         Libya.IsVisible = true;
 
                     }

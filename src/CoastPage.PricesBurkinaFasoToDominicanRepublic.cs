@@ -76,10 +76,9 @@ namespace Xaminals.Views
                         // Keeps the text up to the first double quote as the price string, for
                         // example "12.35". With no quote the whole remaining text is kept.
                         singleStringCODESTATUS = RES.Split('"')[0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        // demo1 supplies the digits doubled into summaF2 below: the first two
+                        // fraction supplies the digits doubled into summaF2 below: the first two
                         // digits after the dot, filled up with zeros, or "00" when there is no dot.
-                        var demo1 = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        var fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
                         // demo3 is everything before the first dot, or the whole string when there
                         // is no dot; for "12.35" it is "12".
                         var demo3 = singleStringCODESTATUS.Split('.')[0];
@@ -100,17 +99,17 @@ namespace Xaminals.Views
                         // Doubling is the markup; a whole part of 12 becomes 24.
                         summaF1 = a666 + a666;
                         string numStr2 = "";
-                        foreach (char chr2 in demo1)
+                        foreach (char chr2 in fraction)
                         {
                             if (chr2 < '0' || chr2 > '9') break;
                             numStr2 += chr2;
                         }
                         if (int.TryParse(numStr2, out int value2))
-                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", demo1, numStr2, value2));
-                        // The same doubling for demo1: "35" becomes 70, "60" becomes 120.
-                        int a666_2 = Int32.Parse(demo1);
+                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", fraction, numStr2, value2));
+                        // The same doubling for fraction: "35" becomes 70, "60" becomes 120.
+                        int a666_2 = Int32.Parse(fraction);
                         summaF2 = a666_2 + a666_2;
-                        string F5665666;
+                        string price;
                         // A doubled fraction of 100 or more no longer fits in two digits. One is
                         // carried into the whole part and the leading digit is dropped: for 12 and
                         // 60, summaF1 goes from 24 to 25 and hh2 "120" becomes hh3 "20", giving
@@ -133,12 +132,12 @@ namespace Xaminals.Views
                         }
                         // The parts are joined with a literal dot, so the label shows a dot
                         // whatever the device culture.
-                        F5665666 = hh1 + "." + hh3;
+                        price = hh1 + "." + hh3;
                         // The label text is the prefix held in burkinfacoCoast, then the doubled
                         // The label text is the prefix held in burkinfacoCoast, then the doubled
                         // price, then RUB. The label is shown again, in case an earlier failure hid
                         // it.
-                        burkinfaco.Text = burkinfacoCoast + F5665666 + RUB;
+                        burkinfaco.Text = burkinfacoCoast + price + RUB;
                         burkinfaco.IsVisible = true;
                     }
                     catch
@@ -188,8 +187,7 @@ namespace Xaminals.Views
                         // parse either throws and the label is hidden, or a wrong number is shown.
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('"')[0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        var demo1 = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        var fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
                         var demo3 = singleStringCODESTATUS.Split('.')[0];
                         string numStr = "";
                         foreach (char chr1 in demo3)
@@ -204,16 +202,16 @@ namespace Xaminals.Views
                         int a666 = Int32.Parse(demo3);
                         summaF1 = a666 + a666;
                         string numStr2 = "";
-                        foreach (char chr2 in demo1)
+                        foreach (char chr2 in fraction)
                         {
                             if (chr2 < '0' || chr2 > '9') break;
                             numStr2 += chr2;
                         }
                         if (int.TryParse(numStr2, out int value2))
-                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", demo1, numStr2, value2));
-                        int a666_2 = Int32.Parse(demo1);
+                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", fraction, numStr2, value2));
+                        int a666_2 = Int32.Parse(fraction);
                         summaF2 = a666_2 + a666_2;
-                        string F5665666;
+                        string price;
                         // Example with a carry: 3 and 50 give summaF1 7 and hh3 "00", so the label
                         // shows "7.00".
                         if (summaF2 >= 100)
@@ -230,9 +228,9 @@ namespace Xaminals.Views
                             hh2 = Convert.ToString(summaF2);
                             hh3 = hh2.PadLeft(2, '0');
                         }
-                        F5665666 = hh1 + "." + hh3;
+                        price = hh1 + "." + hh3;
                         // Only this success path writes the price into the moldova label.
-                        moldova.Text = moldovaCoast + F5665666 + RUB;
+                        moldova.Text = moldovaCoast + price + RUB;
                         moldova.IsVisible = true;
                     }
                     catch
@@ -278,8 +276,7 @@ namespace Xaminals.Views
                         // layout of its reply.
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('"')[0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        var demo1 = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        var fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
                         var demo3 = singleStringCODESTATUS.Split('.')[0];
                         string numStr = "";
                         foreach (char chr1 in demo3)
@@ -294,16 +291,16 @@ namespace Xaminals.Views
                         int a666 = Int32.Parse(demo3);
                         summaF1 = a666 + a666;
                         string numStr2 = "";
-                        foreach (char chr2 in demo1)
+                        foreach (char chr2 in fraction)
                         {
                             if (chr2 < '0' || chr2 > '9') break;
                             numStr2 += chr2;
                         }
                         if (int.TryParse(numStr2, out int value2))
-                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", demo1, numStr2, value2));
-                        int a666_2 = Int32.Parse(demo1);
+                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", fraction, numStr2, value2));
+                        int a666_2 = Int32.Parse(fraction);
                         summaF2 = a666_2 + a666_2;
-                        string F5665666;
+                        string price;
                         // Example with a carry: 1 and 99 give summaF2 198, summaF1 3 and hh3 "98",
                         // so the label shows "3.98".
                         if (summaF2 >= 100)
@@ -320,10 +317,10 @@ namespace Xaminals.Views
                             hh2 = Convert.ToString(summaF2);
                             hh3 = hh2.PadLeft(2, '0');
                         }
-                        F5665666 = hh1 + "." + hh3;
+                        price = hh1 + "." + hh3;
                         // summaF1, summaF2 and hh1 to hh3 are shared fields, but this method
                         // writes them all before this line reads them.
-                        taiwan.Text = taiwanCoast + F5665666 + RUB;
+                        taiwan.Text = taiwanCoast + price + RUB;
                         taiwan.IsVisible = true;
                     }
                     catch
@@ -369,8 +366,7 @@ namespace Xaminals.Views
                         // marokko label is hidden.
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('"')[0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        var demo1 = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        var fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
                         var demo3 = singleStringCODESTATUS.Split('.')[0];
                         string numStr = "";
                         foreach (char chr1 in demo3)
@@ -383,16 +379,16 @@ namespace Xaminals.Views
                         int a666 = Int32.Parse(demo3);
                         summaF1 = a666 + a666;
                         string numStr2 = "";
-                        foreach (char chr2 in demo1)
+                        foreach (char chr2 in fraction)
                         {
                             if (chr2 < '0' || chr2 > '9') break;
                             numStr2 += chr2;
                         }
                         if (int.TryParse(numStr2, out int value2))
-                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", demo1, numStr2, value2));
-                        int a666_2 = Int32.Parse(demo1);
+                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", fraction, numStr2, value2));
+                        int a666_2 = Int32.Parse(fraction);
                         summaF2 = a666_2 + a666_2;
-                        string F5665666;
+                        string price;
                         // With a fraction under 50 the doubled value stays below 100 and no carry
                         // happens; 0 and 25 give "0.50".
                         if (summaF2 >= 100)
@@ -409,8 +405,8 @@ namespace Xaminals.Views
                             hh2 = Convert.ToString(summaF2);
                             hh3 = hh2.PadLeft(2, '0');
                         }
-                        F5665666 = hh1 + "." + hh3;
-                        marokko.Text = marokkoCoast + F5665666 + RUB;
+                        price = hh1 + "." + hh3;
+                        marokko.Text = marokkoCoast + price + RUB;
                         marokko.IsVisible = true;
                     }
                     catch
@@ -456,8 +452,7 @@ namespace Xaminals.Views
                         // is taken from the wrong place.
                         RES = singleStringCODESTATUS.Remove(0, 27);
                         singleStringCODESTATUS = RES.Split('"')[0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        var demo1 = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        var fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
                         var demo3 = singleStringCODESTATUS.Split('.')[0];
                         string numStr = "";
                         foreach (char chr1 in demo3)
@@ -470,18 +465,18 @@ namespace Xaminals.Views
                         int a666 = Int32.Parse(demo3);
                         summaF1 = a666 + a666;
                         string numStr2 = "";
-                        foreach (char chr2 in demo1)
+                        foreach (char chr2 in fraction)
                         {
                             if (chr2 < '0' || chr2 > '9') break;
                             numStr2 += chr2;
                         }
                         if (int.TryParse(numStr2, out int value2))
-                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", demo1, numStr2, value2));
-                        // demo1 is parsed on its own, so a non-digit in it throws even when demo3
-                        // parsed cleanly.
-                        int a666_2 = Int32.Parse(demo1);
+                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", fraction, numStr2, value2));
+                        // fraction is parsed on its own, so a non-digit in it throws even when
+                        // demo3 parsed cleanly.
+                        int a666_2 = Int32.Parse(fraction);
                         summaF2 = a666_2 + a666_2;
-                        string F5665666;
+                        string price;
                         // For 5 and 75, summaF2 is 150, summaF1 goes from 10 to 11 and hh3 is
                         // "50", so the label shows "11.50".
                         if (summaF2 >= 100)
@@ -498,10 +493,10 @@ namespace Xaminals.Views
                             hh2 = Convert.ToString(summaF2);
                             hh3 = hh2.PadLeft(2, '0');
                         }
-                        F5665666 = hh1 + "." + hh3;
+                        price = hh1 + "." + hh3;
                         // The liberia label gets its prefix, the doubled price and RUB, and is
                         // shown again in case an earlier failure hid it.
-                        liberia.Text = liberiaCoast + F5665666 + RUB;
+                        liberia.Text = liberiaCoast + price + RUB;
                         liberia.IsVisible = true;
                     }
                     catch
@@ -547,8 +542,7 @@ namespace Xaminals.Views
                         // label is hidden.
                         RES = singleStringCODESTATUS.Remove(0, 27);
                         singleStringCODESTATUS = RES.Split('"')[0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        var demo1 = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        var fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
                         var demo3 = singleStringCODESTATUS.Split('.')[0];
                         string numStr = "";
                         foreach (char chr1 in demo3)
@@ -561,16 +555,16 @@ namespace Xaminals.Views
                         int a666 = Int32.Parse(demo3);
                         summaF1 = a666 + a666;
                         string numStr2 = "";
-                        foreach (char chr2 in demo1)
+                        foreach (char chr2 in fraction)
                         {
                             if (chr2 < '0' || chr2 > '9') break;
                             numStr2 += chr2;
                         }
                         if (int.TryParse(numStr2, out int value2))
-                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", demo1, numStr2, value2));
-                        int a666_2 = Int32.Parse(demo1);
+                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", fraction, numStr2, value2));
+                        int a666_2 = Int32.Parse(fraction);
                         summaF2 = a666_2 + a666_2;
-                        string F5665666;
+                        string price;
                         // For 2 and 45, summaF2 is 90, which is below 100, so there is no carry
                         // and the label shows "4.90".
                         if (summaF2 >= 100)
@@ -587,10 +581,10 @@ namespace Xaminals.Views
                             hh2 = Convert.ToString(summaF2);
                             hh3 = hh2.PadLeft(2, '0');
                         }
-                        F5665666 = hh1 + "." + hh3;
+                        price = hh1 + "." + hh3;
                         // This is the only place the dominic label gets a price; an empty key
                         // leaves its earlier text in place.
-                        dominic.Text = dominicCoast + F5665666 + RUB;
+                        dominic.Text = dominicCoast + price + RUB;
                         dominic.IsVisible = true;
                     }
                     catch

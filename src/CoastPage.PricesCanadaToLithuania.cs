@@ -74,11 +74,10 @@ namespace Xaminals.Views
                         // dot, such as "12.60".
                         singleStringCODESTATUS = RES.Split('"')[0];
 
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        // OKAY is the first two digits after the dot, filled up with zeros, so it
-                        // counts hundredths: "12.60" and "12.6" give "60", and a price with no dot
-                        // gives "00".
-                        string OKAY = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        // fraction is the first two digits after the dot, filled up with zeros, so
+                        // it counts hundredths: "12.60" and "12.6" give "60", and a price with no
+                        // dot gives "00".
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         // Это 1 Строка
                         string str = singleStringCODESTATUS.Split('.')[0];
@@ -109,18 +108,18 @@ namespace Xaminals.Views
                         // Это 2 Строка
                         string value2 = "";
                         // The same debug-only scan as above, this time run on the fractional text.
-                        foreach (var ch in OKAY) // перебираем каждый символ строки
+                        foreach (var ch in fraction) // перебираем каждый символ строки
                         {
                             if (ch < '0' || ch > '9') break; // если символ не из этого диапазона, стоп
                             value2 += ch; // собираем значащую подстроку
                         }
                         if (int.TryParse(value2, out int number2)) // если получилось распарсить
                         {
-                            Console.WriteLine($"'{OKAY}' --> '{value2}' --> {number2}"); // печатаем успех, для дебага
+                            Console.WriteLine($"'{fraction}' --> '{value2}' --> {number2}"); // печатаем успех, для дебага
                         }
                         // конец 2й части
 
-                        int argf2 = int.Parse(OKAY);
+                        int argf2 = int.Parse(fraction);
                         // The fraction is doubled in the same way: "60" gives summaF2 = 120.
                         summaF2 = argf2 + argf2;
 
@@ -216,9 +215,8 @@ namespace Xaminals.Views
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('"')[0];
 
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        // OKAY is the first two digits after the dot, e.g. "7.45" gives "45".
-                        string OKAY = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        // fraction is the first two digits after the dot, e.g. "7.45" gives "45".
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         // Это 1 Строка
                         string str = singleStringCODESTATUS.Split('.')[0];
@@ -240,18 +238,18 @@ namespace Xaminals.Views
 
                         // Это 2 Строка
                         string value2 = "";
-                        foreach (var ch in OKAY) // перебираем каждый символ строки
+                        foreach (var ch in fraction) // перебираем каждый символ строки
                         {
                             if (ch < '0' || ch > '9') break; // если символ не из этого диапазона, стоп
                             value2 += ch; // собираем значащую подстроку
                         }
                         if (int.TryParse(value2, out int number2)) // если получилось распарсить
                         {
-                            Console.WriteLine($"'{OKAY}' --> '{value2}' --> {number2}"); // печатаем успех, для дебага
+                            Console.WriteLine($"'{fraction}' --> '{value2}' --> {number2}"); // печатаем успех, для дебага
                         }
                         // конец 2й части
 
-                        int argf2 = int.Parse(OKAY);
+                        int argf2 = int.Parse(fraction);
                         // "45" doubles to 90, which is below 100, so there is no carry and the
                         // label shows "14.90".
                         summaF2 = argf2 + argf2;
@@ -339,8 +337,7 @@ namespace Xaminals.Views
                         // must be digits and at most one dot for both parses below to succeed.
                         singleStringCODESTATUS = RES.Split('"')[0];
 
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string OKAY = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         // Это 1 Строка
                         string str = singleStringCODESTATUS.Split('.')[0];
@@ -365,18 +362,18 @@ namespace Xaminals.Views
 
                         // Это 2 Строка
                         string value2 = "";
-                        foreach (var ch in OKAY) // перебираем каждый символ строки
+                        foreach (var ch in fraction) // перебираем каждый символ строки
                         {
                             if (ch < '0' || ch > '9') break; // если символ не из этого диапазона, стоп
                             value2 += ch; // собираем значащую подстроку
                         }
                         if (int.TryParse(value2, out int number2)) // если получилось распарсить
                         {
-                            Console.WriteLine($"'{OKAY}' --> '{value2}' --> {number2}"); // печатаем успех, для дебага
+                            Console.WriteLine($"'{fraction}' --> '{value2}' --> {number2}"); // печатаем успех, для дебага
                         }
                         // конец 2й части
 
-                        int argf2 = int.Parse(OKAY);
+                        int argf2 = int.Parse(fraction);
                         // A case without carry: "3.20" gives summaF1 = 6 and summaF2 = 40, shown
                         // as "6.40".
                         summaF2 = argf2 + argf2;
@@ -467,11 +464,10 @@ namespace Xaminals.Views
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('"')[0];
 
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        // If the kept text has no '.', str is the whole text and OKAY is "00". For
-                        // example, "5" gives a whole part of 10 and a fraction of 00, shown as
+                        // If the kept text has no '.', str is the whole text and fraction is "00".
+                        // For example, "5" gives a whole part of 10 and a fraction of 00, shown as
                         // "10.00".
-                        string OKAY = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         // Это 1 Строка
                         string str = singleStringCODESTATUS.Split('.')[0];
@@ -494,18 +490,18 @@ namespace Xaminals.Views
 
                         // Это 2 Строка
                         string value2 = "";
-                        foreach (var ch in OKAY) // перебираем каждый символ строки
+                        foreach (var ch in fraction) // перебираем каждый символ строки
                         {
                             if (ch < '0' || ch > '9') break; // если символ не из этого диапазона, стоп
                             value2 += ch; // собираем значащую подстроку
                         }
                         if (int.TryParse(value2, out int number2)) // если получилось распарсить
                         {
-                            Console.WriteLine($"'{OKAY}' --> '{value2}' --> {number2}"); // печатаем успех, для дебага
+                            Console.WriteLine($"'{fraction}' --> '{value2}' --> {number2}"); // печатаем успех, для дебага
                         }
                         // конец 2й части
 
-                        int argf2 = int.Parse(OKAY);
+                        int argf2 = int.Parse(fraction);
                         // The doubled fraction decides the carry: "30" gives 60, with no carry.
                         summaF2 = argf2 + argf2;
 
@@ -595,9 +591,8 @@ namespace Xaminals.Views
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('"')[0];
 
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        // OKAY is the two digits after the dot: "8.75" gives "75".
-                        string OKAY = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        // fraction is the two digits after the dot: "8.75" gives "75".
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         // Это 1 Строка
                         string str = singleStringCODESTATUS.Split('.')[0];
@@ -619,18 +614,18 @@ namespace Xaminals.Views
 
                         // Это 2 Строка
                         string value2 = "";
-                        foreach (var ch in OKAY) // перебираем каждый символ строки
+                        foreach (var ch in fraction) // перебираем каждый символ строки
                         {
                             if (ch < '0' || ch > '9') break; // если символ не из этого диапазона, стоп
                             value2 += ch; // собираем значащую подстроку
                         }
                         if (int.TryParse(value2, out int number2)) // если получилось распарсить
                         {
-                            Console.WriteLine($"'{OKAY}' --> '{value2}' --> {number2}"); // печатаем успех, для дебага
+                            Console.WriteLine($"'{fraction}' --> '{value2}' --> {number2}"); // печатаем успех, для дебага
                         }
                         // конец 2й части
 
-                        int argf2 = int.Parse(OKAY);
+                        int argf2 = int.Parse(fraction);
                         // "75" doubles to 150, which is 100 or more, so the carry branch below
                         // runs.
                         summaF2 = argf2 + argf2;
@@ -720,10 +715,9 @@ namespace Xaminals.Views
                         // before it is parsed as the price.
                         singleStringCODESTATUS = RES.Split('"')[0];
 
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        // OKAY holds the fraction text. Because int.Parse ignores leading zeros,
-                        // "05" is read as 5.
-                        string OKAY = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        // fraction holds the fraction text. Because int.Parse ignores leading
+                        // zeros, "05" is read as 5.
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         // Это 1 Строка
                         string str = singleStringCODESTATUS.Split('.')[0];
@@ -745,18 +739,18 @@ namespace Xaminals.Views
 
                         // Это 2 Строка
                         string value2 = "";
-                        foreach (var ch in OKAY) // перебираем каждый символ строки
+                        foreach (var ch in fraction) // перебираем каждый символ строки
                         {
                             if (ch < '0' || ch > '9') break; // если символ не из этого диапазона, стоп
                             value2 += ch; // собираем значащую подстроку
                         }
                         if (int.TryParse(value2, out int number2)) // если получилось распарсить
                         {
-                            Console.WriteLine($"'{OKAY}' --> '{value2}' --> {number2}"); // печатаем успех, для дебага
+                            Console.WriteLine($"'{fraction}' --> '{value2}' --> {number2}"); // печатаем успех, для дебага
                         }
                         // конец 2й части
 
-                        int argf2 = int.Parse(OKAY);
+                        int argf2 = int.Parse(fraction);
                         // The fraction 5 doubles to 10, so the label shows "40.10".
                         summaF2 = argf2 + argf2;
 

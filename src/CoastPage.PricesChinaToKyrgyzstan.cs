@@ -76,12 +76,11 @@ namespace Xaminals.Views
                         // Whatever comes before the next double quote becomes the price string. If
                         // no quote follows, the whole remainder is used.
                         singleStringCODESTATUS = RES.Split('"')[0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        // Rev is the first two digits after the dot, filled up with zeros, so they
-                        // count as hundredths: a price string of 12.75 gives Rev "75" and flower
-                        // "12", 12.5 gives Rev "50", and 12 with no dot gives Rev "00" and flower
-                        // "12".
-                        string Rev = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        // fraction is the first two digits after the dot, filled up with zeros, so
+                        // they count as hundredths: a price string of 12.75 gives fraction "75" and
+                        // flower "12", 12.5 gives fraction "50", and 12 with no dot gives fraction
+                        // "00" and flower "12".
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
                         String flower = singleStringCODESTATUS.Split('.')[0];
                         string value = "";
                         // This digit-prefix scan and the TryParse after it only feed a console
@@ -105,7 +104,7 @@ namespace Xaminals.Views
                         n = int.Parse(flower);
                         summaF1 = n + n;
                         string value1 = "";
-                        foreach (char c in Rev)
+                        foreach (char c in fraction)
                         {
                             if (c >= '0' && c <= '9')
                                 value1 += c;
@@ -115,10 +114,10 @@ namespace Xaminals.Views
                         int ID1;
                         if (int.TryParse(value1, out ID1))
                         {
-                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", Rev, value1, ID1));
+                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", fraction, value1, ID1));
                         }
                         int n1;
-                        n1 = int.Parse(Rev);
+                        n1 = int.Parse(fraction);
                         // The fractional digits are doubled as a whole number. The result can
                         // reach 100 or more, which needs a carry into the integer part.
                         summaF2 = n1 + n1;
@@ -141,8 +140,8 @@ namespace Xaminals.Views
                         }
 
                         // The label shows the country's prefix text, then the price, then RUB.
-                        string strAMAZONsum = hh1 + "." + hh3;
-                        china.Text = ("" + chinaCoast + "" + strAMAZONsum + RUB);
+                        string price = hh1 + "." + hh3;
+                        china.Text = ("" + chinaCoast + "" + price + RUB);
                         china.IsVisible = true;
                     }
                     catch
@@ -197,8 +196,7 @@ namespace Xaminals.Views
                         // The offset stays at 25 characters for this country.
                         RES = singleStringCODESTATUS.Remove(0, 25);
                         singleStringCODESTATUS = RES.Split('"')[0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string Rev = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
                         String flower = singleStringCODESTATUS.Split('.')[0];
                         string value = "";
                         foreach (char c in flower)
@@ -219,7 +217,7 @@ namespace Xaminals.Views
                         n = int.Parse(flower);
                         summaF1 = n + n;
                         string value1 = "";
-                        foreach (char c in Rev)
+                        foreach (char c in fraction)
                         {
                             if (c >= '0' && c <= '9')
                                 value1 += c;
@@ -229,10 +227,10 @@ namespace Xaminals.Views
                         int ID1;
                         if (int.TryParse(value1, out ID1))
                         {
-                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", Rev, value1, ID1));
+                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", fraction, value1, ID1));
                         }
                         int n1;
-                        n1 = int.Parse(Rev);
+                        n1 = int.Parse(fraction);
                         summaF2 = n1 + n1;
                         // A fraction of three or more digits was cut to its first two above, so
                         // summaF2 stays below 200 and the carry branch drops only the carried 1.
@@ -251,9 +249,9 @@ namespace Xaminals.Views
                             hh3 = hh2.PadLeft(2, '0');
                         }
 
-                        string strAMAZONsum = hh1 + "." + hh3;
+                        string price = hh1 + "." + hh3;
                         // On success, manyama shows its prefix, the doubled price and RUB.
-                        manyama.Text = ("" + manyamaCoast + "" + strAMAZONsum + RUB);
+                        manyama.Text = ("" + manyamaCoast + "" + price + RUB);
                         manyama.IsVisible = true;
                     }
                     catch
@@ -306,8 +304,7 @@ namespace Xaminals.Views
                         // The same 25-character offset as for countries 3 and 5.
                         RES = singleStringCODESTATUS.Remove(0, 25);
                         singleStringCODESTATUS = RES.Split('"')[0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string Rev = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
                         String flower = singleStringCODESTATUS.Split('.')[0];
                         string value = "";
                         foreach (char c in flower)
@@ -324,11 +321,11 @@ namespace Xaminals.Views
                         }
                         int n;
                         // The whole integer piece must parse. A price string with no dot sends its
-                        // full text here, while Rev is "00".
+                        // full text here, while fraction is "00".
                         n = int.Parse(flower);
                         summaF1 = n + n;
                         string value1 = "";
-                        foreach (char c in Rev)
+                        foreach (char c in fraction)
                         {
                             if (c >= '0' && c <= '9')
                                 value1 += c;
@@ -338,10 +335,10 @@ namespace Xaminals.Views
                         int ID1;
                         if (int.TryParse(value1, out ID1))
                         {
-                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", Rev, value1, ID1));
+                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", fraction, value1, ID1));
                         }
                         int n1;
-                        n1 = int.Parse(Rev);
+                        n1 = int.Parse(fraction);
                         summaF2 = n1 + n1;
                         // Exactly 100 counts as a carry: 12.50 gives 24 + 1 = 25 and "100" minus
                         // its first character, "00", so the label shows 25.00.
@@ -360,9 +357,9 @@ namespace Xaminals.Views
                             hh3 = hh2.PadLeft(2, '0');
                         }
 
-                        string strAMAZONsum = hh1 + "." + hh3;
+                        string price = hh1 + "." + hh3;
                         // On success, indonezia shows its prefix, the doubled price and RUB.
-                        indonezia.Text = ("" + indoneziaCoast + "" + strAMAZONsum + RUB);
+                        indonezia.Text = ("" + indoneziaCoast + "" + price + RUB);
                         indonezia.IsVisible = true;
                     }
                     catch
@@ -414,8 +411,7 @@ namespace Xaminals.Views
                         singleStringCODESTATUS = string.Join("", new string[] { RES });
                         RES = singleStringCODESTATUS.Remove(0, 25);
                         singleStringCODESTATUS = RES.Split('"')[0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string Rev = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
                         String flower = singleStringCODESTATUS.Split('.')[0];
                         string value = "";
                         foreach (char c in flower)
@@ -431,12 +427,12 @@ namespace Xaminals.Views
                             Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", flower, value, ID));
                         }
                         int n;
-                        // Worked case: a price string of 7.40 gives flower "7" and summaF1 14. Rev
-                        // is "40" and summaF2 80, so the label shows 14.80.
+                        // Worked case: a price string of 7.40 gives flower "7" and summaF1 14.
+                        // fraction is "40" and summaF2 80, so the label shows 14.80.
                         n = int.Parse(flower);
                         summaF1 = n + n;
                         string value1 = "";
-                        foreach (char c in Rev)
+                        foreach (char c in fraction)
                         {
                             if (c >= '0' && c <= '9')
                                 value1 += c;
@@ -446,10 +442,10 @@ namespace Xaminals.Views
                         int ID1;
                         if (int.TryParse(value1, out ID1))
                         {
-                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", Rev, value1, ID1));
+                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", fraction, value1, ID1));
                         }
                         int n1;
-                        n1 = int.Parse(Rev);
+                        n1 = int.Parse(fraction);
                         // Values below 100 take the second branch, so hh3 is the doubled fraction's
                         // decimal text padded to two digits.
                         summaF2 = n1 + n1;
@@ -468,9 +464,9 @@ namespace Xaminals.Views
                             hh3 = hh2.PadLeft(2, '0');
                         }
 
-                        string strAMAZONsum = hh1 + "." + hh3;
+                        string price = hh1 + "." + hh3;
                         // On success, kenia shows its prefix, the doubled price and RUB.
-                        kenia.Text = ("" + keniaCoast + "" + strAMAZONsum + RUB);
+                        kenia.Text = ("" + keniaCoast + "" + price + RUB);
                         kenia.IsVisible = true;
                     }
                     catch
@@ -524,8 +520,7 @@ namespace Xaminals.Views
                         // the inner catch.
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('"')[0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string Rev = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
                         String flower = singleStringCODESTATUS.Split('.')[0];
                         string value = "";
                         foreach (char c in flower)
@@ -541,12 +536,12 @@ namespace Xaminals.Views
                             Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", flower, value, ID));
                         }
                         int n;
-                        // A price string such as 3.90 gives summaF1 6. Rev "90" doubles to 180, so
-                        // the carry makes the price 7.80.
+                        // A price string such as 3.90 gives summaF1 6. fraction "90" doubles to
+                        // 180, so the carry makes the price 7.80.
                         n = int.Parse(flower);
                         summaF1 = n + n;
                         string value1 = "";
-                        foreach (char c in Rev)
+                        foreach (char c in fraction)
                         {
                             if (c >= '0' && c <= '9')
                                 value1 += c;
@@ -556,10 +551,10 @@ namespace Xaminals.Views
                         int ID1;
                         if (int.TryParse(value1, out ID1))
                         {
-                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", Rev, value1, ID1));
+                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", fraction, value1, ID1));
                         }
                         int n1;
-                        n1 = int.Parse(Rev);
+                        n1 = int.Parse(fraction);
                         // summaF2 is a shared field, as is summaF1. Both hold only this call's
                         // values until the next method runs.
                         summaF2 = n1 + n1;
@@ -578,9 +573,9 @@ namespace Xaminals.Views
                             hh3 = hh2.PadLeft(2, '0');
                         }
 
-                        string strAMAZONsum = hh1 + "." + hh3;
+                        string price = hh1 + "." + hh3;
                         // On success, vietnam shows its prefix, the doubled price and RUB.
-                        vietnam.Text = ("" + vietnamCoast + "" + strAMAZONsum + RUB);
+                        vietnam.Text = ("" + vietnamCoast + "" + price + RUB);
                         vietnam.IsVisible = true;
                     }
                     catch
@@ -631,8 +626,7 @@ namespace Xaminals.Views
                         // The 26-character offset, as in LoadVietnamPrice.
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('"')[0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string Rev = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
                         String flower = singleStringCODESTATUS.Split('.')[0];
                         string value = "";
                         foreach (char c in flower)
@@ -651,7 +645,7 @@ namespace Xaminals.Views
                         n = int.Parse(flower);
                         summaF1 = n + n;
                         string value1 = "";
-                        foreach (char c in Rev)
+                        foreach (char c in fraction)
                         {
                             if (c >= '0' && c <= '9')
                                 value1 += c;
@@ -661,12 +655,12 @@ namespace Xaminals.Views
                         int ID1;
                         if (int.TryParse(value1, out ID1))
                         {
-                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", Rev, value1, ID1));
+                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", fraction, value1, ID1));
                         }
                         int n1;
                         // The fractional piece goes through int.Parse as well, so a non-numeric
                         // character among the two digits after the dot hides the label.
-                        n1 = int.Parse(Rev);
+                        n1 = int.Parse(fraction);
                         summaF2 = n1 + n1;
                         if (summaF2 >= 100)
                         {
@@ -685,9 +679,9 @@ namespace Xaminals.Views
                             hh3 = hh2.PadLeft(2, '0');
                         }
 
-                        string strAMAZONsum = hh1 + "." + hh3;
+                        string price = hh1 + "." + hh3;
                         // On success, kirgiz shows its prefix, the doubled price and RUB.
-                        kirgiz.Text = ("" + kirgizCoast + "" + strAMAZONsum + RUB);
+                        kirgiz.Text = ("" + kirgizCoast + "" + price + RUB);
                         kirgiz.IsVisible = true;
                     }
                     catch

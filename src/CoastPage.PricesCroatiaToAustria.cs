@@ -89,11 +89,10 @@ namespace Xaminals.Views
                         singleStringCODESTATUS = RES.Split('"')[0];
 
                         // просто убираем лишние символы и п#ред[и дальше работаем с данными
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
                         // The first two digits after the '.', filled up with zeros, are the
                         // fractional part in hundredths: "12.75" gives "75", "12.5" gives "50", and
                         // with no '.' at all it is "00".
-                        var arr = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        var fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
                         // Text before the first '.', the whole-unit part: "12.75" gives "12".
                         var newString = singleStringCODESTATUS.Split('.')[0];
 
@@ -130,7 +129,7 @@ namespace Xaminals.Views
                         // The same leading-digit scan and console log, applied to the fractional
                         // text.
                         string numberString2 = "";
-                        foreach (var c in arr)
+                        foreach (var c in fraction)
                         {
                             if (c >= 48 && c <= 57)
                             {
@@ -143,11 +142,11 @@ namespace Xaminals.Views
                         }
                         if (Int32.TryParse(numberString2, out int number2))
                         {
-                            Console.WriteLine($"'{arr}' --> '{numberString2}' --> {number2}"); //вывод числа
+                            Console.WriteLine($"'{fraction}' --> '{numberString2}' --> {number2}"); //вывод числа
                         }
                         // The fractional text is parsed as an integer and doubled: "75" gives
                         // summaF2 = 150.
-                        int summa2 = Int32.Parse(arr);
+                        int summa2 = Int32.Parse(fraction);
                         summaF2 = summa2 + summa2;
                         // A doubled fraction of 100 or more carries one into the whole part.
                         // Worked example for "12.75": summaF1 = 24 and summaF2 = 150, so summaF1
@@ -172,13 +171,11 @@ namespace Xaminals.Views
                             hh3 = hh2.PadLeft(2, '0');
                         }
 
-                        var SUMMA1 = hh1;
-                        var SUMMA2 = hh3;
                         // Rebuilds the doubled price as whole.fraction text.
-                        var ZKLVR5559 = $"{SUMMA1}.{SUMMA2}";
+                        var price = $"{hh1}.{hh3}";
                         // The label text is the country prefix, the price and RUB joined with no
                         // separators added here.
-                        horvatia.Text = horvatiaCoast + ZKLVR5559 + RUB;
+                        horvatia.Text = horvatiaCoast + price + RUB;
                         horvatia.IsVisible = true;
                     }
                     catch
@@ -238,8 +235,7 @@ namespace Xaminals.Views
                         singleStringCODESTATUS = RES.Split('"')[0];
 
                         // просто убираем лишние символы и п#ред[и дальше работаем с данными
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        var arr = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        var fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
                         var newString = singleStringCODESTATUS.Split('.')[0];
 
                         string numberString = "";
@@ -264,7 +260,7 @@ namespace Xaminals.Views
                         summaF1 = summa + summa;
 
                         string numberString2 = "";
-                        foreach (var c in arr)
+                        foreach (var c in fraction)
                         {
                             if (c >= 48 && c <= 57)
                             {
@@ -277,9 +273,9 @@ namespace Xaminals.Views
                         }
                         if (Int32.TryParse(numberString2, out int number2))
                         {
-                            Console.WriteLine($"'{arr}' --> '{numberString2}' --> {number2}"); //вывод числа
+                            Console.WriteLine($"'{fraction}' --> '{numberString2}' --> {number2}"); //вывод числа
                         }
-                        int summa2 = Int32.Parse(arr);
+                        int summa2 = Int32.Parse(fraction);
                         summaF2 = summa2 + summa2;
                         // Carry example: "3.60" gives summaF1 = 6 and summaF2 = 120, so summaF1
                         // becomes 7 and hh3 = "20", showing "7.20".
@@ -297,12 +293,10 @@ namespace Xaminals.Views
                             hh3 = hh2.PadLeft(2, '0');
                         }
 
-                        var SUMMA1 = hh1;
-                        var SUMMA2 = hh3;
-                        var ZKLVR5559 = $"{SUMMA1}.{SUMMA2}";
+                        var price = $"{hh1}.{hh3}";
                         // The shvetsia label only receives a price when both parts parsed and the
                         // carry step finished.
-                        shvetsia.Text = shvetsiaCoast + ZKLVR5559 + RUB;
+                        shvetsia.Text = shvetsiaCoast + price + RUB;
                         shvetsia.IsVisible = true;
                     }
                     catch
@@ -354,8 +348,7 @@ namespace Xaminals.Views
                         singleStringCODESTATUS = RES.Split('"')[0];
 
                         // просто убираем лишние символы и п#ред[и дальше работаем с данными
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        var arr = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        var fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
                         var newString = singleStringCODESTATUS.Split('.')[0];
 
                         string numberString = "";
@@ -381,7 +374,7 @@ namespace Xaminals.Views
                         summaF1 = summa + summa;
 
                         string numberString2 = "";
-                        foreach (var c in arr)
+                        foreach (var c in fraction)
                         {
                             if (c >= 48 && c <= 57)
                             {
@@ -394,9 +387,9 @@ namespace Xaminals.Views
                         }
                         if (Int32.TryParse(numberString2, out int number2))
                         {
-                            Console.WriteLine($"'{arr}' --> '{numberString2}' --> {number2}"); //вывод числа
+                            Console.WriteLine($"'{fraction}' --> '{numberString2}' --> {number2}"); //вывод числа
                         }
-                        int summa2 = Int32.Parse(arr);
+                        int summa2 = Int32.Parse(fraction);
                         summaF2 = summa2 + summa2;
                         // Carry check on the doubled fraction, with the same rule and example as
                         // the other handlers.
@@ -414,11 +407,9 @@ namespace Xaminals.Views
                             hh3 = hh2.PadLeft(2, '0');
                         }
 
-                        var SUMMA1 = hh1;
-                        var SUMMA2 = hh3;
-                        var ZKLVR5559 = $"{SUMMA1}.{SUMMA2}";
+                        var price = $"{hh1}.{hh3}";
                         // Writes irak's prefix, the rebuilt price and RUB.
-                        irak.Text = irakCoast + ZKLVR5559 + RUB;
+                        irak.Text = irakCoast + price + RUB;
                         irak.IsVisible = true;
                     }
                     catch
@@ -470,9 +461,8 @@ namespace Xaminals.Views
                         singleStringCODESTATUS = RES.Split('"')[0];
 
                         // просто убираем лишние символы и п#ред[и дальше работаем с данными
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
                         // Fractional text: the two digits after the '.', so "5.25" gives "25".
-                        var arr = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        var fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
                         var newString = singleStringCODESTATUS.Split('.')[0];
 
                         string numberString = "";
@@ -497,7 +487,7 @@ namespace Xaminals.Views
                         summaF1 = summa + summa;
 
                         string numberString2 = "";
-                        foreach (var c in arr)
+                        foreach (var c in fraction)
                         {
                             if (c >= 48 && c <= 57)
                             {
@@ -510,9 +500,9 @@ namespace Xaminals.Views
                         }
                         if (Int32.TryParse(numberString2, out int number2))
                         {
-                            Console.WriteLine($"'{arr}' --> '{numberString2}' --> {number2}"); //вывод числа
+                            Console.WriteLine($"'{fraction}' --> '{numberString2}' --> {number2}"); //вывод числа
                         }
-                        int summa2 = Int32.Parse(arr);
+                        int summa2 = Int32.Parse(fraction);
                         summaF2 = summa2 + summa2;
                         // For "5.25" the doubled fraction is 50, below 100, so no carry and the
                         // price reads "10.50".
@@ -530,11 +520,9 @@ namespace Xaminals.Views
                             hh3 = hh2.PadLeft(2, '0');
                         }
 
-                        var SUMMA1 = hh1;
-                        var SUMMA2 = hh3;
-                        var ZKLVR5559 = $"{SUMMA1}.{SUMMA2}";
+                        var price = $"{hh1}.{hh3}";
                         // The price text is placed between neederl's prefix and RUB.
-                        neederl.Text = neederlCoast + ZKLVR5559 + RUB;
+                        neederl.Text = neederlCoast + price + RUB;
                         neederl.IsVisible = true;
                     }
                     catch
@@ -584,8 +572,7 @@ namespace Xaminals.Views
                         singleStringCODESTATUS = RES.Split('"')[0];
 
                         // просто убираем лишние символы и п#ред[и дальше работаем с данными
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        var arr = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        var fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
                         var newString = singleStringCODESTATUS.Split('.')[0];
 
                         string numberString = "";
@@ -610,7 +597,7 @@ namespace Xaminals.Views
                         summaF1 = summa + summa;
 
                         string numberString2 = "";
-                        foreach (var c in arr)
+                        foreach (var c in fraction)
                         {
                             if (c >= 48 && c <= 57)
                             {
@@ -623,9 +610,9 @@ namespace Xaminals.Views
                         }
                         if (Int32.TryParse(numberString2, out int number2))
                         {
-                            Console.WriteLine($"'{arr}' --> '{numberString2}' --> {number2}"); //вывод числа
+                            Console.WriteLine($"'{fraction}' --> '{numberString2}' --> {number2}"); //вывод числа
                         }
-                        int summa2 = Int32.Parse(arr);
+                        int summa2 = Int32.Parse(fraction);
                         summaF2 = summa2 + summa2;
                         // Edge example: "0.99" gives summaF1 = 0 and summaF2 = 198, which carries
                         // to "1.98".
@@ -643,11 +630,9 @@ namespace Xaminals.Views
                             hh3 = hh2.PadLeft(2, '0');
                         }
 
-                        var SUMMA1 = hh1;
-                        var SUMMA2 = hh3;
-                        var ZKLVR5559 = $"{SUMMA1}.{SUMMA2}";
+                        var price = $"{hh1}.{hh3}";
                         // Shows latvia's prefix, the doubled price and RUB.
-                        latvia.Text = latviaCoast + ZKLVR5559 + RUB;
+                        latvia.Text = latviaCoast + price + RUB;
                         latvia.IsVisible = true;
                     }
                     catch
@@ -698,8 +683,7 @@ namespace Xaminals.Views
                         singleStringCODESTATUS = RES.Split('"')[0];
 
                         // просто убираем лишние символы и п#ред[и дальше работаем с данными
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        var arr = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        var fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
                         var newString = singleStringCODESTATUS.Split('.')[0];
 
                         string numberString = "";
@@ -724,7 +708,7 @@ namespace Xaminals.Views
                         summaF1 = summa + summa;
 
                         string numberString2 = "";
-                        foreach (var c in arr)
+                        foreach (var c in fraction)
                         {
                             if (c >= 48 && c <= 57)
                             {
@@ -737,9 +721,9 @@ namespace Xaminals.Views
                         }
                         if (Int32.TryParse(numberString2, out int number2))
                         {
-                            Console.WriteLine($"'{arr}' --> '{numberString2}' --> {number2}"); //вывод числа
+                            Console.WriteLine($"'{fraction}' --> '{numberString2}' --> {number2}"); //вывод числа
                         }
-                        int summa2 = Int32.Parse(arr);
+                        int summa2 = Int32.Parse(fraction);
                         summaF2 = summa2 + summa2;
                         // Carry rule: a doubled fraction of at least 100 adds one to the whole
                         // part and loses its leading digit, so "2.50" gives "5.00".
@@ -757,11 +741,9 @@ namespace Xaminals.Views
                             hh3 = hh2.PadLeft(2, '0');
                         }
 
-                        var SUMMA1 = hh1;
-                        var SUMMA2 = hh3;
-                        var ZKLVR5559 = $"{SUMMA1}.{SUMMA2}";
+                        var price = $"{hh1}.{hh3}";
                         // Writes avstria's prefix, the rebuilt price and RUB.
-                        avstria.Text = avstriaCoast + ZKLVR5559 + RUB;
+                        avstria.Text = avstriaCoast + price + RUB;
                         avstria.IsVisible = true;
                     }
                     catch

@@ -68,10 +68,9 @@ namespace Xaminals.Views
                         // Keeps the text up to the next double quote and treats it as the price
                         // string, for example 12.75.
                         singleStringCODESTATUS = RES.Split('"')[0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
                         // The first two digits after the dot, filled up with zeros, are the
                         // hundredths: 75 for 12.75, 50 for 12.5 and 00 with no dot.
-                        var firstsx = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        var fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
                         // x is the text before the first dot: 12 for 12.75.
                         var x = singleStringCODESTATUS.Split('.')[0];
                         string txt = "";
@@ -97,7 +96,7 @@ namespace Xaminals.Views
                         string txt1 = "";
                         // Runs the same digit-prefix scan on the fractional part, again only for
                         // logging.
-                        foreach (char ch in firstsx)
+                        foreach (char ch in fraction)
                         {
                             if (ch >= '0' && ch <= '9')
                                 txt1 += ch;
@@ -105,13 +104,13 @@ namespace Xaminals.Views
                                 break;
                         }
                         if (int.TryParse(txt1, out int positiveNumber1))
-                            Console.WriteLine($"'{firstsx}' --> '{txt1}' --> {positiveNumber1}");
+                            Console.WriteLine($"'{fraction}' --> '{txt1}' --> {positiveNumber1}");
 
 
                         // Parses the fractional text as an integer, so leading zeros vanish: 75
                         // stays 75 and 05 becomes 5. PadLeft below gives a doubled value under ten
                         // its zero back.
-                        var firstsxx = int.Parse(firstsx);
+                        var firstsxx = int.Parse(fraction);
                         // Doubles the fraction, so 75 becomes 150.
                         summaF2 = firstsxx + firstsxx;
                         // A doubled fraction of 100 or more carries one unit into the integer
@@ -192,10 +191,9 @@ namespace Xaminals.Views
                         // if this country's reply starts with the same layout.
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('"')[0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
                         // The fractional part is the two digits after the dot, for example 40 for
                         // 3.40 or 3.4.
-                        var firstsx = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        var fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
                         var x = singleStringCODESTATUS.Split('.')[0];
                         string txt = "";
                         foreach (char ch in x)
@@ -212,7 +210,7 @@ namespace Xaminals.Views
                         var firstx = int.Parse(x);
                         summaF1 = firstx + firstx;
                         string txt1 = "";
-                        foreach (char ch in firstsx)
+                        foreach (char ch in fraction)
                         {
                             if (ch >= '0' && ch <= '9')
                                 txt1 += ch;
@@ -220,9 +218,9 @@ namespace Xaminals.Views
                                 break;
                         }
                         if (int.TryParse(txt1, out int positiveNumber1))
-                            Console.WriteLine($"'{firstsx}' --> '{txt1}' --> {positiveNumber1}");
+                            Console.WriteLine($"'{fraction}' --> '{txt1}' --> {positiveNumber1}");
 
-                        var firstsxx = int.Parse(firstsx);
+                        var firstsxx = int.Parse(fraction);
                         summaF2 = firstsxx + firstsxx;
                         // A fraction of 40 doubles to 80, which is below 100, so there is no carry
                         // and laos shows 6.80.
@@ -296,10 +294,9 @@ namespace Xaminals.Views
                         // hides gaiti.
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('"')[0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
                         // The fractional text is the two digits after the dot, so a value such as
                         // 9.50 yields 50.
-                        var firstsx = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        var fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
                         var x = singleStringCODESTATUS.Split('.')[0];
                         string txt = "";
                         foreach (char ch in x)
@@ -317,7 +314,7 @@ namespace Xaminals.Views
                         var firstx = int.Parse(x);
                         summaF1 = firstx + firstx;
                         string txt1 = "";
-                        foreach (char ch in firstsx)
+                        foreach (char ch in fraction)
                         {
                             if (ch >= '0' && ch <= '9')
                                 txt1 += ch;
@@ -325,9 +322,9 @@ namespace Xaminals.Views
                                 break;
                         }
                         if (int.TryParse(txt1, out int positiveNumber1))
-                            Console.WriteLine($"'{firstsx}' --> '{txt1}' --> {positiveNumber1}");
+                            Console.WriteLine($"'{fraction}' --> '{txt1}' --> {positiveNumber1}");
 
-                        var firstsxx = int.Parse(firstsx);
+                        var firstsxx = int.Parse(fraction);
                         summaF2 = firstsxx + firstsxx;
                         // A fraction of exactly 50 doubles to 100, which meets the carry
                         // condition: 9.50 gives summaF1 19 and hh3 00, shown as 19.00.
@@ -397,9 +394,8 @@ namespace Xaminals.Views
                         // Uses the same 26-character cut as every other loader.
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('"')[0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
                         // The fraction is again the two digits after the dot, filled up with zeros.
-                        var firstsx = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        var fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
                         var x = singleStringCODESTATUS.Split('.')[0];
                         string txt = "";
                         foreach (char ch in x)
@@ -416,7 +412,7 @@ namespace Xaminals.Views
                         var firstx = int.Parse(x);
                         summaF1 = firstx + firstx;
                         string txt1 = "";
-                        foreach (char ch in firstsx)
+                        foreach (char ch in fraction)
                         {
                             if (ch >= '0' && ch <= '9')
                                 txt1 += ch;
@@ -424,10 +420,10 @@ namespace Xaminals.Views
                                 break;
                         }
                         if (int.TryParse(txt1, out int positiveNumber1))
-                            Console.WriteLine($"'{firstsx}' --> '{txt1}' --> {positiveNumber1}");
+                            Console.WriteLine($"'{fraction}' --> '{txt1}' --> {positiveNumber1}");
 
 
-                        var firstsxx = int.Parse(firstsx);
+                        var firstsxx = int.Parse(fraction);
                         // The fraction 60 doubles to 120, so the carry makes summaF1 1 and hh3 20,
                         // and kotdi shows 1.20.
                         summaF2 = firstsxx + firstsxx;
@@ -500,9 +496,8 @@ namespace Xaminals.Views
                         singleStringCODESTATUS = String.Join("", RES);
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('"')[0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
                         // The fraction is the two digits after the dot, so 1.99 gives 99.
-                        var firstsx = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        var fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
                         var x = singleStringCODESTATUS.Split('.')[0];
                         string txt = "";
                         foreach (char ch in x)
@@ -519,7 +514,7 @@ namespace Xaminals.Views
                         var firstx = int.Parse(x);
                         summaF1 = firstx + firstx;
                         string txt1 = "";
-                        foreach (char ch in firstsx)
+                        foreach (char ch in fraction)
                         {
                             if (ch >= '0' && ch <= '9')
                                 txt1 += ch;
@@ -527,10 +522,10 @@ namespace Xaminals.Views
                                 break;
                         }
                         if (int.TryParse(txt1, out int positiveNumber1))
-                            Console.WriteLine($"'{firstsx}' --> '{txt1}' --> {positiveNumber1}");
+                            Console.WriteLine($"'{fraction}' --> '{txt1}' --> {positiveNumber1}");
 
 
-                        var firstsxx = int.Parse(firstsx);
+                        var firstsxx = int.Parse(fraction);
                         summaF2 = firstsxx + firstsxx;
                         // 99 doubles to 198, so the carry gives 3 and the leading 1 is dropped,
                         // leaving 98: gambia shows 3.98.
@@ -603,9 +598,8 @@ namespace Xaminals.Views
                         // serbia.
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('"')[0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
                         // The fraction is the two digits after the dot. With no dot it is "00".
-                        var firstsx = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        var fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
                         var x = singleStringCODESTATUS.Split('.')[0];
                         string txt = "";
                         foreach (char ch in x)
@@ -622,7 +616,7 @@ namespace Xaminals.Views
                         var firstx = int.Parse(x);
                         summaF1 = firstx + firstx;
                         string txt1 = "";
-                        foreach (char ch in firstsx)
+                        foreach (char ch in fraction)
                         {
                             if (ch >= '0' && ch <= '9')
                                 txt1 += ch;
@@ -630,9 +624,9 @@ namespace Xaminals.Views
                                 break;
                         }
                         if (int.TryParse(txt1, out int positiveNumber1))
-                            Console.WriteLine($"'{firstsx}' --> '{txt1}' --> {positiveNumber1}");
+                            Console.WriteLine($"'{fraction}' --> '{txt1}' --> {positiveNumber1}");
 
-                        var firstsxx = int.Parse(firstsx);
+                        var firstsxx = int.Parse(fraction);
                         summaF2 = firstsxx + firstsxx;
                         // The carry rule is the same: any doubled fraction from 100 to 198 adds
                         // one to the integer part and loses its leading digit.

@@ -70,10 +70,9 @@ namespace Xaminals.Views
                         // remains starts with 3.60 followed by a quote, the price string is
                         // "3.60".
                         singleStringCODESTATUS = RES.Split('"')[0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        // AFTERCOMMA is the first two digits after the '.', filled up with zeros,
+                        // fraction is the first two digits after the '.', filled up with zeros,
                         // so it counts hundredths; with no '.' present it is "00".
-                        var AFTERCOMMA = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        var fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
                         // BEFORECOMMA is the text before the first '.', so "3.60" gives "3". With
                         // no dot it is the whole price string.
                         var BEFORECOMMA = singleStringCODESTATUS.Split('.')[0];
@@ -99,7 +98,7 @@ namespace Xaminals.Views
                         string second = "";
                         // The same digit-prefix scan runs over the fractional text; second is only
                         // written to the console.
-                        foreach (char u in AFTERCOMMA)
+                        foreach (char u in fraction)
                         {
                             if (u < '0' || u > '9')
                                 break;
@@ -107,10 +106,10 @@ namespace Xaminals.Views
                             second += u;
                         }
                         if (int.TryParse(second, out int p))
-                            Console.WriteLine($"'{AFTERCOMMA}' --> '{second}' --> {p}");
+                            Console.WriteLine($"'{fraction}' --> '{second}' --> {p}");
                         // The fractional text is parsed as a plain integer and doubled: "60" gives
                         // 60, so summaF2 = 120.
-                        var AFTERCOMMA2 = int.Parse(AFTERCOMMA);
+                        var AFTERCOMMA2 = int.Parse(fraction);
                         summaF2 = AFTERCOMMA2 + AFTERCOMMA2;
 
                         // A doubled fraction of 100 or more carries one into the whole part. In
@@ -190,8 +189,7 @@ namespace Xaminals.Views
                         // its price at the same offset once colons and newlines are gone.
                         RES = singleStringCODESTATUS.Remove(0, 27);
                         singleStringCODESTATUS = RES.Split('"')[0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        var AFTERCOMMA = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        var fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
                         var BEFORECOMMA = singleStringCODESTATUS.Split('.')[0];
                         string first = "";
                         foreach (char c in BEFORECOMMA)
@@ -207,7 +205,7 @@ namespace Xaminals.Views
                         var BEFORECOMMA2 = int.Parse(BEFORECOMMA);
                         summaF1 = BEFORECOMMA2 + BEFORECOMMA2;
                         string second = "";
-                        foreach (char u in AFTERCOMMA)
+                        foreach (char u in fraction)
                         {
                             if (u < '0' || u > '9')
                                 break;
@@ -215,8 +213,8 @@ namespace Xaminals.Views
                             second += u;
                         }
                         if (int.TryParse(second, out int p))
-                            Console.WriteLine($"'{AFTERCOMMA}' --> '{second}' --> {p}");
-                        var AFTERCOMMA2 = int.Parse(AFTERCOMMA);
+                            Console.WriteLine($"'{fraction}' --> '{second}' --> {p}");
+                        var AFTERCOMMA2 = int.Parse(fraction);
                         summaF2 = AFTERCOMMA2 + AFTERCOMMA2;
 
                         // Carry example: fraction "75" doubles to 150, the whole part gains one,
@@ -286,8 +284,7 @@ namespace Xaminals.Views
                         singleStringCODESTATUS = string.Join("", new string[] { RES });
                         RES = singleStringCODESTATUS.Remove(0, 27);
                         singleStringCODESTATUS = RES.Split('"')[0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        var AFTERCOMMA = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        var fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
                         var BEFORECOMMA = singleStringCODESTATUS.Split('.')[0];
                         string first = "";
                         foreach (char c in BEFORECOMMA)
@@ -304,7 +301,7 @@ namespace Xaminals.Views
                         var BEFORECOMMA2 = int.Parse(BEFORECOMMA);
                         summaF1 = BEFORECOMMA2 + BEFORECOMMA2;
                         string second = "";
-                        foreach (char u in AFTERCOMMA)
+                        foreach (char u in fraction)
                         {
                             if (u < '0' || u > '9')
                                 break;
@@ -312,8 +309,8 @@ namespace Xaminals.Views
                             second += u;
                         }
                         if (int.TryParse(second, out int p))
-                            Console.WriteLine($"'{AFTERCOMMA}' --> '{second}' --> {p}");
-                        var AFTERCOMMA2 = int.Parse(AFTERCOMMA);
+                            Console.WriteLine($"'{fraction}' --> '{second}' --> {p}");
+                        var AFTERCOMMA2 = int.Parse(fraction);
                         summaF2 = AFTERCOMMA2 + AFTERCOMMA2;
 
                         // Fraction "40" doubles to 80, which is under 100, so there is no carry
@@ -384,8 +381,7 @@ namespace Xaminals.Views
                         // hidden.
                         RES = singleStringCODESTATUS.Remove(0, 27);
                         singleStringCODESTATUS = RES.Split('"')[0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        var AFTERCOMMA = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        var fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
                         var BEFORECOMMA = singleStringCODESTATUS.Split('.')[0];
                         string first = "";
                         foreach (char c in BEFORECOMMA)
@@ -400,7 +396,7 @@ namespace Xaminals.Views
                         var BEFORECOMMA2 = int.Parse(BEFORECOMMA);
                         summaF1 = BEFORECOMMA2 + BEFORECOMMA2;
                         string second = "";
-                        foreach (char u in AFTERCOMMA)
+                        foreach (char u in fraction)
                         {
                             if (u < '0' || u > '9')
                                 break;
@@ -408,8 +404,8 @@ namespace Xaminals.Views
                             second += u;
                         }
                         if (int.TryParse(second, out int p))
-                            Console.WriteLine($"'{AFTERCOMMA}' --> '{second}' --> {p}");
-                        var AFTERCOMMA2 = int.Parse(AFTERCOMMA);
+                            Console.WriteLine($"'{fraction}' --> '{second}' --> {p}");
+                        var AFTERCOMMA2 = int.Parse(fraction);
                         summaF2 = AFTERCOMMA2 + AFTERCOMMA2;
 
                         // Fraction "50" doubles to exactly 100, which takes the carry branch. The
@@ -480,8 +476,7 @@ namespace Xaminals.Views
                         // If no double quote follows, Split returns the whole remaining text, and
                         // that becomes the price string.
                         singleStringCODESTATUS = RES.Split('"')[0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        var AFTERCOMMA = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        var fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
                         var BEFORECOMMA = singleStringCODESTATUS.Split('.')[0];
                         string first = "";
                         foreach (char c in BEFORECOMMA)
@@ -496,7 +491,7 @@ namespace Xaminals.Views
                         var BEFORECOMMA2 = int.Parse(BEFORECOMMA);
                         summaF1 = BEFORECOMMA2 + BEFORECOMMA2;
                         string second = "";
-                        foreach (char u in AFTERCOMMA)
+                        foreach (char u in fraction)
                         {
                             if (u < '0' || u > '9')
                                 break;
@@ -504,8 +499,8 @@ namespace Xaminals.Views
                             second += u;
                         }
                         if (int.TryParse(second, out int p))
-                            Console.WriteLine($"'{AFTERCOMMA}' --> '{second}' --> {p}");
-                        var AFTERCOMMA2 = int.Parse(AFTERCOMMA);
+                            Console.WriteLine($"'{fraction}' --> '{second}' --> {p}");
+                        var AFTERCOMMA2 = int.Parse(fraction);
                         summaF2 = AFTERCOMMA2 + AFTERCOMMA2;
 
                         // Boundary: doubled fractions of 99 and below are kept, padded to two
@@ -575,8 +570,7 @@ namespace Xaminals.Views
                         singleStringCODESTATUS = string.Join("", new string[] { RES });
                         RES = singleStringCODESTATUS.Remove(0, 27);
                         singleStringCODESTATUS = RES.Split('"')[0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        var AFTERCOMMA = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        var fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
                         var BEFORECOMMA = singleStringCODESTATUS.Split('.')[0];
                         string first = "";
                         foreach (char c in BEFORECOMMA)
@@ -591,7 +585,7 @@ namespace Xaminals.Views
                         var BEFORECOMMA2 = int.Parse(BEFORECOMMA);
                         summaF1 = BEFORECOMMA2 + BEFORECOMMA2;
                         string second = "";
-                        foreach (char u in AFTERCOMMA)
+                        foreach (char u in fraction)
                         {
                             if (u < '0' || u > '9')
                                 break;
@@ -599,9 +593,9 @@ namespace Xaminals.Views
                             second += u;
                         }
                         if (int.TryParse(second, out int p))
-                            Console.WriteLine($"'{AFTERCOMMA}' --> '{second}' --> {p}");
+                            Console.WriteLine($"'{fraction}' --> '{second}' --> {p}");
                         // Fraction text is parsed whole, so "05" parses to 5 and doubles to 10.
-                        var AFTERCOMMA2 = int.Parse(AFTERCOMMA);
+                        var AFTERCOMMA2 = int.Parse(fraction);
                         summaF2 = AFTERCOMMA2 + AFTERCOMMA2;
 
                         // The largest two-digit fraction, "99", doubles to 198, so one carry

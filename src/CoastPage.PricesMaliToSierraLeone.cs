@@ -58,11 +58,10 @@ namespace Xaminals.Views
                         // The price runs up to the next double quote, so singleStringCODESTATUS
                         // now holds text such as 12.75.
                         singleStringCODESTATUS = RES.Split('\"')[0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
                         // The fraction part is the first two digits after the dot, filled up with
                         // zeros, so it counts hundredths. When the price has no dot, it is "00" and
                         // wholePart is the whole string.
-                        string reversed = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
                         // wholePart is everything before the first dot, for example 12 from 12.75.
                         string wholePart = singleStringCODESTATUS.Split('.')[0];
                         var digits = "";
@@ -84,16 +83,16 @@ namespace Xaminals.Views
                         summaF1 = wholeValue + wholeValue;
 
                         var digits2 = "";
-                        foreach (char c in reversed)
+                        foreach (char c in fraction)
                         {
                             if (c >= '0' && c <= '9') digits2 += c;
                             else break;
                         }
 
                         if (int.TryParse(digits2, out int result2))
-                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", reversed, digits2, result2));
+                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", fraction, digits2, result2));
 
-                        int fractionValue = int.Parse(reversed);
+                        int fractionValue = int.Parse(fraction);
                         // Continuing the 12.75 example, fraction 75 doubles to summaF2 = 150.
                         summaF2 = fractionValue + fractionValue;
 
@@ -175,8 +174,7 @@ namespace Xaminals.Views
                         // reply.
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('\"')[0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string reversed = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
                         string wholePart = singleStringCODESTATUS.Split('.')[0];
                         var digits = "";
                         foreach (char c in wholePart)
@@ -193,16 +191,16 @@ namespace Xaminals.Views
                         summaF1 = wholeValue + wholeValue;
 
                         var digits2 = "";
-                        foreach (char c in reversed)
+                        foreach (char c in fraction)
                         {
                             if (c >= '0' && c <= '9') digits2 += c;
                             else break;
                         }
 
                         if (int.TryParse(digits2, out int result2))
-                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", reversed, digits2, result2));
+                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", fraction, digits2, result2));
 
-                        int fractionValue = int.Parse(reversed);
+                        int fractionValue = int.Parse(fraction);
                         summaF2 = fractionValue + fractionValue;
 
                         // A price of 0.60 doubles its fraction to 120, which carries: summaF1 goes
@@ -273,8 +271,7 @@ namespace Xaminals.Views
                         // and brazil replies.
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('\"')[0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string reversed = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
                         string wholePart = singleStringCODESTATUS.Split('.')[0];
                         var digits = "";
                         foreach (char c in wholePart)
@@ -291,18 +288,18 @@ namespace Xaminals.Views
                         summaF1 = wholeValue + wholeValue;
 
                         var digits2 = "";
-                        foreach (char c in reversed)
+                        foreach (char c in fraction)
                         {
                             if (c >= '0' && c <= '9') digits2 += c;
                             else break;
                         }
 
                         if (int.TryParse(digits2, out int result2))
-                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", reversed, digits2, result2));
+                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", fraction, digits2, result2));
 
-                        // If the reply's price has no dot, reversed is "00", so a price of 5 shows
+                        // If the reply's price has no dot, fraction is "00", so a price of 5 shows
                         // as 10.00.
-                        int fractionValue = int.Parse(reversed);
+                        int fractionValue = int.Parse(fraction);
                         summaF2 = fractionValue + fractionValue;
 
                         if (summaF2 >= 100)
@@ -371,8 +368,7 @@ namespace Xaminals.Views
                         // counted characters exclude them.
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('\"')[0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string reversed = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
                         string wholePart = singleStringCODESTATUS.Split('.')[0];
                         var digits = "";
                         foreach (char c in wholePart)
@@ -389,18 +385,18 @@ namespace Xaminals.Views
                         summaF1 = wholeValue + wholeValue;
 
                         var digits2 = "";
-                        foreach (char c in reversed)
+                        foreach (char c in fraction)
                         {
                             if (c >= '0' && c <= '9') digits2 += c;
                             else break;
                         }
 
                         if (int.TryParse(digits2, out int result2))
-                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", reversed, digits2, result2));
+                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", fraction, digits2, result2));
 
                         // summaF2 is the doubled fraction, for example 90 for a fraction of 45.
                         // That stays under 100, so it is shown as is.
-                        int fractionValue = int.Parse(reversed);
+                        int fractionValue = int.Parse(fraction);
                         summaF2 = fractionValue + fractionValue;
 
                         if (summaF2 >= 100)
@@ -468,8 +464,7 @@ namespace Xaminals.Views
                         // The france reply is cut at the same 26-character offset.
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('\"')[0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string reversed = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
                         string wholePart = singleStringCODESTATUS.Split('.')[0];
                         var digits = "";
                         foreach (char c in wholePart)
@@ -486,18 +481,18 @@ namespace Xaminals.Views
                         summaF1 = wholeValue + wholeValue;
 
                         var digits2 = "";
-                        foreach (char c in reversed)
+                        foreach (char c in fraction)
                         {
                             if (c >= '0' && c <= '9') digits2 += c;
                             else break;
                         }
 
                         if (int.TryParse(digits2, out int result2))
-                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", reversed, digits2, result2));
+                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", fraction, digits2, result2));
 
                         // A fraction of 99 doubles to 198, which carries one into the whole part
                         // and shows "98" after the dot.
-                        int fractionValue = int.Parse(reversed);
+                        int fractionValue = int.Parse(fraction);
                         summaF2 = fractionValue + fractionValue;
 
                         if (summaF2 >= 100)
@@ -566,8 +561,7 @@ namespace Xaminals.Views
                         // this reply's leading text is exactly that long.
                         RES = singleStringCODESTATUS.Remove(0, 27);
                         singleStringCODESTATUS = RES.Split('\"')[0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string reversed = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
                         string wholePart = singleStringCODESTATUS.Split('.')[0];
                         var digits = "";
                         foreach (char c in wholePart)
@@ -584,16 +578,16 @@ namespace Xaminals.Views
                         summaF1 = wholeValue + wholeValue;
 
                         var digits2 = "";
-                        foreach (char c in reversed)
+                        foreach (char c in fraction)
                         {
                             if (c >= '0' && c <= '9') digits2 += c;
                             else break;
                         }
 
                         if (int.TryParse(digits2, out int result2))
-                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", reversed, digits2, result2));
+                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", fraction, digits2, result2));
 
-                        int fractionValue = int.Parse(reversed);
+                        int fractionValue = int.Parse(fraction);
                         summaF2 = fractionValue + fractionValue;
 
                         // The carry rule is the same as in the other loaders: 2.60 gives summaF2 =

@@ -71,11 +71,10 @@ namespace Xaminals.Views
                         // Keeps the text up to the first double quote. If there is no quote, the
                         // whole remainder is kept.
                         singleStringCODESTATUS = RES.Split('"')[0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
                         // The first two digits after the '.', filled up with zeros, so they count
                         // as hundredths: "12.75" gives "75", "12.5" gives "50", and text with no
                         // '.' gives "00".
-                        string StringTest3ok = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         // Text before the first '.', the integer part: "12.75" gives "12".
                         string RES12 = (singleStringCODESTATUS.Split('.')[0]);
@@ -113,7 +112,7 @@ namespace Xaminals.Views
                         // The same leading-digit scan for the fraction text, again used only for
                         // logging.
                         string test2 = "";
-                        foreach (char c in StringTest3ok)
+                        foreach (char c in fraction)
                         {
                             if (c < '0' || c > '9')
                             {
@@ -124,13 +123,13 @@ namespace Xaminals.Views
                         int num3;
                         if (Int32.TryParse(test2, out num3))
                         {
-                            System.Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", StringTest3ok, test2, num3));
+                            System.Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", fraction, test2, num3));
                         }
 
                         // The fraction is parsed as a whole number, so its leading zeros vanish:
                         // "02" becomes 2, then 4 after doubling, which PadLeft below writes back as
                         // "04".
-                        int StringTest2 = Int32.Parse(StringTest3ok);
+                        int StringTest2 = Int32.Parse(fraction);
                         {
                             // Doubles the fraction digits: "75" gives 150.
                             summaF2 = StringTest2 + StringTest2;
@@ -215,9 +214,8 @@ namespace Xaminals.Views
                         // A reply shorter than 26 characters throws here and is caught below.
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('"')[0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
                         // Fraction text: the first two digits after the '.', filled up with zeros.
-                        string StringTest3ok = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         string RES12 = (singleStringCODESTATUS.Split('.')[0]);
 
@@ -244,7 +242,7 @@ namespace Xaminals.Views
                         };
 
                         string test2 = "";
-                        foreach (char c in StringTest3ok)
+                        foreach (char c in fraction)
                         {
                             if (c < '0' || c > '9')
                             {
@@ -255,10 +253,10 @@ namespace Xaminals.Views
                         int num3;
                         if (Int32.TryParse(test2, out num3))
                         {
-                            System.Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", StringTest3ok, test2, num3));
+                            System.Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", fraction, test2, num3));
                         }
 
-                        int StringTest2 = Int32.Parse(StringTest3ok);
+                        int StringTest2 = Int32.Parse(fraction);
                         {
                             summaF2 = StringTest2 + StringTest2;
                         };
@@ -337,11 +335,10 @@ namespace Xaminals.Views
                         // characters, so a short reply hides this label too.
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('"')[0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
                         // The fraction and integer texts below are taken from
-                        // singleStringCODESTATUS2 and singleStringCODESTATUS, which here hold the
-                        // price, the text before the first double quote.
-                        string StringTest3ok = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        // singleStringCODESTATUS, which here holds the price, the text before the
+                        // first double quote.
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         string RES12 = (singleStringCODESTATUS.Split('.')[0]);
 
@@ -368,7 +365,7 @@ namespace Xaminals.Views
                         };
 
                         string test2 = "";
-                        foreach (char c in StringTest3ok)
+                        foreach (char c in fraction)
                         {
                             if (c < '0' || c > '9')
                             {
@@ -379,10 +376,10 @@ namespace Xaminals.Views
                         int num3;
                         if (Int32.TryParse(test2, out num3))
                         {
-                            System.Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", StringTest3ok, test2, num3));
+                            System.Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", fraction, test2, num3));
                         }
 
-                        int StringTest2 = Int32.Parse(StringTest3ok);
+                        int StringTest2 = Int32.Parse(fraction);
                         {
                             // Doubled fraction; a value of 100 or more triggers the carry below.
                             summaF2 = StringTest2 + StringTest2;
@@ -460,8 +457,7 @@ namespace Xaminals.Views
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         // Everything after the first double quote is dropped.
                         singleStringCODESTATUS = RES.Split('"')[0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string StringTest3ok = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         string RES12 = (singleStringCODESTATUS.Split('.')[0]);
 
@@ -487,7 +483,7 @@ namespace Xaminals.Views
                         };
 
                         string test2 = "";
-                        foreach (char c in StringTest3ok)
+                        foreach (char c in fraction)
                         {
                             if (c < '0' || c > '9')
                             {
@@ -498,10 +494,10 @@ namespace Xaminals.Views
                         int num3;
                         if (Int32.TryParse(test2, out num3))
                         {
-                            System.Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", StringTest3ok, test2, num3));
+                            System.Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", fraction, test2, num3));
                         }
 
-                        int StringTest2 = Int32.Parse(StringTest3ok);
+                        int StringTest2 = Int32.Parse(fraction);
                         {
                             summaF2 = StringTest2 + StringTest2;
                         };
@@ -576,8 +572,7 @@ namespace Xaminals.Views
                         // here.
                         RES = singleStringCODESTATUS.Remove(0, 27);
                         singleStringCODESTATUS = RES.Split('"')[0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string StringTest3ok = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         string RES12 = (singleStringCODESTATUS.Split('.')[0]);
 
@@ -605,7 +600,7 @@ namespace Xaminals.Views
 
 
                         string test2 = "";
-                        foreach (char c in StringTest3ok)
+                        foreach (char c in fraction)
                         {
                             if (c < '0' || c > '9')
                             {
@@ -616,12 +611,12 @@ namespace Xaminals.Views
                         int num3;
                         if (Int32.TryParse(test2, out num3))
                         {
-                            System.Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", StringTest3ok, test2, num3));
+                            System.Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", fraction, test2, num3));
                         }
 
                         // Leading zeros of the fraction are lost here: "02" parses as 2, and
                         // PadLeft below writes the doubled 4 back as "04".
-                        int StringTest2 = Int32.Parse(StringTest3ok);
+                        int StringTest2 = Int32.Parse(fraction);
                         {
                             summaF2 = StringTest2 + StringTest2;
                         };
@@ -700,8 +695,7 @@ namespace Xaminals.Views
                         // caught.
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('"')[0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string StringTest3ok = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         string RES12 = (singleStringCODESTATUS.Split('.')[0]);
 
@@ -728,7 +722,7 @@ namespace Xaminals.Views
                         };
 
                         string test2 = "";
-                        foreach (char c in StringTest3ok)
+                        foreach (char c in fraction)
                         {
                             if (c < '0' || c > '9')
                             {
@@ -739,10 +733,10 @@ namespace Xaminals.Views
                         int num3;
                         if (Int32.TryParse(test2, out num3))
                         {
-                            System.Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", StringTest3ok, test2, num3));
+                            System.Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", fraction, test2, num3));
                         }
 
-                        int StringTest2 = Int32.Parse(StringTest3ok);
+                        int StringTest2 = Int32.Parse(fraction);
                         {
                             // Doubled fraction: "45" gives 90, below 100, so there is no carry.
                             summaF2 = StringTest2 + StringTest2;

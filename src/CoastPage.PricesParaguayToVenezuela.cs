@@ -72,11 +72,10 @@ namespace Xaminals.Views
                         // whole remainder is kept.
                         singleStringCODESTATUS = RES.Split('"')[0];
 
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        // z is the first two digits after the dot, filled up with zeros, so it
-                        // counts hundredths: "12.75" gives "75", "12.5" gives "50", and without a
-                        // dot z is "00".
-                        string z = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        // fraction is the first two digits after the dot, filled up with zeros, so
+                        // it counts hundredths: "12.75" gives "75", "12.5" gives "50", and without
+                        // a dot fraction is "00".
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         // s is the text before the first dot: "12.75" gives "12".
                         string s = singleStringCODESTATUS.Split('.')[0];
@@ -106,8 +105,9 @@ namespace Xaminals.Views
 
                         string number2 = "";
 
-                        // Leading digits of z are gathered only for the log line, just as for s.
-                        foreach (char c in z)
+                        // Leading digits of fraction are gathered only for the log line, just as
+                        // for s.
+                        foreach (char c in fraction)
                         {
                             if (c >= '0' && c <= '9')
                                 number2 += c;
@@ -117,14 +117,14 @@ namespace Xaminals.Views
 
                         if (int.TryParse(number2, out int f2))
                         {
-                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", z, number2, f2));
+                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", fraction, number2, f2));
                         }
 
-                        // z is parsed in full, so any non-digit character after the dot also ends
-                        // in the inner catch.
-                        int sss = Int32.Parse(z);
-                        // The fractional digits are doubled as a plain integer. For z = "75",
-                        // summaF2 is 150.
+                        // fraction is parsed in full, so any non-digit character after the dot also
+                        // ends in the inner catch.
+                        int sss = Int32.Parse(fraction);
+                        // The fractional digits are doubled as a plain integer. For fraction =
+                        // "75", summaF2 is 150.
                         summaF2 = sss + sss;
 
                         // A doubled fraction of 100 or more carries 1 into the whole part. For
@@ -207,8 +207,7 @@ namespace Xaminals.Views
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('"')[0];
 
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string z = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         string s = singleStringCODESTATUS.Split('.')[0];
 
@@ -233,7 +232,7 @@ namespace Xaminals.Views
 
                         string number2 = "";
 
-                        foreach (char c in z)
+                        foreach (char c in fraction)
                         {
                             if (c >= '0' && c <= '9')
                                 number2 += c;
@@ -243,10 +242,10 @@ namespace Xaminals.Views
 
                         if (int.TryParse(number2, out int f2))
                         {
-                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", z, number2, f2));
+                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", fraction, number2, f2));
                         }
 
-                        int sss = Int32.Parse(z);
+                        int sss = Int32.Parse(fraction);
                         summaF2 = sss + sss;
 
                         // Same carry rule: a doubled fraction of "60" gives 120, which adds 1 to
@@ -322,8 +321,7 @@ namespace Xaminals.Views
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('"')[0];
 
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string z = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         string s = singleStringCODESTATUS.Split('.')[0];
 
@@ -348,7 +346,7 @@ namespace Xaminals.Views
 
                         string number2 = "";
 
-                        foreach (char c in z)
+                        foreach (char c in fraction)
                         {
                             if (c >= '0' && c <= '9')
                                 number2 += c;
@@ -358,10 +356,10 @@ namespace Xaminals.Views
 
                         if (int.TryParse(number2, out int f2))
                         {
-                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", z, number2, f2));
+                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", fraction, number2, f2));
                         }
 
-                        int sss = Int32.Parse(z);
+                        int sss = Int32.Parse(fraction);
                         summaF2 = sss + sss;
 
                         // A doubled fraction of 100 or more carries into the whole part, otherwise
@@ -435,8 +433,7 @@ namespace Xaminals.Views
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('"')[0];
 
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string z = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         string s = singleStringCODESTATUS.Split('.')[0];
 
@@ -462,7 +459,7 @@ namespace Xaminals.Views
 
                         string number2 = "";
 
-                        foreach (char c in z)
+                        foreach (char c in fraction)
                         {
                             if (c >= '0' && c <= '9')
                                 number2 += c;
@@ -472,10 +469,10 @@ namespace Xaminals.Views
 
                         if (int.TryParse(number2, out int f2))
                         {
-                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", z, number2, f2));
+                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", fraction, number2, f2));
                         }
 
-                        int sss = Int32.Parse(z);
+                        int sss = Int32.Parse(fraction);
                         summaF2 = sss + sss;
 
                         // Carry rule: for "5.55", summaF2 is 110, so the result is "11.10".
@@ -548,8 +545,7 @@ namespace Xaminals.Views
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('"')[0];
 
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string z = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         string s = singleStringCODESTATUS.Split('.')[0];
 
@@ -575,7 +571,7 @@ namespace Xaminals.Views
 
                         string number2 = "";
 
-                        foreach (char c in z)
+                        foreach (char c in fraction)
                         {
                             if (c >= '0' && c <= '9')
                                 number2 += c;
@@ -585,10 +581,10 @@ namespace Xaminals.Views
 
                         if (int.TryParse(number2, out int f2))
                         {
-                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", z, number2, f2));
+                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", fraction, number2, f2));
                         }
 
-                        int sss = Int32.Parse(z);
+                        int sss = Int32.Parse(fraction);
                         summaF2 = sss + sss;
 
                         // Same carry branch as in the other methods.
@@ -661,8 +657,7 @@ namespace Xaminals.Views
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('"')[0];
 
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string z = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         string s = singleStringCODESTATUS.Split('.')[0];
 
@@ -688,7 +683,7 @@ namespace Xaminals.Views
 
                         string number2 = "";
 
-                        foreach (char c in z)
+                        foreach (char c in fraction)
                         {
                             if (c >= '0' && c <= '9')
                                 number2 += c;
@@ -698,10 +693,10 @@ namespace Xaminals.Views
 
                         if (int.TryParse(number2, out int f2))
                         {
-                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", z, number2, f2));
+                            Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", fraction, number2, f2));
                         }
 
-                        int sss = Int32.Parse(z);
+                        int sss = Int32.Parse(fraction);
                         summaF2 = sss + sss;
 
                         // The carry rule is the same as in the other five methods.

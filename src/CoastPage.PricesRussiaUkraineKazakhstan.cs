@@ -329,10 +329,9 @@ namespace Xaminals.Views
                         // Keeps the text up to the next double quote and treats it as the price,
                         // for example "12.50" in the walk-through below.
                         singleStringCODESTATUS = RES.Split('"')[0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
                         // The first two digits after the dot, filled up with zeros, are the
                         // hundredths: "50" from "12.50", "50" from "12.5" and "00" from "12".
-                        var firstZthree = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        var fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
                         // The text before the first dot, "12" for "12.50".
                         var firstZfour = singleStringCODESTATUS.Split('.')[0];
                         string temp;
@@ -357,7 +356,7 @@ namespace Xaminals.Views
                         var s1 = int.Parse(firstZfour);
                         summaF1 = s1 + s1;
                         temp2 = "";//после запятой
-                        foreach (var c in firstZthree)
+                        foreach (var c in fraction)
                         {
                             if (c < '0' || c > '9')
                                 break;
@@ -366,11 +365,11 @@ namespace Xaminals.Views
                         int sss;
                         if (int.TryParse(temp2, out sss))
                         {
-                            Console.WriteLine(String.Format("'{0}' --> '{1}' --> {2}", firstZthree, temp2, sss));
+                            Console.WriteLine(String.Format("'{0}' --> '{1}' --> {2}", fraction, temp2, sss));
                         }
                         // The fraction goes through the same steps: "50" gives s2 = 50 and summaF2
                         // = 100.
-                        var s2 = int.Parse(firstZthree);
+                        var s2 = int.Parse(fraction);
                         summaF2 = s2 + s2;
                         // A doubled fraction of 100 or more carries one into the whole part. For
                         // 12.50, summaF1 becomes 25 and hh2 "100" loses its first character,
@@ -449,10 +448,9 @@ namespace Xaminals.Views
                         // a shorter reply ends in the inner catch.
                         RES = singleStringCODESTATUS.Remove(0, 25);
                         singleStringCODESTATUS = RES.Split('"')[0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
                         // The hundredths after the dot, filled up to two digits, give the
                         // fractional part, and the text before the first dot gives the whole part.
-                        var firstZthree = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        var fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
                         var firstZfour = singleStringCODESTATUS.Split('.')[0];
                         string temp;
                         string temp2;
@@ -472,7 +470,7 @@ namespace Xaminals.Views
                         var s1 = int.Parse(firstZfour);
                         summaF1 = s1 + s1;
                         temp2 = "";//после запятой
-                        foreach (var c in firstZthree)
+                        foreach (var c in fraction)
                         {
                             if (c < '0' || c > '9')
                                 break;
@@ -481,10 +479,10 @@ namespace Xaminals.Views
                         int sss;
                         if (int.TryParse(temp2, out sss))
                         {
-                            Console.WriteLine(String.Format("'{0}' --> '{1}' --> {2}", firstZthree, temp2, sss));
+                            Console.WriteLine(String.Format("'{0}' --> '{1}' --> {2}", fraction, temp2, sss));
                         }
                         // For "7.99", s2 is 99 and summaF2 is 198.
-                        var s2 = int.Parse(firstZthree);
+                        var s2 = int.Parse(fraction);
                         summaF2 = s2 + s2;
                         // 198 carries one, making summaF1 15. Removing the first character of
                         // "198" leaves "98", so ukr shows 15.98.
@@ -554,10 +552,9 @@ namespace Xaminals.Views
                         // hides kaz.
                         RES = singleStringCODESTATUS.Remove(0, 25);
                         singleStringCODESTATUS = RES.Split('"')[0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
                         // The first two digits after the dot, filled up with zeros: "60" from
                         // "0.60" and from "0.6".
-                        var firstZthree = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        var fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
                         var firstZfour = singleStringCODESTATUS.Split('.')[0];
                         string temp;
                         string temp2;
@@ -578,7 +575,7 @@ namespace Xaminals.Views
                         var s1 = int.Parse(firstZfour);
                         summaF1 = s1 + s1;
                         temp2 = "";//после запятой
-                        foreach (var c in firstZthree)
+                        foreach (var c in fraction)
                         {
                             if (c < '0' || c > '9')
                                 break;
@@ -587,10 +584,10 @@ namespace Xaminals.Views
                         int sss;
                         if (int.TryParse(temp2, out sss))
                         {
-                            Console.WriteLine(String.Format("'{0}' --> '{1}' --> {2}", firstZthree, temp2, sss));
+                            Console.WriteLine(String.Format("'{0}' --> '{1}' --> {2}", fraction, temp2, sss));
                         }
                         // For "0.60", s2 is 60 and summaF2 is 120.
-                        var s2 = int.Parse(firstZthree);
+                        var s2 = int.Parse(fraction);
                         summaF2 = s2 + s2;
                         // 120 carries one into summaF1, making it 1, and "120" becomes "20", so
                         // kaz shows 1.20.

@@ -76,11 +76,10 @@ namespace Xaminals.Views
                         // Keeps everything before the first double quote as the price text; with
                         // no quote the whole remainder is kept.
                         singleStringCODESTATUS = RES.Split('"')[0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        // strReverse is the first two digits after the dot, filled up with zeros;
+                        // fraction is the first two digits after the dot, filled up with zeros;
                         // it is doubled and carried below as the hundredths of the price, while asd
                         // holds the text before the first dot.
-                        string strReverse = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         string asd = singleStringCODESTATUS.Split('.')[0];
                         // Collects the leading digits of the whole part for the log line only;
@@ -103,7 +102,7 @@ namespace Xaminals.Views
                         // Same log-only digit scan for the hundredths text; bcd and numB feed
                         // nothing else.
                         string bcd = "";
-                        foreach (char c in strReverse)
+                        foreach (char c in fraction)
                         {
                             if (c < '0' || c > '9') break;
                             bcd += c;
@@ -111,12 +110,12 @@ namespace Xaminals.Views
                         int numB;
                         if (int.TryParse(bcd, out numB))
                         {
-                            Console.WriteLine($"'{strReverse}' --> '{bcd}' --> {numB}");
+                            Console.WriteLine($"'{fraction}' --> '{bcd}' --> {numB}");
                         }
-                        // Doubles the hundredths; strReverse '75' gives 150.
-                        summaF2 = int.Parse(strReverse) + int.Parse(strReverse);
+                        // Doubles the hundredths; fraction '75' gives 150.
+                        summaF2 = int.Parse(fraction) + int.Parse(fraction);
                         // A doubled hundredths value of 100 or more carries one into the whole
-                        // part and drops its own leading digit: asd '12' and strReverse '75' give
+                        // part and drops its own leading digit: asd '12' and fraction '75' give
                         // summaF1 24 and summaF2 150, then 25 and hh3 '50'.
                         if (summaF2 >= 100)
                         {
@@ -125,8 +124,8 @@ namespace Xaminals.Views
                             hh2 = Convert.ToString(summaF2);
                             hh3 = hh2.Remove(0, 1);
                         }
-                        // Below 100 no carry is needed: asd '3' and strReverse '20' give 6 and 40,
-                        // and strReverse '02' gives '04' once padded. The two conditions are
+                        // Below 100 no carry is needed: asd '3' and fraction '20' give 6 and 40,
+                        // and fraction '02' gives '04' once padded. The two conditions are
                         // exclusive, so exactly one of them sets hh1 to hh3.
                         if (summaF2 < 100)
                         {
@@ -195,9 +194,8 @@ namespace Xaminals.Views
                         // throws into the inner catch.
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('"')[0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        // strReverse is the piece parsed as hundredths, asd below the whole part.
-                        string strReverse = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        // fraction is the piece parsed as hundredths, asd below the whole part.
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         string asd = singleStringCODESTATUS.Split('.')[0];
                         string nuds = "";
@@ -214,7 +212,7 @@ namespace Xaminals.Views
                         // Whole part doubled: asd '7' gives 14.
                         summaF1 = int.Parse(asd) + int.Parse(asd);
                         string bcd = "";
-                        foreach (char c in strReverse)
+                        foreach (char c in fraction)
                         {
                             if (c < '0' || c > '9') break;
                             bcd += c;
@@ -222,10 +220,10 @@ namespace Xaminals.Views
                         int numB;
                         if (int.TryParse(bcd, out numB))
                         {
-                            Console.WriteLine($"'{strReverse}' --> '{bcd}' --> {numB}");
+                            Console.WriteLine($"'{fraction}' --> '{bcd}' --> {numB}");
                         }
-                        summaF2 = int.Parse(strReverse) + int.Parse(strReverse);
-                        // Carry case: strReverse '60' doubles to 120, so 14 becomes 15 and hh3
+                        summaF2 = int.Parse(fraction) + int.Parse(fraction);
+                        // Carry case: fraction '60' doubles to 120, so 14 becomes 15 and hh3
                         // becomes '20', shown as 15.20.
                         if (summaF2 >= 100)
                         {
@@ -295,8 +293,7 @@ namespace Xaminals.Views
                         // Fixed 26-character cut, as in the other two-digit-country handlers.
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('"')[0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string strReverse = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         string asd = singleStringCODESTATUS.Split('.')[0];
                         string nuds = "";
@@ -313,7 +310,7 @@ namespace Xaminals.Views
                         // asd '40' doubles to 80.
                         summaF1 = int.Parse(asd) + int.Parse(asd);
                         string bcd = "";
-                        foreach (char c in strReverse)
+                        foreach (char c in fraction)
                         {
                             if (c < '0' || c > '9') break;
                             bcd += c;
@@ -321,10 +318,10 @@ namespace Xaminals.Views
                         int numB;
                         if (int.TryParse(bcd, out numB))
                         {
-                            Console.WriteLine($"'{strReverse}' --> '{bcd}' --> {numB}");
+                            Console.WriteLine($"'{fraction}' --> '{bcd}' --> {numB}");
                         }
-                        summaF2 = int.Parse(strReverse) + int.Parse(strReverse);
-                        // No carry here when strReverse is '49': 98 stays below 100, so the label
+                        summaF2 = int.Parse(fraction) + int.Parse(fraction);
+                        // No carry here when fraction is '49': 98 stays below 100, so the label
                         // shows 80.98.
                         if (summaF2 >= 100)
                         {
@@ -394,8 +391,7 @@ namespace Xaminals.Views
                         // 26-character cut; a shorter body throws into the inner catch.
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('"')[0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string strReverse = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         string asd = singleStringCODESTATUS.Split('.')[0];
                         string nuds = "";
@@ -412,7 +408,7 @@ namespace Xaminals.Views
                         // asd '0' doubles to 0.
                         summaF1 = int.Parse(asd) + int.Parse(asd);
                         string bcd = "";
-                        foreach (char c in strReverse)
+                        foreach (char c in fraction)
                         {
                             if (c < '0' || c > '9') break;
                             bcd += c;
@@ -420,10 +416,10 @@ namespace Xaminals.Views
                         int numB;
                         if (int.TryParse(bcd, out numB))
                         {
-                            Console.WriteLine($"'{strReverse}' --> '{bcd}' --> {numB}");
+                            Console.WriteLine($"'{fraction}' --> '{bcd}' --> {numB}");
                         }
-                        summaF2 = int.Parse(strReverse) + int.Parse(strReverse);
-                        // Boundary case: strReverse '50' gives exactly 100, which carries, so 0
+                        summaF2 = int.Parse(fraction) + int.Parse(fraction);
+                        // Boundary case: fraction '50' gives exactly 100, which carries, so 0
                         // becomes 1 and hh3 becomes '00', shown as 1.00.
                         if (summaF2 >= 100)
                         {
@@ -492,8 +488,7 @@ namespace Xaminals.Views
                         // Same 26-character cut as the other two-digit-country handlers.
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('"')[0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string strReverse = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         string asd = singleStringCODESTATUS.Split('.')[0];
                         string nuds = "";
@@ -510,7 +505,7 @@ namespace Xaminals.Views
                         // Whole part doubled; asd '5' gives 10.
                         summaF1 = int.Parse(asd) + int.Parse(asd);
                         string bcd = "";
-                        foreach (char c in strReverse)
+                        foreach (char c in fraction)
                         {
                             if (c < '0' || c > '9') break;
                             bcd += c;
@@ -518,10 +513,10 @@ namespace Xaminals.Views
                         int numB;
                         if (int.TryParse(bcd, out numB))
                         {
-                            Console.WriteLine($"'{strReverse}' --> '{bcd}' --> {numB}");
+                            Console.WriteLine($"'{fraction}' --> '{bcd}' --> {numB}");
                         }
-                        summaF2 = int.Parse(strReverse) + int.Parse(strReverse);
-                        // strReverse '99' doubles to 198, carrying 10 to 11 and leaving hh3 '98',
+                        summaF2 = int.Parse(fraction) + int.Parse(fraction);
+                        // fraction '99' doubles to 198, carrying 10 to 11 and leaving hh3 '98',
                         // shown as 11.98.
                         if (summaF2 >= 100)
                         {
@@ -590,8 +585,7 @@ namespace Xaminals.Views
                         // 26-character cut as in the other two-digit-country handlers.
                         RES = singleStringCODESTATUS.Remove(0, 26);
                         singleStringCODESTATUS = RES.Split('"')[0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string strReverse = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         string asd = singleStringCODESTATUS.Split('.')[0];
                         string nuds = "";
@@ -608,7 +602,7 @@ namespace Xaminals.Views
                         // asd '2' doubles to 4.
                         summaF1 = int.Parse(asd) + int.Parse(asd);
                         string bcd = "";
-                        foreach (char c in strReverse)
+                        foreach (char c in fraction)
                         {
                             if (c < '0' || c > '9') break;
                             bcd += c;
@@ -616,10 +610,10 @@ namespace Xaminals.Views
                         int numB;
                         if (int.TryParse(bcd, out numB))
                         {
-                            Console.WriteLine($"'{strReverse}' --> '{bcd}' --> {numB}");
+                            Console.WriteLine($"'{fraction}' --> '{bcd}' --> {numB}");
                         }
-                        summaF2 = int.Parse(strReverse) + int.Parse(strReverse);
-                        // strReverse '10' doubles to 20, below 100, so no carry and the label
+                        summaF2 = int.Parse(fraction) + int.Parse(fraction);
+                        // fraction '10' doubles to 20, below 100, so no carry and the label
                         // shows 4.20.
                         if (summaF2 >= 100)
                         {

@@ -68,11 +68,10 @@ namespace Xaminals.Views
                         // Keeps everything before the next double quote, which is expected to be
                         // the price, for example 12.75.
                         singleStringCODESTATUS = RES.Split('"')[0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        // B is the first two digits after the '.', filled up with zeros, so it
-                        // counts hundredths: "12.75" gives "75", "12.5" gives "50", and a price
+                        // fraction is the first two digits after the '.', filled up with zeros, so
+                        // it counts hundredths: "12.75" gives "75", "12.5" gives "50", and a price
                         // with no '.' gives "00".
-                        string B = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
                         // A is the part before the first '.', so "12.75" gives "12".
                         string A = singleStringCODESTATUS.Split('.')[0];
                         string onlyDigits = "";
@@ -96,20 +95,21 @@ namespace Xaminals.Views
                         summaF1 = A1 + A1;
 
                         string onlyDigits2 = "";
-                        // Same leading-digit trace for B; it too only affects the console output.
-                        foreach (char digit in B)
+                        // Same leading-digit trace for fraction; it too only affects the console
+                        // output.
+                        foreach (char digit in fraction)
                         {
                             if (digit < '0' || digit > '9') { break; }
                             onlyDigits2 += digit;
                         }
                         if (int.TryParse(onlyDigits2, out int j))
                         {
-                            Console.WriteLine($"'{B}' --> '{onlyDigits2}' --> {j}");
+                            Console.WriteLine($"'{fraction}' --> '{onlyDigits2}' --> {j}");
                         }
 
-                        // B is parsed as a plain integer, so leading zeros vanish: "02" becomes 2
-                        // and doubles to 4, which PadLeft below writes as "04".
-                        int B1 = int.Parse(B);
+                        // fraction is parsed as a plain integer, so leading zeros vanish: "02"
+                        // becomes 2 and doubles to 4, which PadLeft below writes as "04".
+                        int B1 = int.Parse(fraction);
                         summaF2 = B1 + B1;
 
                         // A doubled fraction of 100 or more spills into the whole part. For 75,
@@ -187,8 +187,7 @@ namespace Xaminals.Views
                         // Skips 25 characters here; too short a text throws and hides malazia.
                         RES = singleStringCODESTATUS.Remove(0, 25);
                         singleStringCODESTATUS = RES.Split('"')[0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string B = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
                         string A = singleStringCODESTATUS.Split('.')[0];
                         string onlyDigits = "";
 
@@ -208,17 +207,17 @@ namespace Xaminals.Views
                         summaF1 = A1 + A1;
 
                         string onlyDigits2 = "";
-                        foreach (char digit in B)
+                        foreach (char digit in fraction)
                         {
                             if (digit < '0' || digit > '9') { break; }
                             onlyDigits2 += digit;
                         }
                         if (int.TryParse(onlyDigits2, out int j))
                         {
-                            Console.WriteLine($"'{B}' --> '{onlyDigits2}' --> {j}");
+                            Console.WriteLine($"'{fraction}' --> '{onlyDigits2}' --> {j}");
                         }
 
-                        int B1 = int.Parse(B);
+                        int B1 = int.Parse(fraction);
                         summaF2 = B1 + B1;
 
                         // Same carry rule as the other handlers: a doubled fraction of 100 or more
@@ -288,8 +287,7 @@ namespace Xaminals.Views
                         // Skips 25 characters, the same as for malazia.
                         RES = singleStringCODESTATUS.Remove(0, 25);
                         singleStringCODESTATUS = RES.Split('"')[0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string B = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
                         string A = singleStringCODESTATUS.Split('.')[0];
                         string onlyDigits = "";
 
@@ -308,17 +306,17 @@ namespace Xaminals.Views
                         summaF1 = A1 + A1;
 
                         string onlyDigits2 = "";
-                        foreach (char digit in B)
+                        foreach (char digit in fraction)
                         {
                             if (digit < '0' || digit > '9') { break; }
                             onlyDigits2 += digit;
                         }
                         if (int.TryParse(onlyDigits2, out int j))
                         {
-                            Console.WriteLine($"'{B}' --> '{onlyDigits2}' --> {j}");
+                            Console.WriteLine($"'{fraction}' --> '{onlyDigits2}' --> {j}");
                         }
 
-                        int B1 = int.Parse(B);
+                        int B1 = int.Parse(fraction);
                         summaF2 = B1 + B1;
 
                         // A doubled fraction of 100 or more carries 1 into the whole part. For
@@ -387,8 +385,7 @@ namespace Xaminals.Views
                         // Skips 27 characters, which the handlers for codes 175 and 161 share.
                         RES = singleStringCODESTATUS.Remove(0, 27);
                         singleStringCODESTATUS = RES.Split('"')[0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string B = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
                         string A = singleStringCODESTATUS.Split('.')[0];
                         string onlyDigits = "";
 
@@ -407,17 +404,17 @@ namespace Xaminals.Views
                         summaF1 = A1 + A1;
 
                         string onlyDigits2 = "";
-                        foreach (char digit in B)
+                        foreach (char digit in fraction)
                         {
                             if (digit < '0' || digit > '9') { break; }
                             onlyDigits2 += digit;
                         }
                         if (int.TryParse(onlyDigits2, out int j))
                         {
-                            Console.WriteLine($"'{B}' --> '{onlyDigits2}' --> {j}");
+                            Console.WriteLine($"'{fraction}' --> '{onlyDigits2}' --> {j}");
                         }
 
-                        int B1 = int.Parse(B);
+                        int B1 = int.Parse(fraction);
                         summaF2 = B1 + B1;
 
                         // Carry step: for example, 0.60 gives 0 and 120, so the result is 1 and
@@ -486,8 +483,7 @@ namespace Xaminals.Views
                         // Skips 27 characters, like the Palestine handler.
                         RES = singleStringCODESTATUS.Remove(0, 27);
                         singleStringCODESTATUS = RES.Split('"')[0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string B = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
                         string A = singleStringCODESTATUS.Split('.')[0];
                         string onlyDigits = "";
 
@@ -506,17 +502,17 @@ namespace Xaminals.Views
                         summaF1 = A1 + A1;
 
                         string onlyDigits2 = "";
-                        foreach (char digit in B)
+                        foreach (char digit in fraction)
                         {
                             if (digit < '0' || digit > '9') { break; }
                             onlyDigits2 += digit;
                         }
                         if (int.TryParse(onlyDigits2, out int j))
                         {
-                            Console.WriteLine($"'{B}' --> '{onlyDigits2}' --> {j}");
+                            Console.WriteLine($"'{fraction}' --> '{onlyDigits2}' --> {j}");
                         }
 
-                        int B1 = int.Parse(B);
+                        int B1 = int.Parse(fraction);
                         summaF2 = B1 + B1;
 
                         // Below 100 no carry is applied, so 5.40 gives 10 and 80, which is 10.80.
@@ -587,8 +583,7 @@ namespace Xaminals.Views
                         // Turkmenistan.
                         RES = singleStringCODESTATUS.Remove(0, 27);
                         singleStringCODESTATUS = RES.Split('"')[0];
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
-                        string B = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
                         string A = singleStringCODESTATUS.Split('.')[0];
                         string onlyDigits = "";
 
@@ -607,17 +602,17 @@ namespace Xaminals.Views
                         summaF1 = A1 + A1;
 
                         string onlyDigits2 = "";
-                        foreach (char digit in B)
+                        foreach (char digit in fraction)
                         {
                             if (digit < '0' || digit > '9') { break; }
                             onlyDigits2 += digit;
                         }
                         if (int.TryParse(onlyDigits2, out int j))
                         {
-                            Console.WriteLine($"'{B}' --> '{onlyDigits2}' --> {j}");
+                            Console.WriteLine($"'{fraction}' --> '{onlyDigits2}' --> {j}");
                         }
 
-                        int B1 = int.Parse(B);
+                        int B1 = int.Parse(fraction);
                         summaF2 = B1 + B1;
 
                         // Same carry rule: a doubled fraction of 100 or more adds 1 to the whole

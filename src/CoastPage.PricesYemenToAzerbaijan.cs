@@ -81,11 +81,9 @@ namespace Xaminals.Views
                         //split at " to get price only and convert to string
                         singleStringCODESTATUS = RES.Split('"')[0];
 
-                        //saving content in the second singleStringCODESTATUS2 var
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
 
-                        //two digits after the . of singleStringCODESTATUS2
-                        string reversedStr = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        //two digits after the . of singleStringCODESTATUS
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         // This is the integer part of the price, the text before the first '.'.
                         // For a price of "12.50" it is "12".
@@ -114,24 +112,22 @@ namespace Xaminals.Views
 
 
 
-                        //fraction digits after the .
-                        string text2 = reversedStr;
-                        // reversedStr holds the first two digits after the '.', filled up with
+                        // fraction holds the first two digits after the '.', filled up with
                         // zeros, so they count as hundredths: "50" for "12.50" and for "12.5", and
                         // "00" for a price with no '.'.
                         string value2 = "";
 
                         // Runs the same leading-digit scan on the fraction text.
-                        foreach (char c in text2)
+                        foreach (char c in fraction)
                             if (c >= '0' && c <= '9')
                                 value2 += c;
                             else
                                 break;
                         if (int.TryParse(value2, out int parsed2))
-                            Console.WriteLine($"'{text2}' --> '{value2}' --> {parsed2}");
+                            Console.WriteLine($"'{fraction}' --> '{value2}' --> {parsed2}");
 
                         //dubble for fraction
-                        int oneInt2 = int.Parse(reversedStr);
+                        int oneInt2 = int.Parse(fraction);
                         // Doubles the fraction digits as a whole number: "50" gives 100, "30"
                         // gives 60 and "75" gives 150.
                         summaF2 = oneInt2 + oneInt2;
@@ -168,10 +164,10 @@ namespace Xaminals.Views
 
                         // The label shows its caption field, this dotted price and the RUB field
                         // in that order.
-                        string reverse = hh1 + "." + hh3;
+                        string price = hh1 + "." + hh3;
 
                         //printing price
-                        yemen.Text = yemenCoast + reverse + RUB;
+                        yemen.Text = yemenCoast + price + RUB;
                         yemen.IsVisible = true;
                     }
                     catch
@@ -245,14 +241,12 @@ namespace Xaminals.Views
                         //split at " to get price only and convert to string
                         singleStringCODESTATUS = RES.Split('"')[0];
 
-                        //saving content in the second singleStringCODESTATUS2 var
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
 
-                        //two digits after the . of singleStringCODESTATUS2
-                        string reversedStr = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        //two digits after the . of singleStringCODESTATUS
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         // The integer part comes before the first '.'. The fraction comes from
-                        // reversedStr, computed just above.
+                        // fraction, computed just above.
                         string text = singleStringCODESTATUS.Split('.')[0];
                         string value = "";
 
@@ -273,20 +267,18 @@ namespace Xaminals.Views
 
 
 
-                        //fraction digits after the .
-                        string text2 = reversedStr;
                         string value2 = "";
 
-                        foreach (char c in text2)
+                        foreach (char c in fraction)
                             if (c >= '0' && c <= '9')
                                 value2 += c;
                             else
                                 break;
                         if (int.TryParse(value2, out int parsed2))
-                            Console.WriteLine($"'{text2}' --> '{value2}' --> {parsed2}");
+                            Console.WriteLine($"'{fraction}' --> '{value2}' --> {parsed2}");
 
                         //dubble for fraction
-                        int oneInt2 = int.Parse(reversedStr);
+                        int oneInt2 = int.Parse(fraction);
                         // The doubled fraction goes into the shared summaF2 field. Its value alone
                         // decides between the carry branch and the plain branch.
                         summaF2 = oneInt2 + oneInt2;
@@ -320,10 +312,10 @@ namespace Xaminals.Views
 
                         // Builds the price text from hh1 and hh3, which both branches above set
                         // before this line.
-                        string reverse = hh1 + "." + hh3;
+                        string price = hh1 + "." + hh3;
 
                         //printing price
-                        southafr.Text = southafrCoast + reverse + RUB;
+                        southafr.Text = southafrCoast + price + RUB;
                         southafr.IsVisible = true;
                     }
                     catch
@@ -395,11 +387,9 @@ namespace Xaminals.Views
                         //split at " to get price only and convert to string
                         singleStringCODESTATUS = RES.Split('"')[0];
 
-                        //saving content in the second singleStringCODESTATUS2 var
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
 
-                        //two digits after the . of singleStringCODESTATUS2
-                        string reversedStr = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        //two digits after the . of singleStringCODESTATUS
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         // For "7.25" this is "7", which doubles to 14.
                         string text = singleStringCODESTATUS.Split('.')[0];
@@ -421,20 +411,18 @@ namespace Xaminals.Views
 
 
 
-                        //fraction digits after the .
-                        string text2 = reversedStr;
                         string value2 = "";
 
-                        foreach (char c in text2)
+                        foreach (char c in fraction)
                             if (c >= '0' && c <= '9')
                                 value2 += c;
                             else
                                 break;
                         if (int.TryParse(value2, out int parsed2))
-                            Console.WriteLine($"'{text2}' --> '{value2}' --> {parsed2}");
+                            Console.WriteLine($"'{fraction}' --> '{value2}' --> {parsed2}");
 
                         //dubble for fraction
-                        int oneInt2 = int.Parse(reversedStr);
+                        int oneInt2 = int.Parse(fraction);
                         // Continuing "7.25": the fraction "25" doubles to 50, below 100, so the
                         // plain branch applies and the text becomes "14.50".
                         summaF2 = oneInt2 + oneInt2;
@@ -465,10 +453,10 @@ namespace Xaminals.Views
 
 
                         // Both branches leave hh1 and hh3 ready to join here.
-                        string reverse = hh1 + "." + hh3;
+                        string price = hh1 + "." + hh3;
 
                         //printing price
-                        rumin.Text = ruminCoast + reverse + RUB;
+                        rumin.Text = ruminCoast + price + RUB;
                         rumin.IsVisible = true;
                     }
                     catch
@@ -538,11 +526,9 @@ namespace Xaminals.Views
                         //split at " to get price only and convert to string
                         singleStringCODESTATUS = RES.Split('"')[0];
 
-                        //saving content in the second singleStringCODESTATUS2 var
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
 
-                        //two digits after the . of singleStringCODESTATUS2
-                        string reversedStr = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        //two digits after the . of singleStringCODESTATUS
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         string text = singleStringCODESTATUS.Split('.')[0];
                         string value = "";
@@ -563,20 +549,18 @@ namespace Xaminals.Views
 
 
 
-                        //fraction digits after the .
-                        string text2 = reversedStr;
                         string value2 = "";
 
-                        foreach (char c in text2)
+                        foreach (char c in fraction)
                             if (c >= '0' && c <= '9')
                                 value2 += c;
                             else
                                 break;
                         if (int.TryParse(value2, out int parsed2))
-                            Console.WriteLine($"'{text2}' --> '{value2}' --> {parsed2}");
+                            Console.WriteLine($"'{fraction}' --> '{value2}' --> {parsed2}");
 
                         //dubble for fraction
-                        int oneInt2 = int.Parse(reversedStr);
+                        int oneInt2 = int.Parse(fraction);
                         // summaF2 is at least 0 here, because the digits came through int.Parse of
                         // a digit-only cut. A leading '-' would also parse, though.
                         summaF2 = oneInt2 + oneInt2;
@@ -607,10 +591,10 @@ namespace Xaminals.Views
 
 
                         // Combines the doubled integer and fraction into one dotted string.
-                        string reverse = hh1 + "." + hh3;
+                        string price = hh1 + "." + hh3;
 
                         //printing price
-                        estonia.Text = estoniaCoast + reverse + RUB;
+                        estonia.Text = estoniaCoast + price + RUB;
                         estonia.IsVisible = true;
                     }
                     catch
@@ -681,11 +665,9 @@ namespace Xaminals.Views
                         //split at " to get price only and convert to string
                         singleStringCODESTATUS = RES.Split('"')[0];
 
-                        //saving content in the second singleStringCODESTATUS2 var
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
 
-                        //two digits after the . of singleStringCODESTATUS2
-                        string reversedStr = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        //two digits after the . of singleStringCODESTATUS
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         // The integer part is taken from whatever remains after the 27-character
                         // cut and the split at '"'.
@@ -708,20 +690,18 @@ namespace Xaminals.Views
 
 
 
-                        //fraction digits after the .
-                        string text2 = reversedStr;
                         string value2 = "";
 
-                        foreach (char c in text2)
+                        foreach (char c in fraction)
                             if (c >= '0' && c <= '9')
                                 value2 += c;
                             else
                                 break;
                         if (int.TryParse(value2, out int parsed2))
-                            Console.WriteLine($"'{text2}' --> '{value2}' --> {parsed2}");
+                            Console.WriteLine($"'{fraction}' --> '{value2}' --> {parsed2}");
 
                         //dubble for fraction
-                        int oneInt2 = int.Parse(reversedStr);
+                        int oneInt2 = int.Parse(fraction);
                         // Continuing "3.40": the fraction 40 doubles to 80, giving "6.80".
                         summaF2 = oneInt2 + oneInt2;
 
@@ -752,10 +732,10 @@ namespace Xaminals.Views
 
                         // The final price text is joined here before it goes into the greece
                         // label.
-                        string reverse = hh1 + "." + hh3;
+                        string price = hh1 + "." + hh3;
 
                         //printing price
-                        greece.Text = greeceCoast + reverse + RUB;
+                        greece.Text = greeceCoast + price + RUB;
                         greece.IsVisible = true;
                     }
                     catch
@@ -826,11 +806,9 @@ namespace Xaminals.Views
                         //split at " to get price only and convert to string
                         singleStringCODESTATUS = RES.Split('"')[0];
 
-                        //saving content in the second singleStringCODESTATUS2 var
-                        singleStringCODESTATUS2 = singleStringCODESTATUS;
 
-                        //two digits after the . of singleStringCODESTATUS2
-                        string reversedStr = ((singleStringCODESTATUS2 + ".").Split('.')[1] + "00").Substring(0, 2);
+                        //two digits after the . of singleStringCODESTATUS
+                        string fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
 
                         string text = singleStringCODESTATUS.Split('.')[0];
                         string value = "";
@@ -851,20 +829,18 @@ namespace Xaminals.Views
 
 
 
-                        //fraction digits after the .
-                        string text2 = reversedStr;
                         string value2 = "";
 
-                        foreach (char c in text2)
+                        foreach (char c in fraction)
                             if (c >= '0' && c <= '9')
                                 value2 += c;
                             else
                                 break;
                         if (int.TryParse(value2, out int parsed2))
-                            Console.WriteLine($"'{text2}' --> '{value2}' --> {parsed2}");
+                            Console.WriteLine($"'{fraction}' --> '{value2}' --> {parsed2}");
 
                         //dubble for fraction
-                        int oneInt2 = int.Parse(reversedStr);
+                        int oneInt2 = int.Parse(fraction);
                         // Continuing "0.45": the fraction 45 doubles to 90, so no carry applies
                         // and the text is "0.90".
                         summaF2 = oneInt2 + oneInt2;
@@ -895,10 +871,10 @@ namespace Xaminals.Views
 
 
                         // The doubled price is joined here for the azerb label.
-                        string reverse = hh1 + "." + hh3;
+                        string price = hh1 + "." + hh3;
 
                         //printing price
-                        azerb.Text = azerbCoast + reverse + RUB;
+                        azerb.Text = azerbCoast + price + RUB;
                         azerb.IsVisible = true;
                     }
                     catch
