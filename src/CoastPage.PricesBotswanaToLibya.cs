@@ -47,12 +47,12 @@ namespace Xaminals.Views
                     using (Stream data = response.GetResponseStream())
                     {
                         // The whole body is read into one string before any parsing starts.
-                        string html = await new StreamReader(data).ReadToEndAsync();
+                        string reply = await new StreamReader(data).ReadToEndAsync();
 
                         // Splitting on ':' and then joining the pieces with an empty separator
                         // below removes every colon from the reply. The pieces wait in the shared
                         // resultNUM field between the two try blocks.
-                        resultNUM = html.Split(':');
+                        resultNUM = reply.Split(':');
                         response.Close();
                     }
 
@@ -205,11 +205,11 @@ namespace Xaminals.Views
                     WebResponse response = await request.GetResponseAsync();
                     using (Stream data = response.GetResponseStream())
                     {
-                        string html = await new StreamReader(data).ReadToEndAsync();
+                        string reply = await new StreamReader(data).ReadToEndAsync();
 
                         // Overwrites whatever resultNUM held from an earlier method, so the
                         // parsing below always reads this call's reply.
-                        resultNUM = html.Split(':');
+                        resultNUM = reply.Split(':');
                         response.Close();
                     }
 
@@ -323,9 +323,9 @@ namespace Xaminals.Views
                     WebResponse response = await request.GetResponseAsync();
                     using (Stream data = response.GetResponseStream())
                     {
-                        string html = await new StreamReader(data).ReadToEndAsync();
+                        string reply = await new StreamReader(data).ReadToEndAsync();
 
-                        resultNUM = html.Split(':');
+                        resultNUM = reply.Split(':');
                         response.Close();
                     }
 
@@ -440,9 +440,9 @@ namespace Xaminals.Views
                     WebResponse response = await request.GetResponseAsync();
                     using (Stream data = response.GetResponseStream())
                     {
-                        string html = await new StreamReader(data).ReadToEndAsync();
+                        string reply = await new StreamReader(data).ReadToEndAsync();
 
-                        resultNUM = html.Split(':');
+                        resultNUM = reply.Split(':');
                         response.Close();
                     }
 
@@ -555,9 +555,9 @@ namespace Xaminals.Views
                     WebResponse response = await request.GetResponseAsync();
                     using (Stream data = response.GetResponseStream())
                     {
-                        string html = await new StreamReader(data).ReadToEndAsync();
+                        string reply = await new StreamReader(data).ReadToEndAsync();
 
-                        resultNUM = html.Split(':');
+                        resultNUM = reply.Split(':');
                         response.Close();
                     }
 
@@ -670,9 +670,9 @@ namespace Xaminals.Views
                     WebResponse response = await request.GetResponseAsync();
                     using (Stream data = response.GetResponseStream())
                     {
-                        string html = await new StreamReader(data).ReadToEndAsync();
+                        string reply = await new StreamReader(data).ReadToEndAsync();
 
-                        resultNUM = html.Split(':');
+                        resultNUM = reply.Split(':');
                         response.Close();
                     }
 

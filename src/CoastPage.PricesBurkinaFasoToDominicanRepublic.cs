@@ -95,9 +95,9 @@ namespace Xaminals.Views
                             Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", demo3, numStr, value1));
                         // Int32.Parse throws on an empty string, so a price that starts with a dot
                         // also ends in the catch.
-                        int a666 = Int32.Parse(demo3);
+                        int wholeValue = Int32.Parse(demo3);
                         // Doubling is the markup; a whole part of 12 becomes 24.
-                        summaF1 = a666 + a666;
+                        summaF1 = wholeValue + wholeValue;
                         string numStr2 = "";
                         foreach (char chr2 in fraction)
                         {
@@ -107,8 +107,8 @@ namespace Xaminals.Views
                         if (int.TryParse(numStr2, out int value2))
                             Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", fraction, numStr2, value2));
                         // The same doubling for fraction: "35" becomes 70, "60" becomes 120.
-                        int a666_2 = Int32.Parse(fraction);
-                        summaF2 = a666_2 + a666_2;
+                        int fractionValue = Int32.Parse(fraction);
+                        summaF2 = fractionValue + fractionValue;
                         string price;
                         // A doubled fraction of 100 or more no longer fits in two digits. One is
                         // carried into the whole part and the leading digit is dropped: for 12 and
@@ -199,8 +199,8 @@ namespace Xaminals.Views
                             Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", demo3, numStr, value1));
                         // A price with no dot makes demo3 the whole string, so the entire number
                         // is doubled as the whole part.
-                        int a666 = Int32.Parse(demo3);
-                        summaF1 = a666 + a666;
+                        int wholeValue = Int32.Parse(demo3);
+                        summaF1 = wholeValue + wholeValue;
                         string numStr2 = "";
                         foreach (char chr2 in fraction)
                         {
@@ -209,8 +209,8 @@ namespace Xaminals.Views
                         }
                         if (int.TryParse(numStr2, out int value2))
                             Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", fraction, numStr2, value2));
-                        int a666_2 = Int32.Parse(fraction);
-                        summaF2 = a666_2 + a666_2;
+                        int fractionValue = Int32.Parse(fraction);
+                        summaF2 = fractionValue + fractionValue;
                         string price;
                         // Example with a carry: 3 and 50 give summaF1 7 and hh3 "00", so the label
                         // shows "7.00".
@@ -288,8 +288,8 @@ namespace Xaminals.Views
                             Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", demo3, numStr, value1));
                         // A value too large for Int32 makes Parse throw, and the label is hidden
                         // instead of showing a number.
-                        int a666 = Int32.Parse(demo3);
-                        summaF1 = a666 + a666;
+                        int wholeValue = Int32.Parse(demo3);
+                        summaF1 = wholeValue + wholeValue;
                         string numStr2 = "";
                         foreach (char chr2 in fraction)
                         {
@@ -298,8 +298,8 @@ namespace Xaminals.Views
                         }
                         if (int.TryParse(numStr2, out int value2))
                             Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", fraction, numStr2, value2));
-                        int a666_2 = Int32.Parse(fraction);
-                        summaF2 = a666_2 + a666_2;
+                        int fractionValue = Int32.Parse(fraction);
+                        summaF2 = fractionValue + fractionValue;
                         string price;
                         // Example with a carry: 1 and 99 give summaF2 198, summaF1 3 and hh3 "98",
                         // so the label shows "3.98".
@@ -376,8 +376,8 @@ namespace Xaminals.Views
                         }
                         if (int.TryParse(numStr, out int value1))
                             Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", demo3, numStr, value1));
-                        int a666 = Int32.Parse(demo3);
-                        summaF1 = a666 + a666;
+                        int wholeValue = Int32.Parse(demo3);
+                        summaF1 = wholeValue + wholeValue;
                         string numStr2 = "";
                         foreach (char chr2 in fraction)
                         {
@@ -386,8 +386,8 @@ namespace Xaminals.Views
                         }
                         if (int.TryParse(numStr2, out int value2))
                             Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", fraction, numStr2, value2));
-                        int a666_2 = Int32.Parse(fraction);
-                        summaF2 = a666_2 + a666_2;
+                        int fractionValue = Int32.Parse(fraction);
+                        summaF2 = fractionValue + fractionValue;
                         string price;
                         // With a fraction under 50 the doubled value stays below 100 and no carry
                         // happens; 0 and 25 give "0.50".
@@ -462,8 +462,8 @@ namespace Xaminals.Views
                         }
                         if (int.TryParse(numStr, out int value1))
                             Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", demo3, numStr, value1));
-                        int a666 = Int32.Parse(demo3);
-                        summaF1 = a666 + a666;
+                        int wholeValue = Int32.Parse(demo3);
+                        summaF1 = wholeValue + wholeValue;
                         string numStr2 = "";
                         foreach (char chr2 in fraction)
                         {
@@ -474,8 +474,8 @@ namespace Xaminals.Views
                             Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", fraction, numStr2, value2));
                         // fraction is parsed on its own, so a non-digit in it throws even when
                         // demo3 parsed cleanly.
-                        int a666_2 = Int32.Parse(fraction);
-                        summaF2 = a666_2 + a666_2;
+                        int fractionValue = Int32.Parse(fraction);
+                        summaF2 = fractionValue + fractionValue;
                         string price;
                         // For 5 and 75, summaF2 is 150, summaF1 goes from 10 to 11 and hh3 is
                         // "50", so the label shows "11.50".
@@ -552,8 +552,8 @@ namespace Xaminals.Views
                         }
                         if (int.TryParse(numStr, out int value1))
                             Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", demo3, numStr, value1));
-                        int a666 = Int32.Parse(demo3);
-                        summaF1 = a666 + a666;
+                        int wholeValue = Int32.Parse(demo3);
+                        summaF1 = wholeValue + wholeValue;
                         string numStr2 = "";
                         foreach (char chr2 in fraction)
                         {
@@ -562,8 +562,8 @@ namespace Xaminals.Views
                         }
                         if (int.TryParse(numStr2, out int value2))
                             Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", fraction, numStr2, value2));
-                        int a666_2 = Int32.Parse(fraction);
-                        summaF2 = a666_2 + a666_2;
+                        int fractionValue = Int32.Parse(fraction);
+                        summaF2 = fractionValue + fractionValue;
                         string price;
                         // For 2 and 45, summaF2 is 90, which is below 100, so there is no carry
                         // and the label shows "4.90".

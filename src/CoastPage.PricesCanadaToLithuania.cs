@@ -46,12 +46,12 @@ namespace Xaminals.Views
                     using (Stream stream = resp.GetResponseStream())
                     {
                         StreamReader sr = new StreamReader(stream);
-                        string Out = await sr.ReadToEndAsync();
+                        string reply = await sr.ReadToEndAsync();
                         string[] stringSeparators = new string[] { ":" };
                         // Splitting on ":" and later joining with "" only removes every colon from
                         // the reply. resultNUM is a shared field and keeps this reply until the
                         // next LoadXPrice call replaces it.
-                        resultNUM = Out.Split(stringSeparators, StringSplitOptions.None);
+                        resultNUM = reply.Split(stringSeparators, StringSplitOptions.None);
                         resp.Close();
                     }
                     // The inner try covers only parsing. An exception from Remove, Split or
@@ -197,11 +197,11 @@ namespace Xaminals.Views
                     using (Stream stream = resp.GetResponseStream())
                     {
                         StreamReader sr = new StreamReader(stream);
-                        string Out = await sr.ReadToEndAsync();
+                        string reply = await sr.ReadToEndAsync();
                         string[] stringSeparators = new string[] { ":" };
                         // The reply goes into the shared resultNUM field and replaces whatever an
                         // earlier LoadXPrice call left there.
-                        resultNUM = Out.Split(stringSeparators, StringSplitOptions.None);
+                        resultNUM = reply.Split(stringSeparators, StringSplitOptions.None);
                         resp.Close();
                     }
                     try
@@ -321,9 +321,9 @@ namespace Xaminals.Views
                     using (Stream stream = resp.GetResponseStream())
                     {
                         StreamReader sr = new StreamReader(stream);
-                        string Out = await sr.ReadToEndAsync();
+                        string reply = await sr.ReadToEndAsync();
                         string[] stringSeparators = new string[] { ":" };
-                        resultNUM = Out.Split(stringSeparators, StringSplitOptions.None);
+                        resultNUM = reply.Split(stringSeparators, StringSplitOptions.None);
                         resp.Close();
                     }
                     try
@@ -446,11 +446,11 @@ namespace Xaminals.Views
                     using (Stream stream = resp.GetResponseStream())
                     {
                         StreamReader sr = new StreamReader(stream);
-                        string Out = await sr.ReadToEndAsync();
+                        string reply = await sr.ReadToEndAsync();
                         string[] stringSeparators = new string[] { ":" };
                         // After the colons are joined away, only colon-free text is passed on to
                         // the parsing steps.
-                        resultNUM = Out.Split(stringSeparators, StringSplitOptions.None);
+                        resultNUM = reply.Split(stringSeparators, StringSplitOptions.None);
                         resp.Close();
                     }
                     try
@@ -571,11 +571,11 @@ namespace Xaminals.Views
                     using (Stream stream = resp.GetResponseStream())
                     {
                         StreamReader sr = new StreamReader(stream);
-                        string Out = await sr.ReadToEndAsync();
+                        string reply = await sr.ReadToEndAsync();
                         string[] stringSeparators = new string[] { ":" };
                         // resultNUM is overwritten here, so a value left by another country's call
                         // is never read by this method.
-                        resultNUM = Out.Split(stringSeparators, StringSplitOptions.None);
+                        resultNUM = reply.Split(stringSeparators, StringSplitOptions.None);
                         resp.Close();
                     }
                     try
@@ -695,11 +695,11 @@ namespace Xaminals.Views
                     using (Stream stream = resp.GetResponseStream())
                     {
                         StreamReader sr = new StreamReader(stream);
-                        string Out = await sr.ReadToEndAsync();
+                        string reply = await sr.ReadToEndAsync();
                         string[] stringSeparators = new string[] { ":" };
                         // This split writes the shared resultNUM field, which is read straight
                         // afterwards in the same call.
-                        resultNUM = Out.Split(stringSeparators, StringSplitOptions.None);
+                        resultNUM = reply.Split(stringSeparators, StringSplitOptions.None);
                         resp.Close();
                     }
                     // This inner try covers the parsing only; request errors are handled by the

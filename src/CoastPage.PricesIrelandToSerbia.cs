@@ -42,12 +42,12 @@ namespace Xaminals.Views
                     WebResponse respGet = await reqGet.GetResponseAsync();
                     using (Stream Answer = respGet.GetResponseStream())
                     {
-                        string resultGOLOS = await new StreamReader(Answer).ReadToEndAsync();
+                        string reply = await new StreamReader(Answer).ReadToEndAsync();
 
                         // Splitting on ':' and then rejoining below with an empty separator
                         // removes every colon from the reply.
-                        string[] MAINarray = new string[] { ":" };
-                        resultNUM = resultGOLOS.Split(MAINarray, StringSplitOptions.None);
+                        string[] separators = new string[] { ":" };
+                        resultNUM = reply.Split(separators, StringSplitOptions.None);
                         // Closes the response, and the using block then disposes the stream.
                         respGet.Close();
                     }
@@ -110,9 +110,9 @@ namespace Xaminals.Views
                         // Parses the fractional text as an integer, so leading zeros vanish: 75
                         // stays 75 and 05 becomes 5. PadLeft below gives a doubled value under ten
                         // its zero back.
-                        var firstsxx = int.Parse(fraction);
+                        var fractionValue = int.Parse(fraction);
                         // Doubles the fraction, so 75 becomes 150.
-                        summaF2 = firstsxx + firstsxx;
+                        summaF2 = fractionValue + fractionValue;
                         // A doubled fraction of 100 or more carries one unit into the integer
                         // part. For 12.75, summaF1 goes from 24 to 25 while summaF2 is 150.
                         if (summaF2 >= 100)
@@ -174,12 +174,12 @@ namespace Xaminals.Views
                     WebResponse respGet = await reqGet.GetResponseAsync();
                     using (Stream Answer = respGet.GetResponseStream())
                     {
-                        string resultGOLOS = await new StreamReader(Answer).ReadToEndAsync();
+                        string reply = await new StreamReader(Answer).ReadToEndAsync();
 
-                        string[] MAINarray = new string[] { ":" };
+                        string[] separators = new string[] { ":" };
                         // Overwrites the shared resultNUM field, which the try block below reads
                         // back at once.
-                        resultNUM = resultGOLOS.Split(MAINarray, StringSplitOptions.None);
+                        resultNUM = reply.Split(separators, StringSplitOptions.None);
                         respGet.Close();
                     }
                     try
@@ -220,8 +220,8 @@ namespace Xaminals.Views
                         if (int.TryParse(txt1, out int positiveNumber1))
                             Console.WriteLine($"'{fraction}' --> '{txt1}' --> {positiveNumber1}");
 
-                        var firstsxx = int.Parse(fraction);
-                        summaF2 = firstsxx + firstsxx;
+                        var fractionValue = int.Parse(fraction);
+                        summaF2 = fractionValue + fractionValue;
                         // A fraction of 40 doubles to 80, which is below 100, so there is no carry
                         // and laos shows 6.80.
                         if (summaF2 >= 100)
@@ -277,10 +277,10 @@ namespace Xaminals.Views
                     WebResponse respGet = await reqGet.GetResponseAsync();
                     using (Stream Answer = respGet.GetResponseStream())
                     {
-                        string resultGOLOS = await new StreamReader(Answer).ReadToEndAsync();
+                        string reply = await new StreamReader(Answer).ReadToEndAsync();
 
-                        string[] MAINarray = new string[] { ":" };
-                        resultNUM = resultGOLOS.Split(MAINarray, StringSplitOptions.None);
+                        string[] separators = new string[] { ":" };
+                        resultNUM = reply.Split(separators, StringSplitOptions.None);
                         // The response is closed before the parsing below, so a parse failure
                         // leaves no open connection.
                         respGet.Close();
@@ -324,8 +324,8 @@ namespace Xaminals.Views
                         if (int.TryParse(txt1, out int positiveNumber1))
                             Console.WriteLine($"'{fraction}' --> '{txt1}' --> {positiveNumber1}");
 
-                        var firstsxx = int.Parse(fraction);
-                        summaF2 = firstsxx + firstsxx;
+                        var fractionValue = int.Parse(fraction);
+                        summaF2 = fractionValue + fractionValue;
                         // A fraction of exactly 50 doubles to 100, which meets the carry
                         // condition: 9.50 gives summaF1 19 and hh3 00, shown as 19.00.
                         if (summaF2 >= 100)
@@ -380,10 +380,10 @@ namespace Xaminals.Views
                     WebResponse respGet = await reqGet.GetResponseAsync();
                     using (Stream Answer = respGet.GetResponseStream())
                     {
-                        string resultGOLOS = await new StreamReader(Answer).ReadToEndAsync();
+                        string reply = await new StreamReader(Answer).ReadToEndAsync();
 
-                        string[] MAINarray = new string[] { ":" };
-                        resultNUM = resultGOLOS.Split(MAINarray, StringSplitOptions.None);
+                        string[] separators = new string[] { ":" };
+                        resultNUM = reply.Split(separators, StringSplitOptions.None);
                         respGet.Close();
                     }
                     try
@@ -423,10 +423,10 @@ namespace Xaminals.Views
                             Console.WriteLine($"'{fraction}' --> '{txt1}' --> {positiveNumber1}");
 
 
-                        var firstsxx = int.Parse(fraction);
+                        var fractionValue = int.Parse(fraction);
                         // The fraction 60 doubles to 120, so the carry makes summaF1 1 and hh3 20,
                         // and kotdi shows 1.20.
-                        summaF2 = firstsxx + firstsxx;
+                        summaF2 = fractionValue + fractionValue;
                         if (summaF2 >= 100)
                         {
                             summaF1 = summaF1 + 1;
@@ -480,11 +480,11 @@ namespace Xaminals.Views
                     WebResponse respGet = await reqGet.GetResponseAsync();
                     using (Stream Answer = respGet.GetResponseStream())
                     {
-                        string resultGOLOS = await new StreamReader(Answer).ReadToEndAsync();
-                        string[] MAINarray = new string[] { ":" };
+                        string reply = await new StreamReader(Answer).ReadToEndAsync();
+                        string[] separators = new string[] { ":" };
                         // Fills the shared resultNUM field with this reply, replacing whatever the
                         // previous loader left there.
-                        resultNUM = resultGOLOS.Split(MAINarray, StringSplitOptions.None);
+                        resultNUM = reply.Split(separators, StringSplitOptions.None);
                         respGet.Close();
                     }
                     try
@@ -525,8 +525,8 @@ namespace Xaminals.Views
                             Console.WriteLine($"'{fraction}' --> '{txt1}' --> {positiveNumber1}");
 
 
-                        var firstsxx = int.Parse(fraction);
-                        summaF2 = firstsxx + firstsxx;
+                        var fractionValue = int.Parse(fraction);
+                        summaF2 = fractionValue + fractionValue;
                         // 99 doubles to 198, so the carry gives 3 and the leading 1 is dropped,
                         // leaving 98: gambia shows 3.98.
                         if (summaF2 >= 100)
@@ -583,9 +583,9 @@ namespace Xaminals.Views
                     WebResponse respGet = await reqGet.GetResponseAsync();
                     using (Stream Answer = respGet.GetResponseStream())
                     {
-                        string resultGOLOS = await new StreamReader(Answer).ReadToEndAsync();
-                        string[] MAINarray = new string[] { ":" };
-                        resultNUM = resultGOLOS.Split(MAINarray, StringSplitOptions.None);
+                        string reply = await new StreamReader(Answer).ReadToEndAsync();
+                        string[] separators = new string[] { ":" };
+                        resultNUM = reply.Split(separators, StringSplitOptions.None);
                         // Closes the response before parsing starts.
                         respGet.Close();
                     }
@@ -626,8 +626,8 @@ namespace Xaminals.Views
                         if (int.TryParse(txt1, out int positiveNumber1))
                             Console.WriteLine($"'{fraction}' --> '{txt1}' --> {positiveNumber1}");
 
-                        var firstsxx = int.Parse(fraction);
-                        summaF2 = firstsxx + firstsxx;
+                        var fractionValue = int.Parse(fraction);
+                        summaF2 = fractionValue + fractionValue;
                         // The carry rule is the same: any doubled fraction from 100 to 198 adds
                         // one to the integer part and loses its leading digit.
                         if (summaF2 >= 100)

@@ -102,11 +102,11 @@ namespace Xaminals.Views
                         // Unlike the tolerant loop above, Parse accepts only an optionally signed,
                         // whitespace-trimmed integer. Any other character throws FormatException,
                         // which hides the label.
-                        int StringTest1 = Int32.Parse(RES12);
+                        int wholeValue = Int32.Parse(RES12);
                         {
                             // Doubles the integer part: "12" gives 24. The addition is unchecked,
                             // so values above int.MaxValue / 2 wrap around rather than throw.
-                            summaF1 = StringTest1 + StringTest1;
+                            summaF1 = wholeValue + wholeValue;
                         };
 
                         // The same leading-digit scan for the fraction text, again used only for
@@ -129,10 +129,10 @@ namespace Xaminals.Views
                         // The fraction is parsed as a whole number, so its leading zeros vanish:
                         // "02" becomes 2, then 4 after doubling, which PadLeft below writes back as
                         // "04".
-                        int StringTest2 = Int32.Parse(fraction);
+                        int fractionValue = Int32.Parse(fraction);
                         {
                             // Doubles the fraction digits: "75" gives 150.
-                            summaF2 = StringTest2 + StringTest2;
+                            summaF2 = fractionValue + fractionValue;
                         };
 
                         // REMOVE FIRST NUMBER 
@@ -236,9 +236,9 @@ namespace Xaminals.Views
 
                         // Throws FormatException unless the integer text is a plain integer; that
                         // hides the label.
-                        int StringTest1 = Int32.Parse(RES12);
+                        int wholeValue = Int32.Parse(RES12);
                         {
-                            summaF1 = StringTest1 + StringTest1;
+                            summaF1 = wholeValue + wholeValue;
                         };
 
                         string test2 = "";
@@ -256,9 +256,9 @@ namespace Xaminals.Views
                             System.Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", fraction, test2, num3));
                         }
 
-                        int StringTest2 = Int32.Parse(fraction);
+                        int fractionValue = Int32.Parse(fraction);
                         {
-                            summaF2 = StringTest2 + StringTest2;
+                            summaF2 = fractionValue + fractionValue;
                         };
 
                         // REMOVE FIRST NUMBER 
@@ -359,9 +359,9 @@ namespace Xaminals.Views
 
                         // Any non-numeric character in the text before the first '.' throws here
                         // and hides the label.
-                        int StringTest1 = Int32.Parse(RES12);
+                        int wholeValue = Int32.Parse(RES12);
                         {
-                            summaF1 = StringTest1 + StringTest1;
+                            summaF1 = wholeValue + wholeValue;
                         };
 
                         string test2 = "";
@@ -379,10 +379,10 @@ namespace Xaminals.Views
                             System.Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", fraction, test2, num3));
                         }
 
-                        int StringTest2 = Int32.Parse(fraction);
+                        int fractionValue = Int32.Parse(fraction);
                         {
                             // Doubled fraction; a value of 100 or more triggers the carry below.
-                            summaF2 = StringTest2 + StringTest2;
+                            summaF2 = fractionValue + fractionValue;
                         };
 
                         // REMOVE FIRST NUMBER 
@@ -477,9 +477,9 @@ namespace Xaminals.Views
                         }
 
                         // Doubling starts only after the integer text parses cleanly.
-                        int StringTest1 = Int32.Parse(RES12);
+                        int wholeValue = Int32.Parse(RES12);
                         {
-                            summaF1 = StringTest1 + StringTest1;
+                            summaF1 = wholeValue + wholeValue;
                         };
 
                         string test2 = "";
@@ -497,9 +497,9 @@ namespace Xaminals.Views
                             System.Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", fraction, test2, num3));
                         }
 
-                        int StringTest2 = Int32.Parse(fraction);
+                        int fractionValue = Int32.Parse(fraction);
                         {
-                            summaF2 = StringTest2 + StringTest2;
+                            summaF2 = fractionValue + fractionValue;
                         };
 
                         // REMOVE FIRST NUMBER 
@@ -593,9 +593,9 @@ namespace Xaminals.Views
 
                         // A non-digit in the integer text throws here; the inner catch hides the
                         // label.
-                        int StringTest1 = Int32.Parse(RES12);
+                        int wholeValue = Int32.Parse(RES12);
                         {
-                            summaF1 = StringTest1 + StringTest1;
+                            summaF1 = wholeValue + wholeValue;
                         };
 
 
@@ -616,9 +616,9 @@ namespace Xaminals.Views
 
                         // Leading zeros of the fraction are lost here: "02" parses as 2, and
                         // PadLeft below writes the doubled 4 back as "04".
-                        int StringTest2 = Int32.Parse(fraction);
+                        int fractionValue = Int32.Parse(fraction);
                         {
-                            summaF2 = StringTest2 + StringTest2;
+                            summaF2 = fractionValue + fractionValue;
                         };
 
 
@@ -716,9 +716,9 @@ namespace Xaminals.Views
 
                         // Any character other than an optional sign or surrounding whitespace and
                         // digits throws FormatException here.
-                        int StringTest1 = Int32.Parse(RES12);
+                        int wholeValue = Int32.Parse(RES12);
                         {
-                            summaF1 = StringTest1 + StringTest1;
+                            summaF1 = wholeValue + wholeValue;
                         };
 
                         string test2 = "";
@@ -736,10 +736,10 @@ namespace Xaminals.Views
                             System.Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", fraction, test2, num3));
                         }
 
-                        int StringTest2 = Int32.Parse(fraction);
+                        int fractionValue = Int32.Parse(fraction);
                         {
                             // Doubled fraction: "45" gives 90, below 100, so there is no carry.
-                            summaF2 = StringTest2 + StringTest2;
+                            summaF2 = fractionValue + fractionValue;
                         };
 
                         // REMOVE FIRST NUMBER 

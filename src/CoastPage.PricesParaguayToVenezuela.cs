@@ -122,10 +122,10 @@ namespace Xaminals.Views
 
                         // fraction is parsed in full, so any non-digit character after the dot also
                         // ends in the inner catch.
-                        int sss = Int32.Parse(fraction);
+                        int fractionValue = Int32.Parse(fraction);
                         // The fractional digits are doubled as a plain integer. For fraction =
                         // "75", summaF2 is 150.
-                        summaF2 = sss + sss;
+                        summaF2 = fractionValue + fractionValue;
 
                         // A doubled fraction of 100 or more carries 1 into the whole part. For
                         // "12.75": summaF1 = 25, hh2 = "150", hh3 = "50", giving "25.50". For
@@ -245,8 +245,8 @@ namespace Xaminals.Views
                             Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", fraction, number2, f2));
                         }
 
-                        int sss = Int32.Parse(fraction);
-                        summaF2 = sss + sss;
+                        int fractionValue = Int32.Parse(fraction);
+                        summaF2 = fractionValue + fractionValue;
 
                         // Same carry rule: a doubled fraction of "60" gives 120, which adds 1 to
                         // the whole part and keeps "20".
@@ -359,8 +359,8 @@ namespace Xaminals.Views
                             Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", fraction, number2, f2));
                         }
 
-                        int sss = Int32.Parse(fraction);
-                        summaF2 = sss + sss;
+                        int fractionValue = Int32.Parse(fraction);
+                        summaF2 = fractionValue + fractionValue;
 
                         // A doubled fraction of 100 or more carries into the whole part, otherwise
                         // the fraction is kept, padded to two digits.
@@ -472,8 +472,8 @@ namespace Xaminals.Views
                             Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", fraction, number2, f2));
                         }
 
-                        int sss = Int32.Parse(fraction);
-                        summaF2 = sss + sss;
+                        int fractionValue = Int32.Parse(fraction);
+                        summaF2 = fractionValue + fractionValue;
 
                         // Carry rule: for "5.55", summaF2 is 110, so the result is "11.10".
                         if (summaF2 >= 100)
@@ -584,8 +584,8 @@ namespace Xaminals.Views
                             Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", fraction, number2, f2));
                         }
 
-                        int sss = Int32.Parse(fraction);
-                        summaF2 = sss + sss;
+                        int fractionValue = Int32.Parse(fraction);
+                        summaF2 = fractionValue + fractionValue;
 
                         // Same carry branch as in the other methods.
                         if (summaF2 >= 100)
@@ -696,8 +696,8 @@ namespace Xaminals.Views
                             Console.WriteLine(string.Format("'{0}' --> '{1}' --> {2}", fraction, number2, f2));
                         }
 
-                        int sss = Int32.Parse(fraction);
-                        summaF2 = sss + sss;
+                        int fractionValue = Int32.Parse(fraction);
+                        summaF2 = fractionValue + fractionValue;
 
                         // The carry rule is the same as in the other five methods.
                         if (summaF2 >= 100)

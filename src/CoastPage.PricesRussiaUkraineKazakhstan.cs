@@ -333,13 +333,13 @@ namespace Xaminals.Views
                         // hundredths: "50" from "12.50", "50" from "12.5" and "00" from "12".
                         var fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
                         // The text before the first dot, "12" for "12.50".
-                        var firstZfour = singleStringCODESTATUS.Split('.')[0];
+                        var wholePart = singleStringCODESTATUS.Split('.')[0];
                         string temp;
                         string temp2;
                         temp = "";//на запятую
                         // Collects the leading digits of the whole part, which are only written to
                         // the console below.
-                        foreach (var c in firstZfour)
+                        foreach (var c in wholePart)
                         {
                             if (c < '0' || c > '9')
                                 break;
@@ -348,12 +348,12 @@ namespace Xaminals.Views
                         int ss;
                         if (int.TryParse(temp, out ss))
                         {
-                            Console.WriteLine(String.Format("'{0}' --> '{1}' --> {2}", firstZfour, temp, ss));
+                            Console.WriteLine(String.Format("'{0}' --> '{1}' --> {2}", wholePart, temp, ss));
                         }
                         // int.Parse takes the whole part as it is, so any non-digit character in
                         // it throws FormatException and hides the label. For "12", s1 is 12 and
                         // summaF1 is 24.
-                        var s1 = int.Parse(firstZfour);
+                        var s1 = int.Parse(wholePart);
                         summaF1 = s1 + s1;
                         temp2 = "";//после запятой
                         foreach (var c in fraction)
@@ -451,11 +451,11 @@ namespace Xaminals.Views
                         // The hundredths after the dot, filled up to two digits, give the
                         // fractional part, and the text before the first dot gives the whole part.
                         var fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
-                        var firstZfour = singleStringCODESTATUS.Split('.')[0];
+                        var wholePart = singleStringCODESTATUS.Split('.')[0];
                         string temp;
                         string temp2;
                         temp = "";//на запятую
-                        foreach (var c in firstZfour)
+                        foreach (var c in wholePart)
                         {
                             if (c < '0' || c > '9')
                                 break;
@@ -464,10 +464,10 @@ namespace Xaminals.Views
                         int ss;
                         if (int.TryParse(temp, out ss))
                         {
-                            Console.WriteLine(String.Format("'{0}' --> '{1}' --> {2}", firstZfour, temp, ss));
+                            Console.WriteLine(String.Format("'{0}' --> '{1}' --> {2}", wholePart, temp, ss));
                         }
                         // For a price of "7.99", s1 is 7 and summaF1 is 14.
-                        var s1 = int.Parse(firstZfour);
+                        var s1 = int.Parse(wholePart);
                         summaF1 = s1 + s1;
                         temp2 = "";//после запятой
                         foreach (var c in fraction)
@@ -555,11 +555,11 @@ namespace Xaminals.Views
                         // The first two digits after the dot, filled up with zeros: "60" from
                         // "0.60" and from "0.6".
                         var fraction = ((singleStringCODESTATUS + ".").Split('.')[1] + "00").Substring(0, 2);
-                        var firstZfour = singleStringCODESTATUS.Split('.')[0];
+                        var wholePart = singleStringCODESTATUS.Split('.')[0];
                         string temp;
                         string temp2;
                         temp = "";//на запятую
-                        foreach (var c in firstZfour)
+                        foreach (var c in wholePart)
                         {
                             if (c < '0' || c > '9')
                                 break;
@@ -568,11 +568,11 @@ namespace Xaminals.Views
                         int ss;
                         if (int.TryParse(temp, out ss))
                         {
-                            Console.WriteLine(String.Format("'{0}' --> '{1}' --> {2}", firstZfour, temp, ss));
+                            Console.WriteLine(String.Format("'{0}' --> '{1}' --> {2}", wholePart, temp, ss));
                         }
                         // For "0.60", s1 is 0 and summaF1 is 0. A whole part of "0" parses
                         // normally.
-                        var s1 = int.Parse(firstZfour);
+                        var s1 = int.Parse(wholePart);
                         summaF1 = s1 + s1;
                         temp2 = "";//после запятой
                         foreach (var c in fraction)
