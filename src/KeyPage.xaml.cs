@@ -1,10 +1,10 @@
 /*
  * Lets the user save and reload an access key. The Save button cleans the editor text, rejects it
  * if any character other than Latin letters and a few listed symbols is left, and otherwise
- * overwrites a file named z.z in the personal documents folder and the preference apikey. The Check button reads that file
- * back into the editor through ReadKeyAsync, and the Clear button empties the field. Save and
- * load show progress by changing button labels, and WaitAndExecute runs each load step after a
- * short delay. All labels and alert texts come from Resource.
+ * overwrites a file named z.z in the personal documents folder and the preference apikey. The
+ * Check button reads that file back into the editor through ReadKeyAsync, and the Clear button
+ * empties the field. Save and load show progress by changing button labels, and WaitAndExecute
+ * runs each load step after a short delay. All labels and alert texts come from Resource.
  */
 using System;
 using System.Linq;
